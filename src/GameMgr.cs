@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using MiniJSON;
 using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -66,7 +65,7 @@ public class GameMgr : MonoBehaviour
 
 	public static float RuneExp = 0f;
 
-	public static int CountMonster = 0;
+	public static int CountMonster = 6;
 
 	public static UILabel ChatLabel;
 
@@ -168,6 +167,7 @@ public class GameMgr : MonoBehaviour
 	private int idx;
 
 	public static int SceneCheck;
+	public enum Scenes { Scene1 = 1, Scene2 = 2 } // SceneCheck 값: 1 라운드 전투, 2 오늘의 던전 (3 영웅의 전당)
 
 	public int IceImpCheck = 0;
 

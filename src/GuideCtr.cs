@@ -30,6 +30,7 @@ public class GuideCtr : MonoBehaviour {
 	public List<Transform> GridList = new List<Transform>();   
 	public int StateFlip;
 	public static int GuideState = 0;  // 가이드 인터페이스 상태 확인하는 변수
+	public enum Guide { step4 = 5, step5 = 6, step9_2 = 58, step10 = 59 } // 조이스틱(5→6), 룬 선택(58→59)을 기다리는 GuideState
 	float dist;
 	public GameObject SkillObj;
 	public static bool ResetCheck = false;   // 버튼 목록이 초기화 됐는지 확인하는 변수

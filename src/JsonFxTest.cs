@@ -23,7 +23,7 @@ public class JsonFxTest : MonoBehaviour {
     public static RediceClass ReDiceStatus = new RediceClass();
 
     // 몬스터 스탯 정보
-    public static List<MonStatus> monStatuses = new List<MonStatus>();
+    public static List<MonSat> monStatuses = new List<MonSat>();
 
     public string fileName;
 

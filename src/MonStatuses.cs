@@ -5,5 +5,5 @@ using System.Collections.Generic;
 [System.Serializable]
 public class MonStatuses 
 {
-	public List<MonStatus> monStatuses = new List<MonStatus> ();
+	public List<MonSat> monStatuses = new List<MonSat> ();
 }

@@ -209,6 +209,23 @@ public partial class Network : MonoBehaviour
 
     }
 
+    // 룬 초월 (PopUpCtr.TCCount): 서버가 초월의돌을 쓰고 남은 개수를 알려준다.
+    public IEnumerator CallTcCoast(string _addres)
+    {
+        WWWForm _Form = new WWWForm();
+
+        _Form.AddField("EXECUTE_SERVER", "roadcatgame1");
+        _Form.AddField("USERNAME", LogInID);
+
+        var wwwUrl = new WWW(_addres, _Form);
+        yield return wwwUrl;
+        Debug.Log(wwwUrl.text);
+
+        JsonFxTest.TCStatus = JsonReader.Deserialize<TCClass>(wwwUrl.text);
+        Player.PlayerSat.TC = JsonFxTest.TCStatus.TC;
+        GameMgr.TcLabel.text = Player.PlayerSat.TC + " 개";
+    }
+
     public IEnumerator CallGetGem(string _addres)
     {
         WWWForm _Form = new WWWForm();

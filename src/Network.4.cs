@@ -368,4 +368,152 @@ public partial class Network : MonoBehaviour {
             Application.Quit();
         }
     }
+
+    // 서버에 저장된 접속 키가 이번 접속의 키(ConRandom)와 다르면 (다른 기기에서 접속) 종료한다.
+    public IEnumerator CallCheckConKey(string _addres)
+    {
+        WWWForm cForm3 = new WWWForm();
+        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
+        cForm3.AddField("USERNAME", LogInID);
+        WWW wwwUrl = new WWW(_addres, cForm3);
+        yield return wwwUrl;
+        Debug.Log(wwwUrl.text);
+        if (System.Convert.ToInt32(wwwUrl.text) != ConRandom)
+        {
+            Application.Quit();
+            GameMgr.textList.Add("어플종료");
+        }
+    }
+
+    // 장비 강화: 키를 확인한 뒤 골드를 쓴다 (GameMgr.CostGold, GameMgr.ItemUpGrade 는 부른 쪽에서 넣는다).
+    public IEnumerator CallCheckGoldKey(string _addres)
+    {
+        WWWForm cForm3 = new WWWForm();
+        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
+        cForm3.AddField("USERNAME", LogInID);
+        WWW wwwUrl = new WWW(_addres, cForm3);
+        yield return wwwUrl;
+        Debug.Log(wwwUrl.text);
+        if (System.Convert.ToInt32(wwwUrl.text) != ConRandom)
+        {
+            Application.Quit();
+            GameMgr.textList.Add("어플종료");
+        }
+        else
+        {
+            StartCoroutine(CallUseGold(cCostGold));
+        }
+    }
+
+    // 룬 강화: 장비 강화와 같다 (ItemUpGrade "rune", "runefail").
+    public IEnumerator CallCheckGoldRuneKey(string _addres)
+    {
+        return CallCheckGoldKey(_addres);
+    }
+
+    public IEnumerator CallTutorial(string _addres)
+    {
+        WWWForm cForm3 = new WWWForm();
+        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
+        cForm3.AddField("USERNAME", LogInID);
+        WWW wwwUrl = new WWW(_addres, cForm3);
+        yield return wwwUrl;
+        Debug.Log(wwwUrl.text);
+    }
+
+    public IEnumerator CallBonusMob(string _addres)
+    {
+        WWWForm cForm3 = new WWWForm();
+        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
+        cForm3.AddField("USERNAME", LogInID);
+        WWW wwwUrl = new WWW(_addres, cForm3);
+        yield return wwwUrl;
+        Debug.Log(wwwUrl.text);
+    }
+
+    // 오늘의 던전 입장: 남은 횟수가 있으면 라운드를 떠날 때처럼 (PopUpCtr.HomeActClick) 정리하고 2번 씬으로 간다.
+    public IEnumerator daydungeonpig(string _addres)
+    {
+        WWWForm cForm3 = new WWWForm();
+        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
+        cForm3.AddField("USERNAME", LogInID);
+        WWW wwwUrl = new WWW(_addres, cForm3);
+        yield return wwwUrl;
+        Debug.Log(wwwUrl.text);
+        JsonFxTest.DDOStatus = JsonReader.Deserialize<DayDungeonOpenClass>(wwwUrl.text);
+        PIGTRYOBS = JsonFxTest.DDOStatus.PIGTRY;
+        if (PIGTRYOBS > 0)
+        {
+            CharacterUpgrade.UpgradeATK = 0;
+            CharacterUpgrade.UpgradeATKSPEED = 0;
+            CharacterUpgrade.UpgradeHITRATE = 0;
+            CharacterUpgrade.UpgradeHP = 0;
+            CharacterUpgrade.UpgradeHpPLUS = 0;
+            CharacterUpgrade.UpgradeDMGDOWN = 0;
+            CharacterUpgrade.UpgradeCRICHANCE = 0;
+            CharacterUpgrade.UpgradeCRIDMG = 0;
+            CharacterUpgrade.UpgradeRUNSPEED = 0;
+            CharacterUpgrade.UpgradeAVOID = 0;
+            Player.RuneHP = 0;
+            Player.RuneHpPlus = 0;
+            StartCoroutine("CallGetGold", cGetGold);
+            GameMgr.stackgold = 0;
+            GameMgr.Gemstr = "gohome";
+            StartCoroutine("CallCharLevelup", cCharLevelUp);
+            Player.PlayerSat = new PlayerStatus();
+            GameMgr.TotalExp = 0;
+            GameMgr.TodayTime = 0;
+            GameMgr.SkelChampBuff = 0;
+            GameMgr.OrcChampBuff = 0;
+            GameMgr.ImpChampBuff = 0;
+            GameMgr.GoblinChampBuff = 0;
+            GameMgr.MinoChampBuff = 0;
+            GameMgr.RuneAtk = 0;
+            GameMgr.RuneAtkSpeed = 0;
+            GameMgr.RuneCriChance = 0;
+            GameMgr.RuneExp = 0;
+            skillupgrade.SkillAtk = 0;
+            skillupgrade.SkillPierce = 0;
+            skillupgrade.SkillCrichance = 0;
+            skillupgrade.SkillCridmg = 0;
+            skillupgrade.SkillBossAddDamage = 0;
+            skillupgrade.Skill1Plus = 0;
+            skillupgrade.Skill2Plus = 0;
+            skillupgrade.Skill3Plus = 0;
+            skillupgrade.Skill4Plus = 0;
+            skillupgrade.Skill3_1Plus = 0;
+            for (int i = 0; i < 5; i++)
+            {
+                relicupgrade.SetOption[i] = 0;
+                relicupgrade.SetOptionCheck[i] = false;
+            }
+            JsonFxTest.monStatuses.Clear();
+            Player.Skill2BuffCheck = false;
+            SideUICtr.PressCheck1 = -1;
+            GameMgr.RandomBossOption.Clear();
+            GameMgr.SceneCheck = 2;
+            Player.MonCheck = 0;
+            Application.LoadLevel(2);
+        }
+        else
+        {
+            GameMgr.textList.Add("오늘의 던전 입장 횟수를 모두 사용하셨습니다.");
+        }
+    }
+
+    public IEnumerator daydungeonpigend(string _addres)
+    {
+        WWWForm cForm3 = new WWWForm();
+        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
+        cForm3.AddField("USERNAME", LogInID);
+        WWW wwwUrl = new WWW(_addres, cForm3);
+        yield return wwwUrl;
+        Debug.Log(wwwUrl.text);
+    }
+
+    // CallBuffTime 이 네트워크 오류 팝업을 띄운 5초 뒤
+    void AppQuit1()
+    {
+        Application.Quit();
+    }
 }

@@ -1,14 +1,93 @@
 using UnityEngine;
 using Pathfinding.Serialization.JsonFx;
-using PlayFab;
-using PlayFab.ClientModels;
 using CodeStage.AntiCheat.ObscuredTypes;
-using CodeStage.AntiCheat.Storage;
-using CodeStage.AntiCheat.Detectors;
 using UnityEngine.UI;
 using System.Security.Cryptography;
 
 public partial class Network : MonoBehaviour{
+	static bool RoundLoadCheck = false; // 앱을 켠 뒤 처음 로드할 때만 서버에 저장된 라운드에서 시작한다
+
+	// 새 계정: 서버에 LogInID 계정을 만든 뒤 접속 키를 보내고 로드한다.
+	System.Collections.IEnumerator CallCreateAccount(string _addres){
+		WWWForm cForm = new WWWForm();
+		cForm.AddField( "EXECUTE_SERVER", "syrorelgame1" );
+		cForm.AddField( "USERNAME", LogInID );
+		WWW wwwUrl = new WWW(_addres, cForm);
+
+		yield return wwwUrl;
+		Debug.Log(wwwUrl.text);
+		StartCoroutine(RandomKey(cRandomKey));
+	}
+	// 이번 접속의 키(ConRandom)를 서버에 보내고 (CallBuffTime 의 CONKEY, CallCheckConKey 로 돌아온다) 플레이어를 로드한다.
+	System.Collections.IEnumerator RandomKey(string _addres){
+		WWWForm cForm = new WWWForm();
+		cForm.AddField( "EXECUTE_SERVER", "syrorelgame1" );
+		cForm.AddField( "USERNAME", LogInID );
+		cForm.AddField( "RANDOMKEY", ConRandom );
+		WWW wwwUrl = new WWW(_addres, cForm);
+
+		yield return wwwUrl;
+		Debug.Log(wwwUrl.text);
+
+		cForm = new WWWForm();
+		cForm.AddField( "EXECUTE_SERVER", "syrorelgame1" );
+		cForm.AddField( "USERNAME", LogInID );
+		wwwUrl = new WWW(cLoadAddres, cForm);
+
+		yield return wwwUrl;
+		Debug.Log(wwwUrl.text);
+		JsonFxTest.playerStatus1 = JsonReader.Deserialize<PlayerStatus1>(wwwUrl.text);
+		SatSet();
+		RuneFillOption();
+		if(!RoundLoadCheck){
+			RoundLoadCheck = true;
+			if((int)Player.PlayerSat.CURRENTROUND > 0){
+				GameMgr.Round = Player.PlayerSat.CURRENTROUND;
+			}
+		}
+		// 장비(CharacterUpgrade.Start1/Start2), 스킬(skillupgrade.SkillSet), 룬의 능력치를 로드한 값으로 다시 계산한다.
+		foreach(GameObject item in Items){
+			CharacterUpgrade upgrade = item.GetComponentInChildren<CharacterUpgrade>();
+			if(upgrade == null){
+				continue;
+			}
+			if(upgrade.tag == "RINGITEM" || upgrade.tag == "EARRINGITEM" || upgrade.tag == "NECKLACEITEM"){
+				upgrade.Start2();
+			}else{
+				upgrade.Start1();
+			}
+		}
+		skillupgrade.SkillSet();
+		ObjOffStatic[3].GetComponent<RelicGrid>().LoadItem();
+
+		if((int)Player.PlayerSat.GOLD>1000){
+			GameMgr.GoldLabel.text = Player.PlayerSat.GOLD.ToString("0,000");
+		}else{
+			GameMgr.GoldLabel.text = Player.PlayerSat.GOLD.ToString();
+		}
+		if((int)Player.PlayerSat.GEM>1000){
+			GameMgr.GemLabel.text = Player.PlayerSat.GEM.ToString("0,000");
+		}else{
+			GameMgr.GemLabel.text = Player.PlayerSat.GEM.ToString();
+		}
+		if((float)Player.PlayerSat.ACHIEVE > 1000){
+			GameMgr.AchiveLabel.text = Player.PlayerSat.ACHIEVE.ToString("0,000");
+		}else{
+			GameMgr.AchiveLabel.text = Player.PlayerSat.ACHIEVE.ToString();
+		}
+		if(GameMgr.SceneCheck == 1 || GameMgr.SceneCheck == 3){
+			GameMgr.TcLabel.text = Player.PlayerSat.TC.ToString()+" 개";
+		}
+		GameMgr.LevelLabel.text = Player.PlayerSat.LEVEL.ToString();
+		if(GameMgr.SceneCheck != 3){
+			GameMgr.RoundLabel.text = GameMgr.Round.ToString() + "Round";
+		}
+		GameObject.Find("flanae").GetComponent<Player>().HealthBar();
+		GameObject.Find("flanae").GetComponent<Player>().ExpBar();
+		// 남은 버프(BUFFENDTIME1~3)의 아이콘과 효과는 CallBuffTime 이 켠다 (GameMgr.Update 는 1분 뒤에야 부른다).
+		GameMgr.Gemstr = "buffcheck";
+		StartCoroutine("CallBuffTime", cBuffTime);
+	}
 	private void SatSet(){
 		JsonFxTest.playerStatus.USERNAME = JsonFxTest.playerStatus1.USERNAME;
 		JsonFxTest.playerStatus.LEVEL = JsonFxTest.playerStatus1.LEVEL;

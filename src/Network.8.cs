@@ -11,12 +11,8 @@
  */
 using UnityEngine;
 using System.Security.Cryptography.X509Certificates;
-using ZALTELIX;
-using JsonFx.Json;
-using JsonFxTest;
-using MsgpackTest;
+using static JsonFxTest;
 using CodeStage.AntiCheat.ObscuredTypes;
-using CodeStage.AntiCheat.ObscuredTypes.EditorTests;
 
 public partial class Network : MonoBehaviour
 {

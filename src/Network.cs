@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using P31RestKit;
 using System.Collections.Generic;
 
 using Pathfinding.Serialization.JsonFx;
@@ -76,7 +75,7 @@ public partial class Network : MonoBehaviour{
 		OrderId = string.Empty;
 		ObjOffStatic =ObjOff;
 		ConRandom = Random.Range(0,1000);
-		IPAddres = "203.0.113.10";
+		if (string.IsNullOrEmpty(IPAddres)) IPAddres = "127.0.0.1";
 		cLoadAddres = "http://"+IPAddres+":80/load.php";
 		cSaveAddres = "http://"+IPAddres+":80/CallCreateAccount.php";
 		cSaveRuneAddres = "http://"+IPAddres+":80/saverune.php";

@@ -453,5 +453,6 @@ public class PlayerStatus
     public ObscuredInt BUFFBOSS;
     public ObscuredInt TC;
     public ObscuredInt TUTORIAL;
+    public ObscuredInt NORMAL = 0, OVER = 1; // TUTORIAL 값: 0 튜토리얼 진행중, 1 튜토리얼 완료
     public ObscuredFloat REDICEMILEAGE;
 }

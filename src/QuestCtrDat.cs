@@ -26,13 +26,13 @@ public partial class QuestCtr : MonoBehaviour
 		// test are Anti-Cheat Toolkit values. A value of 0, a negative value or anything from 27
 		// up skips this whole block: no sprites, no button greying and no level check. Such values
 		// fall straight through to the QuestType checks below.
-		if (this.QuestRewardNum >= (ObscuredInt)1 && this.QuestRewardNum <= (ObscuredInt)26)
+		if (QuestRewardNum >= (ObscuredInt)1 && QuestRewardNum <= (ObscuredInt)26)
 		{
 			// Branches 1–25 each set one status field and swap two sprites on one row of
 			// QuestObj[5]. The field index is always the quest number minus one, so quest 1 sets
 			// Q0. The row index follows its own pattern, traced in the branches below. QuestObj
 			// needs at least six elements, because index 5 is used here and index 4 further down.
-			if (this.QuestRewardNum == (ObscuredInt)1)
+			if (QuestRewardNum == (ObscuredInt)1)
 			{
 				// Status 2 is the value the first 25 quests are left with once claimed. The grid
 				// quests further down write 3 instead, so any code reading these fields sees
@@ -47,7 +47,7 @@ public partial class QuestCtr : MonoBehaviour
 				// step would leave both markers visible on the row.
 				this.QuestObj[5].transform.GetChild(0).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)2)
+			else if (QuestRewardNum == (ObscuredInt)2)
 			{
 				// Quest 2 sets field Q1 on row 1; for the first seven quests the row index equals
 				// the field index.
@@ -55,14 +55,14 @@ public partial class QuestCtr : MonoBehaviour
 				this.QuestObj[5].transform.GetChild(1).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(1).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)3)
+			else if (QuestRewardNum == (ObscuredInt)3)
 			{
 				// Quest 3 sets Q2 on row 2.
 				JsonFxTest.QuestExpStatus1.Q2 = 2;
 				this.QuestObj[5].transform.GetChild(2).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(2).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)4)
+			else if (QuestRewardNum == (ObscuredInt)4)
 			{
 				// Quest 4 sets Q3 on row 3. The same three steps repeat in every branch, status
 				// first and sprites second, so a change to one marker has to be copied into all 25
@@ -71,28 +71,28 @@ public partial class QuestCtr : MonoBehaviour
 				this.QuestObj[5].transform.GetChild(3).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(3).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)5)
+			else if (QuestRewardNum == (ObscuredInt)5)
 			{
 				// Quest 5 sets Q4 on row 4.
 				JsonFxTest.QuestExpStatus1.Q4 = 2;
 				this.QuestObj[5].transform.GetChild(4).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(4).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)6)
+			else if (QuestRewardNum == (ObscuredInt)6)
 			{
 				// Quest 6 sets Q5 on row 5.
 				JsonFxTest.QuestExpStatus1.Q5 = 2;
 				this.QuestObj[5].transform.GetChild(5).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(5).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)7)
+			else if (QuestRewardNum == (ObscuredInt)7)
 			{
 				// Quest 7 uses row 6, the last row before the index wraps back to 0.
 				JsonFxTest.QuestExpStatus1.Q6 = 2;
 				this.QuestObj[5].transform.GetChild(6).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(6).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)8)
+			else if (QuestRewardNum == (ObscuredInt)8)
 			{
 				// Quest 8 goes back to row 0 while its field moves on to Q7, so rows 0–6 are
 				// reused and quests 1, 8 and 15 all mark row 0. For quests 1–21 the row is (number
@@ -102,98 +102,98 @@ public partial class QuestCtr : MonoBehaviour
 				this.QuestObj[5].transform.GetChild(0).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(0).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)9)
+			else if (QuestRewardNum == (ObscuredInt)9)
 			{
 				// Quest 9 sets Q8 on row 1 (8 mod 7 = 1).
 				JsonFxTest.QuestExpStatus1.Q8 = 2;
 				this.QuestObj[5].transform.GetChild(1).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(1).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)10)
+			else if (QuestRewardNum == (ObscuredInt)10)
 			{
 				// Quest 10 sets Q9 on row 2 (9 mod 7 = 2).
 				JsonFxTest.QuestExpStatus1.Q9 = 2;
 				this.QuestObj[5].transform.GetChild(2).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(2).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)11)
+			else if (QuestRewardNum == (ObscuredInt)11)
 			{
 				// Quest 11 sets Q10 on row 3 (10 mod 7 = 3).
 				JsonFxTest.QuestExpStatus1.Q10 = 2;
 				this.QuestObj[5].transform.GetChild(3).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(3).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)12)
+			else if (QuestRewardNum == (ObscuredInt)12)
 			{
 				// Quest 12 sets Q11 on row 4 (11 mod 7 = 4).
 				JsonFxTest.QuestExpStatus1.Q11 = 2;
 				this.QuestObj[5].transform.GetChild(4).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(4).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)13)
+			else if (QuestRewardNum == (ObscuredInt)13)
 			{
 				// Quest 13 sets Q12 on row 5 (12 mod 7 = 5).
 				JsonFxTest.QuestExpStatus1.Q12 = 2;
 				this.QuestObj[5].transform.GetChild(5).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(5).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)14)
+			else if (QuestRewardNum == (ObscuredInt)14)
 			{
 				// Quest 14 closes the second pass on row 6 (13 mod 7 = 6).
 				JsonFxTest.QuestExpStatus1.Q13 = 2;
 				this.QuestObj[5].transform.GetChild(6).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(6).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)15)
+			else if (QuestRewardNum == (ObscuredInt)15)
 			{
 				// Quest 15 starts the third pass back at row 0 (14 mod 7 = 0) and sets field Q14.
 				JsonFxTest.QuestExpStatus1.Q14 = 2;
 				this.QuestObj[5].transform.GetChild(0).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(0).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)16)
+			else if (QuestRewardNum == (ObscuredInt)16)
 			{
 				// Quest 16 sets Q15 on row 1 (15 mod 7 = 1).
 				JsonFxTest.QuestExpStatus1.Q15 = 2;
 				this.QuestObj[5].transform.GetChild(1).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(1).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)17)
+			else if (QuestRewardNum == (ObscuredInt)17)
 			{
 				// Quest 17 sets Q16 on row 2 (16 mod 7 = 2).
 				JsonFxTest.QuestExpStatus1.Q16 = 2;
 				this.QuestObj[5].transform.GetChild(2).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(2).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)18)
+			else if (QuestRewardNum == (ObscuredInt)18)
 			{
 				// Quest 18 sets Q17 on row 3 (17 mod 7 = 3).
 				JsonFxTest.QuestExpStatus1.Q17 = 2;
 				this.QuestObj[5].transform.GetChild(3).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(3).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)19)
+			else if (QuestRewardNum == (ObscuredInt)19)
 			{
 				// Quest 19 sets Q18 on row 4 (18 mod 7 = 4).
 				JsonFxTest.QuestExpStatus1.Q18 = 2;
 				this.QuestObj[5].transform.GetChild(4).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(4).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)20)
+			else if (QuestRewardNum == (ObscuredInt)20)
 			{
 				// Quest 20 sets Q19 on row 5 (19 mod 7 = 5).
 				JsonFxTest.QuestExpStatus1.Q19 = 2;
 				this.QuestObj[5].transform.GetChild(5).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(5).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)21)
+			else if (QuestRewardNum == (ObscuredInt)21)
 			{
 				// Quest 21 sets Q20 on row 6, the last wrapped row.
 				JsonFxTest.QuestExpStatus1.Q20 = 2;
 				this.QuestObj[5].transform.GetChild(6).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(6).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)22)
+			else if (QuestRewardNum == (ObscuredInt)22)
 			{
 				// From quest 22 the rows stop wrapping and keep counting from 7: 22 uses row 7, 23
 				// row 8, 24 row 9 and 25 row 10. QuestObj[5] therefore needs at least 11 children.
@@ -203,21 +203,21 @@ public partial class QuestCtr : MonoBehaviour
 				this.QuestObj[5].transform.GetChild(7).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(7).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)23)
+			else if (QuestRewardNum == (ObscuredInt)23)
 			{
 				// Quest 23 sets Q22 on row 8.
 				JsonFxTest.QuestExpStatus1.Q22 = 2;
 				this.QuestObj[5].transform.GetChild(8).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(8).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)24)
+			else if (QuestRewardNum == (ObscuredInt)24)
 			{
 				// Quest 24 sets Q23 on row 9.
 				JsonFxTest.QuestExpStatus1.Q23 = 2;
 				this.QuestObj[5].transform.GetChild(9).transform.FindChild("endsprite").gameObject.SetActive(true);
 				this.QuestObj[5].transform.GetChild(9).transform.FindChild("newsprite").gameObject.SetActive(false);
 			}
-			else if (this.QuestRewardNum == (ObscuredInt)25)
+			else if (QuestRewardNum == (ObscuredInt)25)
 			{
 				// Quest 25 sets Q24 on row 10 and is the last branch of this chain. Quest 26 has
 				// no branch here, so no status field or sprite is set for it in this chain; its
@@ -242,7 +242,7 @@ public partial class QuestCtr : MonoBehaviour
 			
 			// Quest 26 is the repeatable one. It is greyed just above like every other quest, but
 			// both of its branches switch the button back on.
-			if(this.QuestRewardNum == (ObscuredInt)26)
+			if(QuestRewardNum == (ObscuredInt)26)
 			{
 				// Q25 holds the level from which the next claim is allowed, and the player's level
 				// is cast to float for the comparison. Example: with Q25 = 10 and level 15, 15 ≥
@@ -300,7 +300,7 @@ public partial class QuestCtr : MonoBehaviour
 		// The reward number is 27 + (QuestLeftType − 1) × 7 + (k − 1) for QuestInfok, and the
 		// status field index is that number minus one. This chain covers QuestLeftType 1, numbers
 		// 27–33. These checks run whether or not the 1–26 block matched.
-		if(this.QuestType == 4 && this.QuestLeftType == 1 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 1 && name == "QuestInfo1")
 		{
 			// QuestRewardNum is assigned here, not read, so the value it held on entry is replaced
 			// before the server call; 27 is the first grid number.
@@ -316,7 +316,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 1 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 1 && name == "QuestInfo2")
 		{
 			// QuestInfo2 gives number 28, field Q27 and button row 1.
 			QuestRewardNum = 28;
@@ -325,7 +325,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 1 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 1 && name == "QuestInfo3")
 		{
 			// QuestInfo3 gives 29, field Q28 and row 2.
 			QuestRewardNum = 29;
@@ -334,7 +334,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 1 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 1 && name == "QuestInfo4")
 		{
 			// QuestInfo4 gives 30, field Q29 and row 3.
 			QuestRewardNum = 30;
@@ -343,7 +343,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 1 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 1 && name == "QuestInfo5")
 		{
 			// QuestInfo5 gives 31, field Q30 and row 4.
 			QuestRewardNum = 31;
@@ -352,7 +352,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 1 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 1 && name == "QuestInfo6")
 		{
 			// QuestInfo6 gives 32, field Q31 and row 5.
 			QuestRewardNum = 32;
@@ -361,7 +361,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 1 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 1 && name == "QuestInfo7")
 		{
 			// QuestInfo7 gives 33, field Q32 and row 6. In every chain the button row is k − 1 for
 			// QuestInfok; only the number and field change with QuestLeftType.
@@ -375,7 +375,7 @@ public partial class QuestCtr : MonoBehaviour
 		// This chain starts with a separate if, not a continuation of the else-if chain above.
 		// Because QuestLeftType holds a single value, at most one of the ten chains can match on a
 		// call. QuestLeftType 2 starts at 27 + 7 = 34.
-		if(this.QuestType == 4 && this.QuestLeftType == 2 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 2 && name == "QuestInfo1")
 		{
 			// Number 34 sets field Q33; the button is on row 0.
 			QuestRewardNum = 34;
@@ -384,7 +384,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 2 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 2 && name == "QuestInfo2")
 		{
 			// QuestInfo2 in this chain: 34 + 1 = 35, field Q34, row 1.
 			QuestRewardNum = 35;
@@ -393,7 +393,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 2 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 2 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 36;
 			JsonFxTest.QuestExpStatus1.Q35 = 3;
@@ -401,7 +401,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 2 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 2 && name == "QuestInfo4")
 		{
 			// QuestInfo4: 34 + 3 = 37, field Q36, row 3.
 			QuestRewardNum = 37;
@@ -410,7 +410,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 2 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 2 && name == "QuestInfo5")
 		{
 			QuestRewardNum = 38;
 			JsonFxTest.QuestExpStatus1.Q37 = 3;
@@ -418,7 +418,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 2 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 2 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 39;
 			JsonFxTest.QuestExpStatus1.Q38 = 3;
@@ -426,7 +426,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 2 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 2 && name == "QuestInfo7")
 		{
 			// Chain 2 ends at 40 with field Q39.
 			QuestRewardNum = 40;
@@ -437,7 +437,7 @@ public partial class QuestCtr : MonoBehaviour
 		}
 
 		// QuestLeftType 3 covers numbers 41–47 (27 + 2 × 7 = 41).
-		if(this.QuestType == 4 && this.QuestLeftType == 3 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 3 && name == "QuestInfo1")
 		{
 			QuestRewardNum = 41;
 			JsonFxTest.QuestExpStatus1.Q40 = 3;
@@ -445,7 +445,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 3 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 3 && name == "QuestInfo2")
 		{
 			QuestRewardNum = 42;
 			JsonFxTest.QuestExpStatus1.Q41 = 3;
@@ -453,7 +453,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 3 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 3 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 43;
 			JsonFxTest.QuestExpStatus1.Q42 = 3;
@@ -461,7 +461,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 3 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 3 && name == "QuestInfo4")
 		{
 			QuestRewardNum = 44;
 			JsonFxTest.QuestExpStatus1.Q43 = 3;
@@ -469,7 +469,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 3 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 3 && name == "QuestInfo5")
 		{
 			// QuestInfo5 in chain 3: 27 + 14 + 4 = 45, field Q44, row 4.
 			QuestRewardNum = 45;
@@ -478,7 +478,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 3 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 3 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 46;
 			JsonFxTest.QuestExpStatus1.Q45 = 3;
@@ -486,7 +486,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 3 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 3 && name == "QuestInfo7")
 		{
 			// Chain 3 ends at 47 with field Q46.
 			QuestRewardNum = 47;
@@ -497,7 +497,7 @@ public partial class QuestCtr : MonoBehaviour
 		}
 
 		// QuestLeftType 4 covers numbers 48–54 (27 + 3 × 7 = 48).
-		if(this.QuestType == 4 && this.QuestLeftType == 4 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 4 && name == "QuestInfo1")
 		{
 			QuestRewardNum = 48;
 			JsonFxTest.QuestExpStatus1.Q47 = 3;
@@ -505,7 +505,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 4 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 4 && name == "QuestInfo2")
 		{
 			QuestRewardNum = 49;
 			JsonFxTest.QuestExpStatus1.Q48 = 3;
@@ -513,7 +513,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 4 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 4 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 50;
 			JsonFxTest.QuestExpStatus1.Q49 = 3;
@@ -521,7 +521,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 4 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 4 && name == "QuestInfo4")
 		{
 			// QuestInfo4 in chain 4: 48 + 3 = 51, field Q50, row 3.
 			QuestRewardNum = 51;
@@ -530,7 +530,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 4 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 4 && name == "QuestInfo5")
 		{
 			QuestRewardNum = 52;
 			JsonFxTest.QuestExpStatus1.Q51 = 3;
@@ -538,7 +538,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 4 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 4 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 53;
 			JsonFxTest.QuestExpStatus1.Q52 = 3;
@@ -546,7 +546,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 4 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 4 && name == "QuestInfo7")
 		{
 			// Last of chain 4: 27 + 21 + 6 = 54, field Q53.
 			QuestRewardNum = 54;
@@ -557,7 +557,7 @@ public partial class QuestCtr : MonoBehaviour
 		}
 
 		// QuestLeftType 5 covers numbers 55–61 (27 + 4 × 7 = 55).
-		if(this.QuestType == 4 && this.QuestLeftType == 5 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 5 && name == "QuestInfo1")
 		{
 			QuestRewardNum = 55;
 			JsonFxTest.QuestExpStatus1.Q54 = 3;
@@ -565,7 +565,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 5 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 5 && name == "QuestInfo2")
 		{
 			QuestRewardNum = 56;
 			JsonFxTest.QuestExpStatus1.Q55 = 3;
@@ -573,7 +573,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 5 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 5 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 57;
 			JsonFxTest.QuestExpStatus1.Q56 = 3;
@@ -581,7 +581,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 5 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 5 && name == "QuestInfo4")
 		{
 			// QuestInfo4 in chain 5: 55 + 3 = 58, field Q57, row 3.
 			QuestRewardNum = 58;
@@ -590,7 +590,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 5 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 5 && name == "QuestInfo5")
 		{
 			QuestRewardNum = 59;
 			JsonFxTest.QuestExpStatus1.Q58 = 3;
@@ -598,7 +598,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 5 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 5 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 60;
 			JsonFxTest.QuestExpStatus1.Q59 = 3;
@@ -606,7 +606,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 5 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 5 && name == "QuestInfo7")
 		{
 			// Chain 5 ends at 61 with field Q60.
 			QuestRewardNum = 61;
@@ -617,7 +617,7 @@ public partial class QuestCtr : MonoBehaviour
 		}
 
 		// QuestLeftType 6 covers numbers 62–68 (27 + 5 × 7 = 62).
-		if(this.QuestType == 4 && this.QuestLeftType == 6 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 6 && name == "QuestInfo1")
 		{
 			QuestRewardNum = 62;
 			JsonFxTest.QuestExpStatus1.Q61 = 3;
@@ -625,7 +625,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 6 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 6 && name == "QuestInfo2")
 		{
 			QuestRewardNum = 63;
 			JsonFxTest.QuestExpStatus1.Q62 = 3;
@@ -633,7 +633,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 6 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 6 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 64;
 			JsonFxTest.QuestExpStatus1.Q63 = 3;
@@ -641,7 +641,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 6 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 6 && name == "QuestInfo4")
 		{
 			// QuestInfo4 in chain 6: 62 + 3 = 65, field Q64, row 3.
 			QuestRewardNum = 65;
@@ -650,7 +650,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 6 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 6 && name == "QuestInfo5")
 		{
 			QuestRewardNum = 66;
 			JsonFxTest.QuestExpStatus1.Q65 = 3;
@@ -658,7 +658,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 6 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 6 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 67;
 			JsonFxTest.QuestExpStatus1.Q66 = 3;
@@ -666,7 +666,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 6 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 6 && name == "QuestInfo7")
 		{
 			// Chain 6 ends at 68 with field Q67.
 			QuestRewardNum = 68;
@@ -679,7 +679,7 @@ public partial class QuestCtr : MonoBehaviour
 
 		
 		// QuestLeftType 7 covers numbers 69–75 (27 + 6 × 7 = 69).
-		if(this.QuestType == 4 && this.QuestLeftType == 7 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 7 && name == "QuestInfo1")
 		{
 			QuestRewardNum = 69;
 			JsonFxTest.QuestExpStatus1.Q68 = 3;
@@ -687,7 +687,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 7 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 7 && name == "QuestInfo2")
 		{
 			QuestRewardNum = 70;
 			JsonFxTest.QuestExpStatus1.Q69 = 3;
@@ -695,7 +695,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 7 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 7 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 71;
 			JsonFxTest.QuestExpStatus1.Q70 = 3;
@@ -703,7 +703,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 7 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 7 && name == "QuestInfo4")
 		{
 			// QuestInfo4 in chain 7: 69 + 3 = 72, field Q71, row 3.
 			QuestRewardNum = 72;
@@ -712,7 +712,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 7 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 7 && name == "QuestInfo5")
 		{
 			QuestRewardNum = 73;
 			JsonFxTest.QuestExpStatus1.Q72 = 3;
@@ -720,7 +720,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 7 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 7 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 74;
 			JsonFxTest.QuestExpStatus1.Q73 = 3;
@@ -728,7 +728,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 7 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 7 && name == "QuestInfo7")
 		{
 			// Chain 7 ends at 75 with field Q74.
 			QuestRewardNum = 75;
@@ -739,7 +739,7 @@ public partial class QuestCtr : MonoBehaviour
 		}
 
 		// QuestLeftType 8 covers numbers 76–82 (27 + 7 × 7 = 76).
-		if(this.QuestType == 4 && this.QuestLeftType == 8 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 8 && name == "QuestInfo1")
 		{
 			QuestRewardNum = 76;
 			JsonFxTest.QuestExpStatus1.Q75 = 3;
@@ -747,7 +747,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 8 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 8 && name == "QuestInfo2")
 		{
 			QuestRewardNum = 77;
 			JsonFxTest.QuestExpStatus1.Q76 = 3;
@@ -755,7 +755,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 8 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 8 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 78;
 			JsonFxTest.QuestExpStatus1.Q77 = 3;
@@ -763,7 +763,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 8 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 8 && name == "QuestInfo4")
 		{
 			// QuestInfo4 in chain 8: 76 + 3 = 79, field Q78, row 3.
 			QuestRewardNum = 79;
@@ -772,7 +772,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 8 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 8 && name == "QuestInfo5")
 		{
 			QuestRewardNum = 80;
 			JsonFxTest.QuestExpStatus1.Q79 = 3;
@@ -780,7 +780,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 8 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 8 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 81;
 			JsonFxTest.QuestExpStatus1.Q80 = 3;
@@ -788,7 +788,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 8 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 8 && name == "QuestInfo7")
 		{
 			// Chain 8 ends at 82 with field Q81.
 			QuestRewardNum = 82;
@@ -799,7 +799,7 @@ public partial class QuestCtr : MonoBehaviour
 		}
 
 		// QuestLeftType 9 covers numbers 83–89 (27 + 8 × 7 = 83).
-		if(this.QuestType == 4 && this.QuestLeftType == 9 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 9 && name == "QuestInfo1")
 		{
 			QuestRewardNum = 83;
 			JsonFxTest.QuestExpStatus1.Q82 = 3;
@@ -807,7 +807,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 9 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 9 && name == "QuestInfo2")
 		{
 			QuestRewardNum = 84;
 			JsonFxTest.QuestExpStatus1.Q83 = 3;
@@ -815,7 +815,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 9 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 9 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 85;
 			JsonFxTest.QuestExpStatus1.Q84 = 3;
@@ -823,7 +823,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 9 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 9 && name == "QuestInfo4")
 		{
 			// QuestInfo4 in chain 9: 83 + 3 = 86, field Q85, row 3.
 			QuestRewardNum = 86;
@@ -832,7 +832,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 9 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 9 && name == "QuestInfo5")
 		{
 			QuestRewardNum = 87;
 			JsonFxTest.QuestExpStatus1.Q86 = 3;
@@ -840,7 +840,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 9 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 9 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 88;
 			JsonFxTest.QuestExpStatus1.Q87 = 3;
@@ -848,7 +848,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 9 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 9 && name == "QuestInfo7")
 		{
 			// Chain 9 ends at 89 with field Q88.
 			QuestRewardNum = 89;
@@ -864,7 +864,7 @@ public partial class QuestCtr : MonoBehaviour
 		// QuestLeftType 10 is the last chain and covers numbers 90–96 (27 + 9 × 7 = 90). A
 		// QuestLeftType outside 1–10, a QuestType other than 4, or a name outside QuestInfo1–7
 		// matches nothing and leaves QuestRewardNum as it came in.
-		if(this.QuestType == 4 && this.QuestLeftType == 10 && name == "QuestInfo1")
+		if(QuestType == 4 && QuestLeftType == 10 && name == "QuestInfo1")
 		{
 			QuestRewardNum = 90;
 			JsonFxTest.QuestExpStatus1.Q89 = 3;
@@ -872,7 +872,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(0).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 10 && name == "QuestInfo2")
+		else if(QuestType == 4 && QuestLeftType == 10 && name == "QuestInfo2")
 		{
 			QuestRewardNum = 91;
 			JsonFxTest.QuestExpStatus1.Q90 = 3;
@@ -880,7 +880,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(1).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 10 && name == "QuestInfo3")
+		else if(QuestType == 4 && QuestLeftType == 10 && name == "QuestInfo3")
 		{
 			QuestRewardNum = 92;
 			JsonFxTest.QuestExpStatus1.Q91 = 3;
@@ -888,7 +888,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(2).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 10 && name == "QuestInfo4")
+		else if(QuestType == 4 && QuestLeftType == 10 && name == "QuestInfo4")
 		{
 			// QuestInfo4 in chain 10: 90 + 3 = 93, field Q92, row 3.
 			QuestRewardNum = 93;
@@ -897,7 +897,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(3).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 10 && name == "QuestInfo5")
+		else if(QuestType == 4 && QuestLeftType == 10 && name == "QuestInfo5")
 		{
 			QuestRewardNum = 94;
 			JsonFxTest.QuestExpStatus1.Q93 = 3;
@@ -905,7 +905,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(4).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 10 && name == "QuestInfo6")
+		else if(QuestType == 4 && QuestLeftType == 10 && name == "QuestInfo6")
 		{
 			QuestRewardNum = 95;
 			JsonFxTest.QuestExpStatus1.Q94 = 3;
@@ -913,7 +913,7 @@ public partial class QuestCtr : MonoBehaviour
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Label").GetComponent<UILabel>().text = "완 료";
 			this.QuestObj[4].transform.GetChild(5).FindChild("QuestResultBtn").transform.FindChild("Background").GetComponent<UISprite>().color = new Color(0.5f, 0.5f, 0.5f);
 		}
-		else if(this.QuestType == 4 && this.QuestLeftType == 10 && name == "QuestInfo7")
+		else if(QuestType == 4 && QuestLeftType == 10 && name == "QuestInfo7")
 		{
 			// The highest number set anywhere here is 96, with field Q95: 27 + 9 × 7 + 6 = 96.
 			QuestRewardNum = 96;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Text.RegularExpressions;
 using CodeStage.AntiCheat.ObscuredTypes;
-using Pathfinding;
 using Pathfinding.Serialization.JsonFx;
 
 public class RediceCtr : MonoBehaviour {
