@@ -7,7 +7,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-public static class Scenes
+public static partial class Scenes
 {
 	/// <summary>The game server's address (the setting Network.Start reads).</summary>
 	public static string ServerAddress = "127.0.0.1";
@@ -23,7 +23,6 @@ public static class Scenes
 
 	static void Build(int scene)
 	{
-		Prefabs();
 		Transform hud = Obj("UI Root").transform;
 
 		GameObject net = Obj("ServerNetwork");
@@ -114,19 +113,32 @@ public static class Scenes
 		GameObject stats = Obj("JsonFx");
 		stats.AddComponent<JsonFxTest>().ta = new[] { new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "MonsterStats.json"))) };
 		if (GameObject.Find("FPS") == null) Obj("FPS").AddComponent<FPSDisplayScript>();
+
+		Battle(scene, hud);
+		Growth(scene, hud);
+		Shop(scene, hud);
 	}
 
-	/// <summary>The prefabs the game loads by path; the ones not made here are blank placeholders.</summary>
-	static void Prefabs()
-	{
-	}
+	/// <summary>The battle's objects and prefabs: monsters, bosses, health bars, flags, missiles, effects, buttons, joystick.</summary>
+	static partial void Battle(int scene, Transform hud);
+	/// <summary>The side menu and its panels: equipment, skills, runes, achievements, quests.</summary>
+	static partial void Growth(int scene, Transform hud);
+	/// <summary>The store, options, guide, day dungeon and their popups.</summary>
+	static partial void Shop(int scene, Transform hud);
 
-	static GameObject Effect(string name, string tag)
+	public static GameObject Effect(string name, string tag)
 	{
 		GameObject e = Obj(name, null, tag);
 		e.AddComponent<BoxCollider2D>().enabled = false;
 		e.AddComponent<Animator>();
 		return e;
+	}
+
+	/// <summary>Registers g as the prefab the game loads from path (it leaves the scene).</summary>
+	public static GameObject Prefab(string path, GameObject g)
+	{
+		Resources.Register(path, g);
+		return g;
 	}
 
 	public static GameObject Obj(string name, Transform parent = null, string tag = null, bool active = true, Vector3 position = default(Vector3))
@@ -139,7 +151,7 @@ public static class Scenes
 		return g;
 	}
 
-	static T[] Blank<T>(int n) where T : UnityEngine.Object, new()
+	public static T[] Blank<T>(int n) where T : UnityEngine.Object, new()
 	{
 		return Enumerable.Range(0, n).Select(i => new T { name = typeof(T).Name + i }).ToArray();
 	}

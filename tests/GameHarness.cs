@@ -16,6 +16,8 @@ using Xunit;
 public sealed class ServerFixture : IDisposable
 {
 	static readonly HttpClient http = new HttpClient();
+	/// <summary>The loopback address the server stand-in listens on for this run (env GAME_TEST_HOST, default 127.0.0.1).</summary>
+	public static readonly string Host = Environment.GetEnvironmentVariable("GAME_TEST_HOST") ?? "127.0.0.1";
 	readonly Process server;
 	/// <summary>What the server stand-in printed, one line a request.</summary>
 	public static readonly List<string> Output = new List<string>();
@@ -23,7 +25,7 @@ public sealed class ServerFixture : IDisposable
 	public ServerFixture()
 	{
 		string dll = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/GameServer/bin/Debug/net10.0/GameServer.dll"));
-		server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --port 80") { RedirectStandardOutput = true, UseShellExecute = false });
+		server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --port 80 --host " + Host) { RedirectStandardOutput = true, UseShellExecute = false });
 		server.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Output) Output.Add(e.Data); };
 		server.BeginOutputReadLine();
 		for (int i = 0; i < 100; i++)
@@ -37,7 +39,7 @@ public sealed class ServerFixture : IDisposable
 	public static string Post(string php, params (string, string)[] fields)
 	{
 		var form = new FormUrlEncodedContent(fields.Select(f => new KeyValuePair<string, string>(f.Item1, f.Item2)));
-		HttpResponseMessage r = http.PostAsync("http://127.0.0.1:80/" + php, form).Result;
+		HttpResponseMessage r = http.PostAsync("http://" + Host + ":80/" + php, form).Result;
 		r.EnsureSuccessStatusCode();
 		return r.Content.ReadAsStringAsync().Result;
 	}
@@ -54,7 +56,7 @@ public static class Game
 	static Game() { UnityEngine.Debug.Logged += line => Log.Add(line); }
 
 	/// <summary>Starts the game as the start does; a user name makes a returning player.</summary>
-	public static void Start(string user = null, int seed = 1)
+	public static void Start(string user = null, int seed = 1, string server = null)
 	{
 		ResetStatics();
 		EngineLoop.Reset();
@@ -63,6 +65,7 @@ public static class Game
 		PlayerPrefs.Reload();
 		if (user != null) { PlayerPrefs.SetString("IDS6", user); PlayerPrefs.Save(); }
 		UnityEngine.Random.InitState(seed);
+		Scenes.ServerAddress = server ?? ServerFixture.Host;
 		Scenes.Start();
 	}
 

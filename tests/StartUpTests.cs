@@ -85,8 +85,8 @@ public class StartUpTests
 	[Fact]
 	public void ANetworkErrorShowsThePopupAndQuits()
 	{
-		Scenes.ServerAddress = "127.0.0.2";
-		try { Game.Start(); Game.Run(61f); } finally { Scenes.ServerAddress = "127.0.0.1"; }
+		Game.Start(server: "127.0.0.254");
+		Game.Run(61f);
 		Assert.NotNull(GameObject.Find("okNetworkPopup(Clone)"));
 		Assert.False(EngineLoop.Quit);
 		Game.Run(5.5f);

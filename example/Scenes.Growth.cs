@@ -1,0 +1,6 @@
+// The start's part for the growth jobs: the objects the code looks up and the prefabs it loads.
+using UnityEngine;
+
+public static partial class Scenes
+{
+}
