@@ -30,11 +30,6 @@ public static partial class Scenes
 		network.IPAddres = ServerAddress;
 		network.Items = new[] { "SWORDITEM", "HELMETITEM", "ARMORITEM", "GLOVEITEM", "BOOTSITEM", "RINGITEM", "EARRINGITEM", "NECKLACEITEM" }
 			.Select(tag => Obj(tag.Replace("ITEM", "").ToLower(), hud, tag)).ToArray();
-		GameObject relicGrid = Obj("RelicGrid", hud, null, false);
-		relicGrid.AddComponent<UIGrid>();
-		relicGrid.AddComponent<UICenterOnChild>();
-		relicGrid.AddComponent<RelicGrid>();
-		network.ObjOff = new[] { Obj("item", hud, null, false), Obj("skill", hud, null, false), Obj("relic", hud, null, false), relicGrid, Obj("achievement", hud, null, false) };
 
 		GameObject cam = Obj("Main Camera", null, "MainCamera");
 		cam.AddComponent<AudioSource>();
@@ -113,6 +108,13 @@ public static partial class Scenes
 		GameObject stats = Obj("JsonFx");
 		stats.AddComponent<JsonFxTest>().ta = new[] { new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "MonsterStats.json"))) };
 		if (GameObject.Find("FPS") == null) Obj("FPS").AddComponent<FPSDisplayScript>();
+
+		// The side-menu tabs (active, so their Start runs at load, after the player's)
+		GameObject relicGrid = Obj("RelicGrid", hud);
+		relicGrid.AddComponent<UIGrid>();
+		relicGrid.AddComponent<UICenterOnChild>();
+		relicGrid.AddComponent<RelicGrid>();
+		network.ObjOff = new[] { Obj("item", hud), Obj("skill", hud), Obj("relic", hud), relicGrid, Obj("achievement", hud) };
 
 		Battle(scene, hud);
 		Growth(scene, hud);
