@@ -78,4 +78,108 @@ public class GrowthTests
 		Game.Do("send ring/UpgradeButton ItemAccessoryUpgrade", "wait 0.2");
 		Assert.StartsWith("장신구 레벨은 수호자 업적 레벨 만큼", Game.Text("okPopup(Clone)/InfoLabel"));
 	}
+
+	static string[] Points(int n) { return Enumerable.Repeat("levelupskillpoint", n).ToArray(); }
+
+	[Fact]
+	public void J26_ASkillIsLearnedWithAPointAndNothingHappensWithoutOne()
+	{
+		string user = Player("SKILL", skills: Points(1));
+		Open(user, "skill");
+		Game.Do("send skill Skill3TextOutPut", "send skill SkillUpgrade", "wait 0.2");
+		Assert.Equal(1, (int)Game.Record(user)["SKILLPOINT"]);
+		Game.Do("send skill Skill1TextOutPut", "send skill SkillUpgrade", "wait 0.2");
+		Assert.Equal(1, (int)Game.Record(user)["SKILL1LEVEL"]);
+		Assert.Equal("lv. 1", Game.Text("SkillSlot1Label"));
+		Assert.Equal("남은 스킬 포인트 [ff0000]0[-]", Game.Text("SkillPointLabel"));
+		Game.Do("send skill SkillUpgrade", "wait 0.2");
+		Assert.Equal(1, (int)Game.Record(user)["SKILL1LEVEL"]);
+		Assert.Equal(0, CharacterUpgrade.ClickCheck);
+	}
+
+	[Fact]
+	public void SkillTwoCannotBeLearnedWhileItsBuffIsOn()
+	{
+		string user = Player("BUFF", skills: Points(1));
+		Open(user, "skill");
+		global::Player.Skill2BuffCheck = true;
+		Game.Do("send skill Skill2TextOutPut", "send skill SkillUpgrade", "wait 0.2");
+		Assert.Equal("스킬 사용 중에는 배울 수 없습니다.", Chat);
+		Assert.Equal(0, (int)Game.Record(user)["SKILL2LEVEL"]);
+	}
+
+	[Fact]
+	public void SkillLaddersGiveTheirBonusesAtLoadAndWhenAStepIsReached()
+	{
+		string user = Player("LADDER", skills: Points(80).Concat(Enumerable.Repeat("skill1", 19)).Concat(Enumerable.Repeat("skill2", 60)).ToArray());
+		Open(user, "skill");
+		Assert.Equal(10, (int)skillupgrade.SkillAtk);
+		Assert.Equal(25, (int)skillupgrade.SkillPierce);
+		Game.Do("send skill Skill1TextOutPut", "send skill SkillUpgrade", "wait 0.2");
+		Assert.Equal(20, (int)Game.Record(user)["SKILL1LEVEL"]);
+		Assert.Equal(20, (int)skillupgrade.SkillAtk);
+		Assert.Equal("\n[8d1a07]" + (10 + 1 + 20) + "[-]", Game.Text("item/FirstRightStatusLabel"));
+	}
+
+	// Rare skeleton blue +10 (option 5), goblin red and yellow +0, skeleton red +45 (options 20, 18, 7).
+	static readonly string[] Runes = { "1213:1000500000030", "1121:0000000000030", "1122:0000000000030", "1111:4502001800730" };
+
+	static bool Shown(string rune) { return Network.ObjOffStatic[3].transform.FindChild(rune).gameObject.activeSelf; }
+
+	[Fact]
+	public void J27_ARuneIsSelectedAndTheBagIsFilteredByColourAndRace()
+	{
+		Open(Player("PICK", runes: Runes), "relic");
+		Game.Do("send 213 OnClick");
+		Assert.StartsWith("[785417]레어 해골의 룬(파랑) + 10[-]\n[351E1E]스킬 쿨타임 감소", Game.Text("RelicInfoLabel"));
+		Assert.Contains("10강 : 적중 + 5%(최하)", Game.Text("RelicInfoLabel"));
+		Assert.Equal("6600", Game.Text("InchentGoldLabel"));
+		Assert.Equal("213", GameObject.Find("equip").GetComponent<RelicEquip>().RuneName);
+		Assert.Same(GameObject.Find("213"), GameObject.Find("Inchent").GetComponent<InchentUpgrade>().RelicCheckObj);
+		Game.Do("send Red RelicColorRange");
+		Assert.False(Shown("213"));
+		Assert.True(Shown("121") && Shown("111"));
+		Game.Do("send RacePopup OnClick", "send \"RacePopup/Drop-down List/1\" OnClick");
+		Assert.True(Shown("121") && Shown("122"));
+		Assert.False(Shown("111") || Shown("213"));
+	}
+
+	[Fact]
+	public void TheColourFilterWaitsForTheSideMenu()
+	{
+		Open(Player("SHUT", runes: Runes), "relic");
+		Game.Do("send Sidebutton OnPress true", "wait 0.2", "send Red RelicColorRange");
+		Assert.True(Shown("213"));
+	}
+
+	[Fact]
+	public void J28_RunesAreEquippedAndUnequippedWithTheirSetBonus()
+	{
+		string user = Player("EQUIP", runes: Runes);
+		Open(user, "relic");
+		Game.Do("send 121 OnClick", "send equip OnEquip", "wait 0.2", "send 122 OnClick", "send equip OnEquip", "wait 0.2");
+		Assert.Equal("\n[8d1a07]34[-]", Game.Text("item/FirstRightStatusLabel"));
+		Assert.Same(GameObject.Find("121"), global::Player.RuneRedObj1);
+		Assert.Equal(2121, (int)Game.Record(user)["R2"]);
+		Game.Do("send 111 OnClick", "send equip OnEquip", "wait 0.2");
+		Assert.Same(GameObject.Find("121"), GameObject.Find("1").GetComponent<RelicEquip>().RuneClickObj);
+		Game.Do("send 1 OffEquip", "wait 0.2");
+		Assert.Equal("\n[8d1a07]11[-]", Game.Text("item/FirstRightStatusLabel"));
+		Assert.Equal("_0005_rune-hole-red", GameObject.Find("1").GetComponent<RelicEquip>().transform.FindChild("Sprite").GetComponent<UISprite>().spriteName);
+		Assert.Equal(1121, (int)Game.Record(user)["R2"]);
+		Game.Do("send 1 OffEquip", "wait 0.2");
+		Assert.Equal(11f, (float)global::Player.PlayerSat.ATK + (float)CharacterUpgrade.UpgradeATK);
+	}
+
+	[Fact]
+	public void AThreePieceSetCountsOnlyAtThree()
+	{
+		Open(Player("SET", runes: new[] { "1141:0000000000030", "1142:0000000000030", "1143:0000000000030" }), "relic");
+		Game.Do("send 141 OnClick", "send equip OnEquip", "send 142 OnClick", "send equip OnEquip");
+		Assert.Equal(0f, (float)global::Player.PlayerSat.DMGDOWN);
+		Game.Do("send 143 OnClick", "send equip OnEquip");
+		Assert.Equal(10f, (float)global::Player.PlayerSat.DMGDOWN);
+		Game.Do("send 2 OffEquip");
+		Assert.Equal(0f, (float)global::Player.PlayerSat.DMGDOWN);
+	}
 }
