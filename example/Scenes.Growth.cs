@@ -86,8 +86,8 @@ public static partial class Scenes
 		race.eventReceiver = net.ObjOff[2];
 		race.functionName = "RaceCheck";
 		relic.RediceObj = Obj("RedicePopup", hud, null, false);
-		relic.RediceObj.AddComponent<RediceCtr>();
-		relic.RediceQuestionObj = Obj("RediceQuestion", relic.RediceObj.transform, null, false);
+		relic.RediceQuestionObj = Obj("RediceQuestion", hud, null, false);
+		relic.RediceObj.AddComponent<RediceCtr>().RediceQuestobj = relic.RediceQuestionObj;
 		Obj("MileageBar", relic.RediceObj.transform).AddComponent<UISlider>();
 
 		GameObject rune = Obj("runeslot");

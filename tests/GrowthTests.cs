@@ -182,4 +182,138 @@ public class GrowthTests
 		Game.Do("send 2 OffEquip");
 		Assert.Equal(0f, (float)global::Player.PlayerSat.DMGDOWN);
 	}
+
+	/// <summary>Seeds the engine's random numbers so that the next Random.Range(1, 101), the enchant roll, is the given value.</summary>
+	static void NextRoll(int roll)
+	{
+		int seed = Enumerable.Range(0, 100000).First(s => new System.Random(s).Next(1, 101) == roll);
+		UnityEngine.Random.InitState(seed);
+	}
+
+	static ItemClick Rune(string name) { return GameObject.Find(name).GetComponent<ItemClick>(); }
+
+	[Fact]
+	public void J29_ARuneIsEnchantedWithGoldButNotWhileEquipped()
+	{
+		string user = Player("ENCH", gold: 100000, runes: new[] { "1213:1000500000030", "2121:0000000000030" });
+		Open(user, "relic");
+		Game.Do("send 121 OnClick", "send Inchent InchentClick");
+		Assert.Equal("착용중인 룬은 강화 할수 없습니다.", Chat);
+		NextRoll(56);
+		Game.Do("send 213 OnClick", "send Inchent InchentClick", "wait 0.2");
+		Assert.Equal("룬 11단계 강화 성공 하였습니다.", Chat);
+		Assert.Equal(11, Rune("213").inchent);
+		Assert.Equal(100000 - 6600, (int)Game.Record(user)["GOLD"]);
+		Assert.Equal("93,400", Game.Text("Gold"));
+	}
+
+	[Theory]
+	[InlineData("1115:0100000000030", 11, 1)]  // +1..+15: (95 - 5i) %
+	[InlineData("1115:1500000000030", 81, 15)]
+	[InlineData("1115:2000000000030", 86, 20)] // +16..+29: 15 %
+	[InlineData("1115:3500000000040", 86, 35)] // +30 and above: 15 %
+	public void EnchantSucceedsAboveItsBand(string rune, int first, int inchent)
+	{
+		Open(Player("ODDS", gold: 10000000, runes: rune), "relic");
+		Game.Do("send 115 OnClick");
+		NextRoll(first - 1);
+		Game.Do("send Inchent InchentClick", "wait 0.2");
+		Assert.Equal(inchent, Rune("115").inchent);
+		Assert.EndsWith("실패 하였습니다.", Chat);
+		NextRoll(first);
+		Game.Do("send Inchent InchentClick", "wait 0.2");
+		Assert.Equal(inchent + 1, Rune("115").inchent);
+		Assert.EndsWith("성공 하였습니다.", Chat);
+	}
+
+	[Theory]
+	[InlineData("1115:1000000000030", new string[0], "6600")]         // 600 a level up to +29
+	[InlineData("1115:3500000000040", new string[0], "90000")]        // 2500 a level at +30..39
+	[InlineData("1115:4500000000050", new string[0], "230000")]       // 5000 at +40..49
+	[InlineData("1115:5500000000060", new string[0], "420000")]       // 7500 at +50..59
+	[InlineData("1115:6000000000070", new string[0], "610000")]       // 10000 from +60
+	[InlineData("1115:1000000000030", new[] { "achieve2" }, "6435")]  // the blacksmith takes 2.5 % a level off
+	[InlineData("1115:3000000000030", new string[0], "1")]            // at the transcend cap, stones: 1 at +30..34
+	[InlineData("1115:5000000000050", new string[0], "5")]            // 5 at +50..54
+	public void EnchantCostsGoByBand(string rune, string[] achieve, string cost)
+	{
+		Open(Player("COST", achieve: achieve, runes: rune), "relic");
+		Game.Do("send 115 OnClick");
+		Assert.Equal(cost, Game.Text("InchentGoldLabel"));
+	}
+
+	[Fact]
+	public void J30_ARuneAtItsCapIsTranscendedWithStones()
+	{
+		string user = Player("TRANS", gold: 100000, runes: "1112:3000000000030");
+		Open(user, "relic");
+		Game.Do("send 112 OnClick", "send Inchent InchentClick");
+		Assert.Equal("초월", Game.Text("Inchent/Label"));
+		Assert.Equal("초월의돌이 부족합니다.", Chat);
+		ServerFixture.Post("buytc.php", ("USERNAME", user));
+		Open(user, "relic");
+		Game.Do("send 112 OnClick", "send Inchent InchentClick");
+		Assert.StartsWith("룬 초월을 하면 1단계 더 강화할 수 있습니다.", Game.Text("okcancleTCPopup(Clone)/InfoLabel"));
+		Game.Do("send \"okcancleTCPopup(Clone)/OK\" TCCount", "wait 0.2");
+		Assert.Null(GameObject.Find("okcancleTCPopup(Clone)"));
+		Assert.Equal("강화", Game.Text("Inchent/Label"));
+		Assert.Equal("77500", Game.Text("InchentGoldLabel"));
+		Assert.Equal(31, Rune("112").TCcount);
+		Assert.Equal(31, (int)Game.Record(user)["R1_TC"]);
+		Assert.Equal(9, (int)Game.Record(user)["TC"]);
+		Assert.Equal("9 개", Game.Text("TCLabel"));
+	}
+
+	[Fact]
+	public void J31_APlus45OptionIsRerolledForGems()
+	{
+		string user = Player("DICE", gem: 1000, runes: new[] { "1213:1000500000030", "1111:4502001800750" });
+		Open(user, "relic");
+		Game.Do("send 213 OnClick", "send relic RediceOpen", "send RedicePopup Redice");
+		Assert.Equal("재굴림은 45강 이상만 가능합니다.", Chat);
+		Game.Do("send 111 OnClick", "send relic RediceOpen");
+		Assert.Equal("500", Game.Text("RedicePopup/Gems/RediceGemLabel"));
+		Assert.Equal("회피 + 2.5%", Game.Text("RedicePopup/Labels/RediceBaseOption"));
+		Game.Do("send RedicePopup Redice", "wait 0.2");
+		string after = Game.Text("RedicePopup/Labels/RediceAfterOption");
+		Assert.NotEqual("", after);
+		Assert.Equal("1/6", Game.Text("MileageBar/Label"));
+		Assert.Equal(500, (int)Game.Record(user)["GEM"]);
+		Game.Do("send RedicePopup RediceOK", "wait 0.2");
+		Assert.StartsWith(Rune("111").optionname45str, after);
+		Assert.Contains("45강 : " + after, Game.Text("RelicInfoLabel"));
+		Assert.NotEqual(7, (int)Game.Record(user)["R2_O3"]);
+	}
+
+	[Fact]
+	public void RerollRefusesEquippedRunesAndTooFewGemsButTheSixthIsFree()
+	{
+		string user = Player("FREE", gem: 3000, runes: new[] { "2111:4502001800750", "1112:4502001800750" });
+		for (int i = 0; i < 6; i++) ServerFixture.Post("redice.php", ("USERNAME", user));
+		Open(user, "relic");
+		Game.Do("send 111 OnClick", "send relic RediceOpen", "send RedicePopup Redice");
+		Assert.Equal("착용중인 룬은 재굴림 할수 없습니다.", Chat);
+		Game.Do("send 112 OnClick", "send relic RediceOpen");
+		Assert.Equal("무료", Game.Text("RedicePopup/Gems/RediceGemLabel"));
+		Game.Do("send RedicePopup Redice", "wait 0.2");
+		Assert.Equal("0/6", Game.Text("MileageBar/Label"));
+		Game.Do("send RedicePopup RediceCancle", "send relic RediceOpen", "send RedicePopup Redice");
+		Assert.Equal("재굴림은 45강 이상만 가능합니다.", Chat);
+	}
+
+	[Fact]
+	public void J32_ARuneIsSold()
+	{
+		string user = Player("SELL", runes: new[] { "1213:1000500000030", "2121:0000000000030" });
+		Open(user, "relic");
+		Game.Do("send 121 OnClick", "send Sell OnClick");
+		Assert.Equal("착용중인 룬은 판매 할수 없습니다.", Chat);
+		Game.Do("send 213 OnClick", "send Sell OnClick");
+		Assert.Equal("선택한 룬을 판매 하시겠습니까?", Game.Text("okcancleRuneSellPopup(Clone)/InfoLabel"));
+		Game.Do("send \"okcancleRuneSellPopup(Clone)/OK\" RuneInchentSellOk", "wait 0.2");
+		Assert.Null(GameObject.Find("okcancleRuneSellPopup(Clone)"));
+		Assert.Null(GameObject.Find("213"));
+		Assert.Equal(2121, (int)Game.Record(user)["R1"]);
+		Assert.Equal(0, (int)Game.Record(user)["R2"]);
+	}
 }
