@@ -316,4 +316,97 @@ public class GrowthTests
 		Assert.Equal(2121, (int)Game.Record(user)["R1"]);
 		Assert.Equal(0, (int)Game.Record(user)["R2"]);
 	}
+
+	static string Grails(string name, int grails, int playtime = 0, params string[] achieve)
+	{
+		string user = Player(name, achieve: achieve);
+		ServerFixture.Post("getachieve.php", ("USERNAME", user), ("GET_ACHIEVE", grails.ToString()));
+		ServerFixture.Post("achieveexp.php", ("USERNAME", user), ("PLAYTIME", playtime.ToString()));
+		return user;
+	}
+
+	static bool Enabled(string button) { return GameObject.Find(button).GetComponent<BoxCollider>().enabled; }
+
+	[Fact]
+	public void J33_AnAchievementIsUpgradedWithGrailsWhenItsBarIsFull()
+	{
+		string user = Grails("GRAIL", 300, playtime: 90);
+		Open(user, "achievement");
+		Assert.True(Enabled("OldBoy/UpgradeButton"));
+		Assert.Equal("[ffffff]12[-]", Game.Text("OldBoy/GrailLabel"));
+		Game.Do("send Guardian UpgradeClick", "wait 0.2");
+		Assert.Equal(1f, (float)Game.Record(user)["ACHIEVE10"]);
+		Game.Do("send OldBoy UpgradeClick", "wait 0.2");
+		Assert.Equal(2f, (float)Game.Record(user)["ACHIEVE1"]);
+		Assert.Equal("올드보이 lv 2", Game.Text("OldBoy/InfoName"));
+		Assert.Equal("[ffffff]33[-]", Game.Text("OldBoy/GrailLabel"));
+		Assert.Equal("90 / 225", Game.Text("OldBoy/Progress Bar/Label"));
+		Assert.False(Enabled("OldBoy/UpgradeButton"));
+	}
+
+	[Theory]
+	[InlineData("OldBoy", "achieve1", 10, "올드보이 업적은 10개까지만 가능합니다.")]
+	[InlineData("Chaser", "achieve5", 20, "추적자 업적은 20개까지만 가능합니다.")]
+	public void AchievementsStopAtTheirCap(string row, string word, int levels, string message)
+	{
+		string user = Grails("CAP", 100000, 0, Enumerable.Repeat(word, levels).ToArray());
+		Open(user, "achievement");
+		Game.Do("send " + row + " UpgradeClick", "wait 0.2");
+		Assert.Equal(message, Chat);
+		Assert.Equal(levels + 1f, (float)Game.Record(user)[word.ToUpper()]);
+	}
+
+	[Fact]
+	public void TheTroubleshooterAlsoGivesASkillPoint()
+	{
+		string user = Grails("TROUBLE", 250);
+		Open(user, "achievement");
+		Game.Do("send Trouble UpgradeClick", "wait 0.2");
+		Assert.Equal(2f, (float)Game.Record(user)["ACHIEVE11"]);
+		Assert.Equal(1, (int)Game.Record(user)["SKILLPOINT"]);
+		Assert.Equal(1, (int)global::Player.PlayerSat.SKILLPOINT);
+	}
+
+	static int Quest(string user, string field) { return (int)Newtonsoft.Json.Linq.JObject.Parse(ServerFixture.Post("quest.php", ("USERNAME", user)))[field]; }
+
+	[Fact]
+	public void J34_QuestsAreOpenedBrowsedAndTheLevelQuestIsClaimedOncePerTenLevels()
+	{
+		string user = Player("QUEST");
+		Game.Start(user);
+		Game.Do("wait 1", "send Quest QuestOpen", "wait 0.2");
+		Assert.True(GameObject.Find("PopupPanel").GetComponent<PopUpCtr>().QuestObj.activeSelf);
+		Assert.Equal("룬 강화 성공 10회", Game.Text("QuestInfo1/QuestInfoIn"));
+		Game.Do("send MainQuest ClickBtn", "send QuestSelect12 QuestLeftClickBtn");
+		Assert.Equal(26, QuestCtr.QuestRewardNum);
+		Assert.Equal("0레벨 달성", Game.Text("QuestInfo1/QuestInfoIn"));
+		Game.Do("send QuestInfo1 QuestBosang", "wait 0.2");
+		Assert.Equal("퀘스트 보상을 수령 하였습니다.", Chat);
+		Assert.Equal(10, Quest(user, "Q25"));
+		Assert.Equal("10레벨 달성", Game.Text("QuestInfo1/QuestInfoIn"));
+		Game.Do("send QuestInfo1 QuestBosang", "wait 0.2");
+		Assert.Equal("해당 퀘스트를 이미 수령하였습니다.\n10레벨 마다 한번씩 받을수 있습니다.", Chat);
+		Assert.Equal(10, Quest(user, "Q25"));
+		Assert.True(Enabled("QuestInfo1/QuestResultBtn"));
+	}
+
+	[Fact]
+	public void AQuestGoesFromOpenToClaimableToDone()
+	{
+		string user = Player("STATE");
+		Game.Start(user);
+		Game.Do("wait 1", "send Quest QuestOpen", "wait 0.2");
+		Assert.False(Enabled("QuestInfo1/QuestResultBtn"));
+		JsonFxTest.QuestExpStatus1.Q0 = 1;
+		Game.Do("send TodayQuest ClickBtn", "send QuestSelect1 QuestLeftClickBtn");
+		Assert.True(GameObject.Find("QuestSelect1/newsprite").activeSelf);
+		Assert.True(Enabled("QuestInfo1/QuestResultBtn"));
+		Game.Do("send QuestInfo1 QuestBosang", "wait 0.2");
+		Assert.Equal(2, (int)JsonFxTest.QuestExpStatus1.Q0);
+		Assert.True(GameObject.Find("QuestSelect1/endsprite").activeSelf);
+		Assert.Equal(2, Quest(user, "Q0"));
+		Game.Do("send Quest QuestOpen", "wait 0.2", "send QuestSelect1 QuestLeftClickBtn");
+		Assert.Equal("완 료", Game.Text("QuestInfo1/QuestResultBtn/Label"));
+		Assert.False(Enabled("QuestInfo1/QuestResultBtn"));
+	}
 }
