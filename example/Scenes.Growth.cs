@@ -16,19 +16,17 @@ public static partial class Scenes
 		GameObject side = Obj("SideUI", hud);
 		GameObject sideButton = Obj("Sidebutton", side.transform);
 		SideUICtr sideUI = sideButton.AddComponent<SideUICtr>();
-		sideUI.PlayerObj = player;
-		sideUI.scrollview = Panel("ScrollView", hud);
-		sideUI.Relicscrollview = Panel("RelicScrollView", hud);
-		sideUI.Achievescrollview = Panel("AchieveScrollView", hud);
-		sideUI.Storescrollview = Panel("StoreScrollView", hud);
+		sideUI.scrollview = Obj("ScrollView", hud);
+		sideUI.Relicscrollview = Obj("RelicScrollView", hud);
+		sideUI.Achievescrollview = Obj("AchieveScrollView", hud);
+		sideUI.Storescrollview = Obj("StoreScrollView", hud);
 		sideUI.RelicInfoLabel = Obj("RelicInfoLabel", hud).AddComponent<UILabel>();
 		GameObject grid = Obj("Grid", sideUI.scrollview.transform);
-		grid.AddComponent<UIGrid>();
-		Obj("AchieveGrid", sideUI.Achievescrollview.transform).AddComponent<UIGrid>();
-		Obj("StoreGrid", sideUI.Storescrollview.transform).AddComponent<UIGrid>();
+		GameObject achieveGrid = Obj("AchieveGrid", sideUI.Achievescrollview.transform);
+		Obj("StoreGrid", sideUI.Storescrollview.transform);
 		Obj("Storebtn", sideUI.Storescrollview.transform);
 		net.ObjOff[3].transform.SetParent(sideUI.Relicscrollview.transform, false);
-		Obj("Inven", hud).AddComponent<UISprite>();
+		Obj("Inven", hud);
 
 		// The equipment rows (Network.Items, tagged SWORDITEM …) with their upgrade buttons.
 		foreach (GameObject row in net.Items)
@@ -53,9 +51,9 @@ public static partial class Scenes
 		// The skill panel.
 		GameObject skills = Obj("LockTrans", hud);
 		foreach (string label in new[] { "SkillSlot1Label", "SkillSlot2Label", "SkillSlot3Label", "SkillSlot4Label", "SkillPointLabel", "SkillInfoLabel", "SkillLevelInfoLabel" })
-			Obj(label, skills.transform).AddComponent<UILabel>();
-		foreach (string button in new[] { "Skill1", "Skill2", "Skill3", "Skill4", "SkillUp" })
-			Obj(button, skills.transform).AddComponent<BoxCollider>();
+			Obj(label, skills.transform);
+		Obj("Skill3", skills.transform);
+		Obj("Skill4", skills.transform);
 
 		// The rune panel: enchant, equip and sell buttons (hidden until a rune is chosen), the five slots,
 		// the colour filter buttons, the race filter popup and the reroll popup.
@@ -63,22 +61,16 @@ public static partial class Scenes
 		InchentUpgrade up2 = inchent.AddComponent<InchentUpgrade>();
 		Obj("Label", inchent.transform).AddComponent<UILabel>().text = "강화";
 		up2.InchentGold = Obj("InchentGoldLabel", hud).AddComponent<UILabel>();
-		Obj("GoldSprite", hud).AddComponent<UISprite>().spriteName = "gold";
+		Obj("GoldSprite", hud);
 		GameObject equip = Obj("equip", hud);
 		equip.AddComponent<RelicEquip>();
 		GameObject sell = Obj("Sell", hud);
 		sell.AddComponent<RelicSell>();
 		sideUI.hidebutton = new[] { inchent, equip, sell };
-		foreach (GameObject b in sideUI.hidebutton) b.AddComponent<BoxCollider>();
 		relic.RelicInfoLabel = sideUI.RelicInfoLabel;
 		relic.RelicOpen = new[] { Obj("ColletctRelic", hud, null, false), Obj("NormalSell", hud, null, false), Obj("Slot", hud, null, false) };
 		relic.RelicOffEquip = Enumerable.Range(1, 5).Select(i => Obj(i.ToString(), hud)).ToArray();
-		foreach (GameObject slot in relic.RelicOffEquip)
-		{
-			slot.AddComponent<RelicEquip>();
-			slot.AddComponent<BoxCollider>();
-			Obj("Sprite", slot.transform).AddComponent<UISprite>();
-		}
+		foreach (GameObject slot in relic.RelicOffEquip) slot.AddComponent<RelicEquip>();
 		foreach (string color in new[] { "Red", "Yellow", "Blue", "Green", "Purple" })
 			Obj(color, hud).AddComponent<RelicEquip>();
 		UIPopupList race = Obj("RacePopup", hud).AddComponent<UIPopupList>();
@@ -88,26 +80,23 @@ public static partial class Scenes
 		relic.RediceObj = Obj("RedicePopup", hud, null, false);
 		relic.RediceQuestionObj = Obj("RediceQuestion", hud, null, false);
 		relic.RediceObj.AddComponent<RediceCtr>().RediceQuestobj = relic.RediceQuestionObj;
-		Obj("MileageBar", relic.RediceObj.transform).AddComponent<UISlider>();
+		Obj("MileageBar", relic.RediceObj.transform);
 
 		GameObject rune = Obj("runeslot");
 		ItemClick click = rune.AddComponent<ItemClick>();
-		Obj("Sprite", rune.transform).AddComponent<UISprite>();
-		Obj("Background", rune.transform).AddComponent<UISprite>().spriteName = "rune";
+		Obj("Sprite", rune.transform);
+		Obj("Background", rune.transform);
 		click.NewSprite = Obj("NewSprite", rune.transform).AddComponent<UISprite>();
 		click.EquipSprite = Obj("EquipSprite", rune.transform, null, false).AddComponent<UISprite>();
 		Prefab("Prefab/runeslot", rune);
-		Popup("Prefab/popup/okPopup", null);
-		Popup("Prefab/popup/okcancleTCPopup", "TCCount");
-		Popup("Prefab/popup/okcancleRuneSellPopup", "RuneInchentSellOk");
+		Popup("Prefab/popup/okcancleTCPopup");
+		Popup("Prefab/popup/okcancleRuneSellPopup");
 
 		// The achievement rows.
 		foreach (string name in new[] { "OldBoy", "BlackSmith", "HitMan", "TrickSter", "Chaser", "DrugIntoxication", "Maniac", "Champion", "Destroyer", "Guardian", "Trouble" })
 		{
-			GameObject row = Obj(name, GameObject.Find("AchieveGrid").transform);
+			GameObject row = Obj(name, achieveGrid.transform);
 			row.AddComponent<AchieveCtr>().GrailLabel = Obj("GrailLabel", row.transform).AddComponent<UILabel>();
-			Obj("Progress Bar", row.transform).AddComponent<UISlider>();
-			Obj("UpgradeButton", row.transform).AddComponent<BoxCollider>();
 		}
 
 		// The quest popup: tabs TodayQuest … EventQuest, the detail panel (QuestInfo1-7) and the list (QuestSelect1-12).
@@ -115,7 +104,6 @@ public static partial class Scenes
 		GameObject[] tabs = new[] { "TodayQuest", "WeekQuest", "MainQuest", "EventQuest" }.Select(n => Obj(n, quest.transform)).ToArray();
 		GameObject info = Obj("QuestInfo", quest.transform);
 		GameObject list = Obj("QuestList", quest.transform);
-		list.AddComponent<UIGrid>();
 		GameObject[] infos = Enumerable.Range(1, 7).Select(i => Obj("QuestInfo" + i, info.transform)).ToArray();
 		GameObject[] rows = Enumerable.Range(1, 12).Select(i => Obj("QuestSelect" + i, list.transform)).ToArray();
 		foreach (GameObject r in rows) Obj("Label", r.transform).AddComponent<UILabel>();
@@ -128,19 +116,11 @@ public static partial class Scenes
 		}
 	}
 
-	static GameObject Panel(string name, Transform parent)
-	{
-		GameObject g = Obj(name, parent);
-		g.AddComponent<UIPanel>();
-		return g;
-	}
-
-	/// <summary>A popup prefab: InfoLabel and an OK button whose PopUpCtr method is the one named (the button's setting).</summary>
-	static void Popup(string path, string ok)
+	/// <summary>A confirm popup whose OK button carries PopUpCtr (its configured method: TCCount, RuneInchentSellOk).</summary>
+	static void Popup(string path)
 	{
 		GameObject p = Obj(path.Substring(path.LastIndexOf('/') + 1));
-		Obj("InfoLabel", p.transform).AddComponent<UILabel>();
-		if (ok != null) Obj("OK", p.transform).AddComponent<PopUpCtr>();
+		Obj("OK", p.transform).AddComponent<PopUpCtr>();
 		Prefab(path, p);
 	}
 }
