@@ -1,6 +1,139 @@
-// The start's part for the battle jobs: the objects the code looks up and the prefabs it loads.
+// The start's part for the battle jobs: the objects the code looks up and the prefabs it loads (monsters,
+// bosses, bonus monsters, health bars, flags, missiles, skill effects), the battle buttons and the joystick.
+// Art and effects are blank placeholders.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
+using UnityStandardAssets.CrossPlatformInput;
 
 public static partial class Scenes
 {
+	static partial void Battle(int scene, Transform hud)
+	{
+		Obj("LevelUpLabel", hud, "LEVELUP").AddComponent<UILabel>();
+		GameObject player = GameObject.Find("flanae");
+		Player p = player.GetComponent<Player>();
+		p._animator.exitTimeStates = p.attackAnims;
+
+		Obj("Auto", hud).AddComponent<AutoButtonOnOff>().PlayerObj = player;
+		Obj("WeaponSwap", hud).AddComponent<WeaponSwapButtonOnOff>().PlayerObj = player;
+		AttackButton attack = Obj("Attack", hud).AddComponent<AttackButton>();
+		attack.PlayerObj = player;
+		attack.attackAnims = p.attackAnims;
+		for (int i = 1; i <= 4; i++)
+			Obj("Foreground", Obj("Skill" + i, hud).transform).AddComponent<UISprite>();
+		GameObject stick = Obj("Joystick", GameObject.Find("GameManager").GetComponent<GameMgr>().JOYADS.transform.FindChild("MobileJoystick"), null, true, new Vector3(150f, 150f, 0f));
+		stick.AddComponent<Joystick>().JoyObj = Obj("JoystickBack", stick.transform.parent);
+
+		// Where the growth and shop parts are not built in (their scene parts are empty), the battle still needs
+		// what they hold: the equipment rows that set the player's HP and normal attack (CharacterUpgrade), and
+		// for a player past the tutorial the guide that reads GUIDESTATE and then leaves (GuideCtr.Start).
+		if (!Built("Growth"))
+		{
+			GameObject.Find("ServerNetwork").GetComponent<Network>().ObjOff[0].SetActive(true);
+			foreach (GameObject row in GameObject.Find("ServerNetwork").GetComponent<Network>().Items)
+			{
+				CharacterUpgrade u = row.AddComponent<CharacterUpgrade>();
+				u.InfoName = Obj("InfoName", row.transform).AddComponent<UILabel>();
+				u.Info = Obj("Info", row.transform).AddComponent<UILabel>();
+				u.SellGold = Obj("SellGold", row.transform).AddComponent<UILabel>();
+			}
+		}
+		if (!Built("Shop") && PlayerPrefs.GetInt("GUIDESTATE") >= 75)
+			Obj("Guide", Obj("GuideHolder").transform).AddComponent<GuideCtr>();
+
+		EngineLoop.MakingAssets = true;
+		if (!Built("Growth"))
+		{
+			ItemClick rune = Prefab("Prefab/runeslot", Obj("runeslot")).AddComponent<ItemClick>();
+			Obj("Sprite", rune.transform).AddComponent<UISprite>();
+			Obj("Background", rune.transform).AddComponent<UISprite>();
+			rune.NewSprite = Obj("NewSprite", rune.transform).AddComponent<UISprite>();
+			rune.EquipSprite = Obj("EquipSprite", rune.transform, null, false).AddComponent<UISprite>();
+		}
+		EnemyHealthBar bars = GameObject.Find("Panel").GetComponent<EnemyHealthBar>();
+		EnemyPosition bar = Bar("monsterHealthbar", "HEALTHBAR").AddComponent<EnemyPosition>();
+		bar.slider = bar.GetComponent<UISlider>();
+		bars.monsterHealthbarPrefab = bar.gameObject;
+		bosshealthPosition bossBar = Bar("bossHealthbar", "BOSSHPBAR").AddComponent<bosshealthPosition>();
+		bossBar.slider = bossBar.GetComponent<UISlider>();
+		bossBar.Label = Obj("Level", bossBar.transform).AddComponent<UILabel>();
+		bossBar.OptionLabel = Obj("Option", bossBar.transform).AddComponent<UILabel>();
+		bossBar.NameLabel = Obj("Name", bossBar.transform).AddComponent<UILabel>();
+		bars.bossHealthbarPrefab = bossBar.gameObject;
+		actbosshealthPosition actBar = Bar("actbossHealthbar", "BOSSHPBAR").AddComponent<actbosshealthPosition>();
+		actBar.slider = actBar.GetComponent<UISlider>();
+		actBar.Label = Obj("Level", actBar.transform).AddComponent<UILabel>();
+		actBar.NameLabel = Obj("Name", actBar.transform).AddComponent<UILabel>();
+		bars.actbossHealthbarPrefab = actBar.gameObject;
+		HiddenPosition hiddenBar = Bar("HiddenHealthbar", "HIDDENHEALTHBAR").AddComponent<HiddenPosition>();
+		hiddenBar.slider = hiddenBar.GetComponent<UISlider>();
+		bars.HiddenHealthbarPrefab = hiddenBar.gameObject;
+
+		GameObject flag = Prefab("Prefab/flag", Obj("flag"));
+		flag.AddComponent<MeshRenderer>();
+		flag.AddComponent<FlagControl>()._animator = flag.AddComponent<Animator>();
+
+		string table = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "MonsterStats.json"));
+		foreach (string name in Regex.Matches(table, "\"name\":\"(\\w+)\"").Select(m => m.Groups[1].Value).Distinct())
+			Monster(name);
+		foreach (string missile in new[] { "Prefab/imp_missile", "Prefab/imp_fire_missile", "Prefab/goblin_stone_shot", "Prefab/arrow", "Effect/imp_ice/shoot", "Effect/imp_spark/shoot", "Effect/imp_champ/exp1" })
+			Prefab(missile, Effect(missile.Split('/').Last(), "MISSILE")).AddComponent<Missile>().GetComponent<BoxCollider2D>().enabled = true;
+		Prefab("Effect/Flanae/skill1", Effect("skill1", "SKILLATTACK1")).GetComponent<BoxCollider2D>().enabled = true;
+		Prefab("Effect/Flanae/skill3_2", Effect("skill3_2", "SKILLATTACK2")).GetComponent<BoxCollider2D>().enabled = true;
+		Prefab("Effect/Flanae/skill4_1", Effect("skill4_1", "SKILLATTACK3")).GetComponent<BoxCollider2D>().enabled = true;
+		EngineLoop.MakingAssets = false;
+	}
+
+	static bool Built(string part) { return typeof(Scenes).GetMethod(part, BindingFlags.NonPublic | BindingFlags.Static) != null; }
+
+	/// <summary>A monster prefab as the code uses it: the root (tag MONSTER, HIDDEN for the bonus monsters) holds
+	/// "HpBarPosition" and "mobHp", which carries Enemy, boss or Hidden (tag ENEMY), its animator, renderer and body
+	/// collider, the spell positions and its sword (tag ENEMYSWORD, BOSSSWORD for a boss).</summary>
+	static void Monster(string name)
+	{
+		bool bonus = name.StartsWith("goldpig") || name == "unicorn", isBoss = new[] { "goblin_king", "BlackKnight", "BlackKnightTrans", "WormBoss", "act4boss" }.Contains(name);
+		GameObject root = Prefab("Prefab/" + name, Obj(name, null, bonus ? "HIDDEN" : "MONSTER"));
+		Obj("HpBarPosition", root.transform, null, true, new Vector3(0f, 1.2f, 0f));
+		GameObject body = Obj("mobHp", root.transform, bonus ? "Untagged" : "ENEMY");
+		body.AddComponent<MeshRenderer>();
+		body.AddComponent<BoxCollider2D>().size = new Vector2(0.5f, 1f);
+		Animator animator = body.AddComponent<Animator>();
+		Obj("LeftSpellPosition", body.transform, null, true, new Vector3(-0.4f, 0.5f, 0f));
+		Obj("RightSpellPosition", body.transform, null, true, new Vector3(0.4f, 0.5f, 0f));
+		Material[] mat = Blank<Material>(4);
+		if (bonus) { Hidden h = body.AddComponent<Hidden>(); h._animator = animator; h.mat = mat; h.monsterstatus = new MonSat(); return; }
+		GameObject sword = Obj("sword", body.transform, isBoss ? "BOSSSWORD" : "ENEMYSWORD");
+		sword.AddComponent<BoxCollider2D>().enabled = false;
+		sword.AddComponent<AttackClip>().body = animator;
+		if (isBoss) { boss b = body.AddComponent<boss>(); b._animator = animator; b.mat = mat; b.monsterstatus = new MonSat(); }
+		else { Enemy e = body.AddComponent<Enemy>(); e._animator = animator; e.mat = mat; e.RandomAttackMaxDist = 3f; e.monsterstatus = new MonSat(); }
+	}
+
+	/// <summary>A health bar prefab: the slider and the "HudText" child with the damage numbers.</summary>
+	static GameObject Bar(string name, string tag)
+	{
+		GameObject g = Obj(name, null, tag);
+		g.AddComponent<UISlider>();
+		GameObject text = Obj("HudText", g.transform);
+		text.AddComponent<HUDText>();
+		text.AddComponent<Text1>();
+		return g;
+	}
+}
+
+/// <summary>Stands in for the monsters' attack clips: the clip switches the sword's collider on in the middle of
+/// an attack clip (normalizedTime 0.4 to 0.6, once: the clip does not loop) and off again, as the animation's curve would.</summary>
+public class AttackClip : MonoBehaviour
+{
+	public Animator body;
+	void Update()
+	{
+		AnimatorStateInfo s = body.GetCurrentAnimatorStateInfo(0);
+		bool attacking = s.IsName("attack") || s.IsName("attack1") || s.IsName("attack2") || s.IsName("attack3") || s.IsName("attack4");
+		GetComponent<BoxCollider2D>().enabled = attacking && s.normalizedTime > 0.4f && s.normalizedTime < 0.6f;
+	}
 }

@@ -55,8 +55,8 @@ public static class Game
 	public static readonly List<string> Log = new List<string>();
 	static Game() { UnityEngine.Debug.Logged += line => Log.Add(line); }
 
-	/// <summary>Starts the game as the start does; a user name makes a returning player.</summary>
-	public static void Start(string user = null, int seed = 1, string server = null)
+	/// <summary>Starts the game as the start does; a user name makes a returning player, guide sets the tutorial step (GUIDESTATE) reached.</summary>
+	public static void Start(string user = null, int seed = 1, string server = null, int guide = 0)
 	{
 		ResetStatics();
 		EngineLoop.Reset();
@@ -64,6 +64,7 @@ public static class Game
 		PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid() + ".json");
 		PlayerPrefs.Reload();
 		if (user != null) { PlayerPrefs.SetString("IDS6", user); PlayerPrefs.Save(); }
+		if (guide > 0) { PlayerPrefs.SetInt("GUIDESTATE", guide); PlayerPrefs.Save(); }
 		UnityEngine.Random.InitState(seed);
 		Scenes.ServerAddress = server ?? ServerFixture.Host;
 		Scenes.Start();

@@ -104,14 +104,26 @@ namespace UnityEngine
 				return h;
 			}
 		}
+		/// <summary>The controller asset's states whose transitions to one another wait for the clip's end (exit
+		/// time), e.g. an attack combo; the start sets them. A trigger to another state moves at once.</summary>
+		public string[] exitTimeStates = new string[0];
+		string pending;
 		void Tick()
 		{
 			if (lastTime < 0f) lastTime = Time.time;
 			stateTime += (Time.time - lastTime) * speed;
 			lastTime = Time.time;
+			if (pending != null && stateTime >= 1f) { state = pending; pending = null; stateTime = 0f; }
 		}
-		void Enter(string s) { Tick(); state = s.StartsWith("Base Layer.") ? s.Substring(11) : s; stateTime = 0f; }
-		public void SetTrigger(string name) { Enter(name); }
+		void Enter(string s) { Tick(); pending = null; state = s.StartsWith("Base Layer.") ? s.Substring(11) : s; stateTime = 0f; }
+		/// <summary>A trigger for the state already playing starts no new transition.</summary>
+		public void SetTrigger(string name)
+		{
+			Tick();
+			if (name == state) return;
+			if (stateTime < 1f && Array.IndexOf(exitTimeStates, state) >= 0 && Array.IndexOf(exitTimeStates, name) >= 0) pending = name;
+			else Enter(name);
+		}
 		public void ResetTrigger(string name) { }
 		public void SetBool(string name, bool value) { parameters[name] = value; if (value) Enter(name); }
 		public bool GetBool(string name) { return parameters.TryGetValue(name, out object v) && (bool)v; }

@@ -255,6 +255,7 @@ namespace UnityEngine
 			foreach (Component n in g.components.Skip(1)) ComponentAdded(n);
 			return g;
 		}
+		static readonly MethodInfo memberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
 		static void CopyFields(Component from, Component to, Dictionary<object, object> map)
 		{
 			for (Type t = from.GetType(); t != null && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour); t = t.BaseType)
@@ -269,6 +270,9 @@ namespace UnityEngine
 						for (int i = 0; i < na.Length; i++) if (na.GetValue(i) is Object e && map.TryGetValue(e, out object me)) na.SetValue(me, i);
 						v = na;
 					}
+					// A serializable class of the game's is copied by value, as the engine's serializer does.
+					else if (v != null && v.GetType().IsClass && v.GetType().IsDefined(typeof(SerializableAttribute), false) && v.GetType().Assembly != typeof(object).Assembly && !(v is Object))
+						v = memberwiseClone.Invoke(v, null);
 					f.SetValue(to, v);
 				}
 			if (from is Behaviour b) ((Behaviour)to).enabled = b.enabled;
