@@ -43,4 +43,41 @@ public class BattleTests
 		Assert.Equal(3, (int)Game.Record(user)["CURRENTROUND"]);
 		Assert.Equal((int)Game.Record(user)["GOLD"], int.Parse(Game.Text("Gold").Replace(",", "")));
 	}
+
+	/// <summary>The first monster of the round, with every drop roll made certain, fought until it dies.</summary>
+	static Enemy KillFirstWithDrops()
+	{
+		Enemy m = FirstMonster();
+		m.monsterstatus.gold_chance = m.monsterstatus.gem_chance = m.monsterstatus.relic_chance_Normal = 10000f;
+		RunUntil(() => m.isDie, 60f);
+		Game.Run(0.5f);
+		return m;
+	}
+
+	[Fact]
+	public void J12_AMonsterDiesAndDropsGoldGemRuneAndExp()
+	{
+		string user = Game.NewPlayer("DROP", round: 2);
+		ServerFixture.Post("charlevelup.php", ("USERNAME", user), ("THISCASE", "roundend"), ("CURRENTROUND", "2"), ("CURRENTEXP", "99"), ("TOTALEXP", "0"));
+		Game.Start(user, guide: 75);
+		KillFirstWithDrops();
+		Assert.True(GameMgr.stackgold > 0);
+		Assert.True(Chat("보석 1개를 획득"));
+		Assert.Equal("1", Game.Text("Gem"));
+		Assert.Equal(1, Network.ObjOffStatic[3].transform.childCount);
+		Assert.True(Chat("노말") && Chat("룬 획득"));
+		Assert.True(Game.ServerLogged("saverune.php " + user + " 1 runes saved"));
+		Assert.True(Chat("축하합니다. 레벨업 하셨습니다."));
+		Assert.Equal(2, (int)Game.Record(user)["LEVEL"]);
+	}
+
+	[Fact]
+	public void AFullRuneBagTakesNoMoreRunes()
+	{
+		Fighter(2);
+		for (int i = 0; i < 50; i++) Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem("111");
+		KillFirstWithDrops();
+		Assert.True(Chat("룬 가방이 가득차서 룬을 획득할 수 없습니다."));
+		Assert.Equal(50, Network.ObjOffStatic[3].transform.childCount);
+	}
 }
