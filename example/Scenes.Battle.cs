@@ -18,6 +18,7 @@ public static partial class Scenes
 		Player p = player.GetComponent<Player>();
 		p._animator.exitTimeStates = p.attackAnims;
 
+		Obj("Sprite", Obj("SpritePanel", hud).transform).AddComponent<UISprite>().color = new Color(0f, 0f, 0f, 0f);
 		Obj("Auto", hud).AddComponent<AutoButtonOnOff>().PlayerObj = player;
 		Obj("WeaponSwap", hud).AddComponent<WeaponSwapButtonOnOff>().PlayerObj = player;
 		AttackButton attack = Obj("Attack", hud).AddComponent<AttackButton>();

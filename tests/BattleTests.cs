@@ -9,10 +9,10 @@ public class BattleTests
 {
 	static Player Hero { get { return GameObject.Find("flanae").GetComponent<Player>(); } }
 	static bool Chat(string part) { return GameMgr.textList.lines.Any(l => l != null && l.Contains(part)); }
-	static void RunUntil(Func<bool> done, float max)
+	static void RunUntil(Func<bool> done, float max, Func<string> why = null)
 	{
 		for (float t = 0; t < max && !done(); t += 0.25f) Game.Run(0.25f);
-		Assert.True(done());
+		Assert.True(done(), why?.Invoke());
 	}
 	/// <summary>A returning player past the tutorial, at the given round, once the record is loaded.</summary>
 	static string Fighter(int round, string name = "BAT")
@@ -79,5 +79,98 @@ public class BattleTests
 		KillFirstWithDrops();
 		Assert.True(Chat("룬 가방이 가득차서 룬을 획득할 수 없습니다."));
 		Assert.Equal(50, Network.ObjOffStatic[3].transform.childCount);
+	}
+
+	[Fact]
+	public void J15_ThePlayerDiesAndGoesBackOneRound()
+	{
+		string user = Fighter(3);
+		FirstMonster().monsterstatus.dmg = 1e6f;
+		RunUntil(() => Player.bPlayerDie, 60f);
+		Assert.False(GameObject.Find("GameManager").GetComponent<GameMgr>().JOYADS.activeSelf);
+		RunUntil(() => GameMgr.Round == 2, 10f);
+		Game.Run(1f);
+		Assert.Equal("2Round", Game.Text("RoundLabel"));
+		Assert.Empty(GameObject.FindGameObjectsWithTag("MONSTER"));
+		Assert.True(Game.ServerLogged("charlevelup.php " + user + " chardie"));
+		Assert.Equal(2, (int)Game.Record(user)["CURRENTROUND"]);
+		Assert.Equal((int)Player.PlayerSat.MAXHP, (int)Player.PlayerSat.HP);
+		Game.Run(6f);
+		Assert.True(GameObject.Find("GameManager").GetComponent<GameMgr>().JOYADS.activeSelf);
+	}
+
+	[Theory]
+	[InlineData(10, 10)]
+	[InlineData(30, 30)]
+	[InlineData(1, 1)]
+	public void DeathNeverStepsBackOutOfAnAct(int round, int after)
+	{
+		Fighter(round);
+		Hero.PlayerDie();
+		Game.Run(5f);
+		Assert.Equal(after, (int)GameMgr.Round);
+	}
+
+	[Fact]
+	public void J16_MonstersHitThePlayerAndHpRegenerates()
+	{
+		Fighter(2);
+		Player.PlayerSat.HP = (int)Player.PlayerSat.MAXHP;
+		RunUntil(() => Player.PlayerSat.HP < (int)Player.PlayerSat.MAXHP, 30f);
+		float hurt = Player.PlayerSat.HP;
+		Assert.Equal((int)hurt + " / " + (int)Player.PlayerSat.MAXHP, Game.Text("HpLabel"));
+		Assert.Contains(GameObject.Find("PlayerHUDText").GetComponent<HUDText>().entries, e => int.Parse(e.text) > 0);
+		foreach (GameObject m in GameObject.FindGameObjectsWithTag("ENEMY")) m.GetComponent<Enemy>().monsterstatus.dmg = 0f;
+		foreach (MonSat table in JsonFxTest.monStatuses) table.dmg = 0f;
+		Game.Run(3f);
+		Assert.True(Player.PlayerSat.HP > hurt);
+	}
+
+	/// <summary>Each fall of a value (a monster's or the player's HP) over some seconds of fighting.</summary>
+	static float[] Drops(Func<float> value, float seconds)
+	{
+		var drops = new System.Collections.Generic.List<float>();
+		for (float t = 0, v = value(); t < seconds; t += 0.02f, v = value())
+		{
+			Game.Run(0.02f);
+			if (value() < v) drops.Add(v - value());
+		}
+		return drops.ToArray();
+	}
+	static float[] Hits(Enemy m, float seconds) { return Drops(() => m.isDie ? 0f : m.hp, seconds).Where(d => !m.isDie).ToArray(); }
+
+	[Fact]
+	public void HitAndAvoidDecideWhetherABlowLands()
+	{
+		Fighter(2);
+		foreach (MonSat table in JsonFxTest.monStatuses) table.hitrate = 0f;
+		Player.PlayerSat.AVOID = 100f;
+		Enemy m = FirstMonster();
+		m.monsterstatus.avoid = 10000f;
+		Assert.Empty(Drops(() => m.hp + Player.PlayerSat.HP, 15f));
+		Assert.True(Game.Logged("[hud] 빗나감"));
+		m.monsterstatus.avoid = 0f;
+		Assert.NotEmpty(Hits(m, 5f));
+	}
+
+	[Fact]
+	public void CriticalsMultiplyAndPierceGoesThroughDamageReduction()
+	{
+		Fighter(2);
+		Enemy m = FirstMonster();
+		m.monsterstatus.avoid = 0f;
+		m.monsterstatus.maxhp = m.hp = 1e6f;
+		m.monsterstatus.dmgdown = 0f;
+		Player.PlayerSat.CRI_CHANCE = -1f;
+		float[] normal = Hits(m, 10f);
+		Player.PlayerSat.CRI_CHANCE = 100f;
+		float[] critical = Hits(m, 10f);
+		m.monsterstatus.dmgdown = 0.5f;
+		float[] reduced = Hits(m, 10f);
+		Player.PlayerSat.PIERCE = 100f;
+		float[] pierced = Hits(m, 10f);
+		Assert.True(normal.Max() < critical.Min());
+		Assert.True(reduced.Max() < critical.Min() * 0.6f);
+		Assert.True(pierced.Min() > reduced.Max());
 	}
 }
