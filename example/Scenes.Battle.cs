@@ -19,13 +19,13 @@ public static partial class Scenes
 		p._animator.exitTimeStates = p.attackAnims;
 
 		Obj("Sprite", Obj("SpritePanel", hud).transform).AddComponent<UISprite>().color = new Color(0f, 0f, 0f, 0f);
-		Obj("Auto", hud).AddComponent<AutoButtonOnOff>().PlayerObj = player;
-		Obj("WeaponSwap", hud).AddComponent<WeaponSwapButtonOnOff>().PlayerObj = player;
-		AttackButton attack = Obj("Attack", hud).AddComponent<AttackButton>();
+		Button("Auto", hud).AddComponent<AutoButtonOnOff>().PlayerObj = player;
+		Button("WeaponSwap", hud).AddComponent<WeaponSwapButtonOnOff>().PlayerObj = player;
+		AttackButton attack = Button("Attack", hud).AddComponent<AttackButton>();
 		attack.PlayerObj = player;
 		attack.attackAnims = p.attackAnims;
 		for (int i = 1; i <= 4; i++)
-			Obj("Foreground", Obj("Skill" + i, hud).transform).AddComponent<UISprite>();
+			Obj("Foreground", Button("Skill" + i, hud).transform).AddComponent<UISprite>().fillAmount = 0f;
 		GameObject stick = Obj("Joystick", GameObject.Find("GameManager").GetComponent<GameMgr>().JOYADS.transform.FindChild("MobileJoystick"), null, true, new Vector3(150f, 150f, 0f));
 		stick.AddComponent<Joystick>().JoyObj = Obj("JoystickBack", stick.transform.parent);
 
@@ -112,6 +112,16 @@ public static partial class Scenes
 		sword.AddComponent<AttackClip>().body = animator;
 		if (isBoss) { boss b = body.AddComponent<boss>(); b._animator = animator; b.mat = mat; b.monsterstatus = new MonSat(); }
 		else { Enemy e = body.AddComponent<Enemy>(); e._animator = animator; e.mat = mat; e.RandomAttackMaxDist = 3f; e.monsterstatus = new MonSat(); }
+	}
+
+	/// <summary>A button of the UI kit: its sprite, the button that colours it, and the collider that takes the touch.</summary>
+	static GameObject Button(string name, Transform hud)
+	{
+		GameObject b = Obj(name, hud);
+		b.AddComponent<UISprite>();
+		b.AddComponent<UIButton>();
+		b.AddComponent<BoxCollider>();
+		return b;
 	}
 
 	/// <summary>A health bar prefab: the slider and the "HudText" child with the damage numbers.</summary>

@@ -127,17 +127,17 @@ public class BattleTests
 	}
 
 	/// <summary>Each fall of a value (a monster's or the player's HP) over some seconds of fighting.</summary>
-	static float[] Drops(Func<float> value, float seconds)
+	static float[] Drops(Func<float> value, float seconds, Func<bool> stop = null)
 	{
 		var drops = new System.Collections.Generic.List<float>();
-		for (float t = 0, v = value(); t < seconds; t += 0.02f, v = value())
+		for (float t = 0, v = value(); t < seconds && stop?.Invoke() != true; t += 0.02f, v = value())
 		{
 			Game.Run(0.02f);
 			if (value() < v) drops.Add(v - value());
 		}
 		return drops.ToArray();
 	}
-	static float[] Hits(Enemy m, float seconds) { return Drops(() => m.isDie ? 0f : m.hp, seconds).Where(d => !m.isDie).ToArray(); }
+	static float[] Hits(Enemy m, float seconds) { return Drops(() => m.hp, seconds, () => m.isDie); }
 
 	[Fact]
 	public void HitAndAvoidDecideWhetherABlowLands()
@@ -172,5 +172,42 @@ public class BattleTests
 		Assert.True(normal.Max() < critical.Min());
 		Assert.True(reduced.Max() < critical.Min() * 0.6f);
 		Assert.True(pierced.Min() > reduced.Max());
+	}
+
+	[Fact]
+	public void J17_TheAutoButtonTogglesAutoBattle()
+	{
+		Fighter(2);
+		FirstMonster();
+		Game.Do("send Auto OnPress true", "send Auto OnPress false", "wait 0.5");
+		Assert.Equal(2, Hero.AutoSet);
+		Assert.Equal(Player.PlayerState.empty, Hero.playerState);
+		Assert.Equal(Color.white, GameObject.Find("Auto").GetComponent<UISprite>().color);
+		Vector3 at = Hero.transform.position;
+		Game.Run(3f);
+		Assert.Equal(at, Hero.transform.position);
+		GuideCtr.GuideState = 11;
+		Game.Do("send Auto OnPress true", "send Auto OnPress false", "wait 3");
+		Assert.Equal(0, Hero.AutoSet);
+		Assert.Equal(12, GuideCtr.GuideState);
+		Assert.NotEqual(Color.white, GameObject.Find("Auto").GetComponent<UISprite>().color);
+		Assert.NotEqual(at, Hero.transform.position);
+	}
+
+	[Fact]
+	public void J19_HoldingTheAttackButtonSwingsUntilReleased()
+	{
+		Fighter(2);
+		Enemy m = FirstMonster();
+		Game.Do("send Auto OnPress true", "send Auto OnPress false", "send Attack OnPress true", "wait 0.1");
+		Assert.True(Hero._animator.GetCurrentAnimatorStateInfo(0).IsName("attack1"));
+		Assert.NotEmpty(Hits(m, 9f));
+		Game.Do("send Attack OnPress false", "wait 0.2");
+		Assert.True(AttackButton.isDownCheck);
+		Game.Do("wait 0.2");
+		Assert.False(AttackButton.isDownCheck);
+		Game.Run(1.5f);
+		Assert.True(Hero._animator.GetCurrentAnimatorStateInfo(0).IsName("wait"));
+		Assert.Equal(2, Hero.AutoSet);
 	}
 }
