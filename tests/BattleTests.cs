@@ -210,4 +210,39 @@ public class BattleTests
 		Assert.True(Hero._animator.GetCurrentAnimatorStateInfo(0).IsName("wait"));
 		Assert.Equal(2, Hero.AutoSet);
 	}
+
+	[Fact]
+	public void J20_SkillsOneToFour()
+	{
+		string user = Game.NewPlayer("SKILL", round: 2);
+		foreach (string point in new[] { "levelupskillpoint", "skill1", "levelupskillpoint", "skill2", "levelupskillpoint", "skill3", "levelupskillpoint", "skill4" })
+			ServerFixture.Post("useskillpoint.php", ("USERNAME", user), ("USE_SKILLPOINT", point));
+		Game.Start(user, guide: 75);
+		FirstMonster();
+		Game.Do("send flanae SkillUse1", "wait 0.6");
+		Assert.NotNull(GameObject.FindWithTag("SKILLATTACK1"));
+		Assert.InRange(GameObject.Find("Skill1/Foreground").GetComponent<UISprite>().fillAmount, 0.8f, 1f);
+		Assert.False(GameObject.Find("Skill1").GetComponent<BoxCollider>().enabled);
+		float speed = Player.PlayerSat.ATKSPEED;
+		Game.Do("wait 1", "send flanae SkillUse2", "wait 1.5");
+		Assert.True(Player.Skill2BuffCheck);
+		Assert.True(Player.PlayerSat.ATKSPEED > speed);
+		Game.Do("send flanae SkillUse3", "wait 1");
+		Assert.NotNull(GameObject.FindWithTag("SKILLATTACK2"));
+		Game.Do("wait 1", "send flanae SkillUse4", "wait 2");
+		Assert.NotNull(GameObject.Find("dragon(Clone)"));
+		Assert.NotNull(GameObject.Find("skill4_1(Clone)"));
+		Game.Run(10f);
+		Assert.True(GameObject.Find("Skill1").GetComponent<BoxCollider>().enabled);
+	}
+
+	[Fact]
+	public void ASkillAtLevelZeroCannotBeUsed()
+	{
+		Fighter(2);
+		FirstMonster();
+		Game.Do("send flanae SkillUse1", "wait 0.5");
+		Assert.True(Chat("지금은 스킬을 사용 할 수 없습니다."));
+		Assert.Equal(0, Hero.Skill1Use);
+	}
 }
