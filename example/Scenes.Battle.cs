@@ -16,6 +16,9 @@ public static partial class Scenes
 		Obj("LevelUpLabel", hud, "LEVELUP").AddComponent<UILabel>();
 		GameObject player = GameObject.Find("flanae");
 		Player p = player.GetComponent<Player>();
+		GameMgr mgr = GameObject.Find("GameManager").GetComponent<GameMgr>();
+		mgr.BackGround = GameObject.FindWithTag("BACKGROUND");
+		mgr.FrontGround = GameObject.FindWithTag("FRONTGROUND");
 		p._animator.exitTimeStates = p.attackAnims;
 
 		Obj("Sprite", Obj("SpritePanel", hud).transform).AddComponent<UISprite>().color = new Color(0f, 0f, 0f, 0f);
@@ -26,7 +29,7 @@ public static partial class Scenes
 		attack.attackAnims = p.attackAnims;
 		for (int i = 1; i <= 4; i++)
 			Obj("Foreground", Button("Skill" + i, hud).transform).AddComponent<UISprite>().fillAmount = 0f;
-		GameObject stick = Obj("Joystick", GameObject.Find("GameManager").GetComponent<GameMgr>().JOYADS.transform.FindChild("MobileJoystick"), null, true, new Vector3(150f, 150f, 0f));
+		GameObject stick = Obj("Joystick", mgr.JOYADS.transform.FindChild("MobileJoystick"), null, true, new Vector3(150f, 150f, 0f));
 		stick.AddComponent<Joystick>().JoyObj = Obj("JoystickBack", stick.transform.parent);
 
 		// Where the growth and shop parts are not built in (their scene parts are empty), the battle still needs

@@ -245,4 +245,24 @@ public class BattleTests
 		Assert.True(Chat("지금은 스킬을 사용 할 수 없습니다."));
 		Assert.Equal(0, Hero.Skill1Use);
 	}
+
+	[Fact]
+	public void J14_TheActBossFallsAndTheActChanges()
+	{
+		string user = Fighter(9);
+		JsonFxTest.monStatuses.First(m => m.name == "goblin_king").maxhp = 300f;
+		RunUntil(() => GameObject.FindObjectsOfType<boss>().Any(), 120f);
+		Assert.Equal("고블린킹", GameObject.FindWithTag("BOSSHPBAR").GetComponent<actbosshealthPosition>().NameLabel.text);
+		RunUntil(() => Time.timeScale < 1f, 300f);
+		Assert.Equal(10, (int)GameMgr.Round);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("ENEMY"));
+		RunUntil(() => Time.timeScale == 1f, 10f);
+		Assert.True(Chat("성배 9개를 획득"));
+		Assert.True(Game.ServerLogged("getachieve.php " + user));
+		RunUntil(() => Game.Text("ActClearLabel") == "암흑기사의 전당", 20f);
+		RunUntil(() => GameObject.FindGameObjectsWithTag("MONSTER").Any(), 60f);
+		Assert.Equal("10Round", Game.Text("RoundLabel"));
+		Assert.Contains(GameObject.FindGameObjectsWithTag("MONSTER")[0].GetComponentInChildren<Enemy>().monsterstatus.name,
+			new[] { 0, 1, 5, 6, 7, 10, 11, 12, 15, 16, 19, 20, 21 }.Select(i => JsonFxTest.monStatuses[i].name));
+	}
 }
