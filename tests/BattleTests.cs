@@ -265,4 +265,49 @@ public class BattleTests
 		Assert.Contains(GameObject.FindGameObjectsWithTag("MONSTER")[0].GetComponentInChildren<Enemy>().monsterstatus.name,
 			new[] { 0, 1, 5, 6, 7, 10, 11, 12, 15, 16, 19, 20, 21 }.Select(i => JsonFxTest.monStatuses[i].name));
 	}
+
+	[Fact]
+	public void J18_TheJoystickMovesThePlayerAndIdleReturnsToAuto()
+	{
+		Fighter(2);
+		Game.Do("wait 5", "send Joystick Click", "send Joystick OnPointerDown 150,150", "send Joystick OnDrag 190,150", "wait 1");
+		Assert.Equal(1, AutoButtonOnOff.PressCheck);
+		Assert.InRange(Hero.transform.position.x, 0.9f, 1.1f);
+		Assert.True(Hero._animator.GetCurrentAnimatorStateInfo(0).IsName("run"));
+		Game.Do("send Joystick OnDrag 150,110", "wait 1");
+		Assert.InRange(Hero.transform.position.y, -1.1f, -0.9f);
+		Game.Do("send Joystick OnDrag 190,150", "wait 6");
+		Assert.Equal(5.18f, Hero.transform.position.x, 2);
+		Game.Do("send Joystick OnPointerUp 150,150", "wait 1");
+		Vector3 at = Hero.transform.position;
+		Game.Run(2f);
+		Assert.Equal(at, Hero.transform.position);
+		Assert.True(Hero._animator.GetCurrentAnimatorStateInfo(0).IsName("wait"));
+		Game.Run(8f);
+		Assert.Equal(-1, AutoButtonOnOff.PressCheck);
+		Assert.Equal(0, Hero.AutoSet);
+	}
+
+	[Theory]
+	[InlineData(25, "goldpig")]
+	[InlineData(26, "unicorn")]
+	public void J21_ABonusMonsterAppearsAndPaysOut(int index, string name)
+	{
+		string user = Fighter(2, "BONUS");
+		JsonFxTest.monStatuses[index].runspeed = 0f;
+		GameObject bonus = null;
+		RunUntil(() => (bonus = GameObject.FindGameObjectsWithTag("HIDDEN").FirstOrDefault(h => h.name == name + "(Clone)")) != null, 1200f);
+		Assert.True(Chat("보너스 몬스터 출현!!"));
+		Hidden h = bonus.GetComponentInChildren<Hidden>();
+		Assert.Equal(10f, h.hp);
+		int gold = GameMgr.stackgold;
+		float exp = Player.PlayerSat.EXP, kills = Player.PlayerSat.HIDDENKILL;
+		Hero.transform.position = bonus.transform.position - new Vector3(0.3f, 0.8f, 0f);
+		Game.Do("send Auto OnPress true", "send Auto OnPress false", "send Attack OnPress true");
+		RunUntil(() => h.isDie, 30f);
+		Assert.Equal(kills + 1f, (float)Player.PlayerSat.HIDDENKILL);
+		Assert.True(Game.ServerLogged("bonusmob.php " + user));
+		if (name == "goldpig") Assert.True(GameMgr.stackgold >= gold + 50 * (int)Player.PlayerSat.LEVEL);
+		else Assert.True(Player.PlayerSat.EXP > exp || Chat("레벨업"));
+	}
 }
