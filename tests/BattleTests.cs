@@ -310,4 +310,77 @@ public class BattleTests
 		if (name == "goldpig") Assert.True(GameMgr.stackgold >= gold + 50 * (int)Player.PlayerSat.LEVEL);
 		else Assert.True(Player.PlayerSat.EXP > exp || Chat("레벨업"));
 	}
+
+	[Fact]
+	public void J13_TheRoundBossCarriesItsAffixes()
+	{
+		Fighter(2);
+		Enemy b = null;
+		RunUntil(() => (b = GameObject.FindObjectsOfType<Enemy>().FirstOrDefault(e => e.MaterialChange == 3)) != null, 400f);
+		Game.Run(0.5f);
+		EnemyBossOption affixes = b.GetComponent<EnemyBossOption>();
+		bosshealthPosition bar = GameObject.FindWithTag("BOSSHPBAR").GetComponent<bosshealthPosition>();
+		Assert.NotEqual("", affixes.bossOptionstr);
+		Assert.Equal(affixes.bossOptionstr, bar.OptionLabel.text);
+		Assert.Equal(b.monsterName, bar.NameLabel.text);
+		Assert.True(Chat(affixes.BossOptionInfo));
+		Assert.True(Chat("[32FF00]"));
+		Assert.Equal(1.5f * JsonFxTest.monStatuses.First(m => m.name == b.monsterstatus.name).mob_size, b.transform.parent.localScale.x, 3);
+	}
+
+	[Fact]
+	public void J13_MonstersShootAtThePlayer()
+	{
+		Fighter(2);
+		foreach (MonSat table in JsonFxTest.monStatuses) { table.atktype = 1f; table.missiletype = 1f; }
+		GameObject shot = null;
+		RunUntil(() => (shot = GameObject.FindGameObjectsWithTag("MISSILE").FirstOrDefault()) != null, 600f);
+		Missile m = shot.GetComponent<Missile>();
+		Assert.Equal(1f, m.parentObj.GetComponent<Enemy>().monsterstatus.atktype);
+		Assert.True(m.Enemydmg > 0f);
+		float far = Vector3.Distance(shot.transform.position, Hero.transform.position);
+		Game.Run(0.2f);
+		Assert.True(shot == null || Vector3.Distance(shot.transform.position, Hero.transform.position) < far);
+	}
+
+	[Fact]
+	public void J13_AChampionsAuraLastsWhileItLives()
+	{
+		Fighter(35);
+		Enemy champ = null;
+		RunUntil(() => (champ = GameObject.FindObjectsOfType<Enemy>().FirstOrDefault(e => e.monsterstatus.name.Contains("champ") && !e.isDie)) != null, 900f);
+		string aura = champ.monsterstatus.name.Split('_')[0];
+		System.Reflection.FieldInfo buff = typeof(GameMgr).GetField(char.ToUpper(aura[0]) + aura.Substring(1) + "ChampBuff");
+		int before = (int)buff.GetValue(null);
+		Assert.True(before >= 1);
+		champ.hp = 1f;
+		RunUntil(() => champ.isDie, 60f);
+		Assert.Equal(before - 1, (int)buff.GetValue(null));
+	}
+
+	[Fact]
+	public void TheAutoSkillBuffUsesTheReadySkills()
+	{
+		string user = Game.NewPlayer("AUTOSKILL", round: 2);
+		foreach (string step in new[] { "levelupskillpoint", "skill1" })
+			ServerFixture.Post("useskillpoint.php", ("USERNAME", user), ("USE_SKILLPOINT", step));
+		ServerFixture.Post("bufftime.php", ("USERNAME", user), ("BUFFCASE", "buff1buy60"));
+		Game.Start(user, guide: 75);
+		RunUntil(() => Hero.SkillCoolDown1 > 0f, 75f);
+		Assert.True(Game.ServerLogged("bufftime.php " + user + " buffcheck"));
+		Assert.False(GameObject.Find("Skill1").GetComponent<BoxCollider>().enabled);
+	}
+
+	[Fact]
+	public void J22_TheWeaponSwapButtonOnlyChangesItsLook()
+	{
+		Fighter(2);
+		Color pressed = GameObject.Find("WeaponSwap").GetComponent<UISprite>().color;
+		Assert.NotEqual(Color.white, pressed);
+		Game.Do("send WeaponSwap OnPress true", "send WeaponSwap OnPress false", "wait 0.1");
+		Assert.Equal(1, WeaponSwapButtonOnOff.PressCheck);
+		Assert.Equal(Color.white, GameObject.Find("WeaponSwap").GetComponent<UISprite>().color);
+		Game.Do("send WeaponSwap OnPress true", "wait 0.1");
+		Assert.Equal(pressed, GameObject.Find("WeaponSwap").GetComponent<UISprite>().color);
+	}
 }
