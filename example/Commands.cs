@@ -53,10 +53,10 @@ public static class Commands
 		foreach (Component c in g.GetComponentsInChildren<Component>(true))
 		{
 			if (c.GetType().Assembly.GetName().Name != "Plugins") continue;
-			foreach (string member in new[] { "text", "spriteName", "value", "lines", "alpha", "color" })
+			foreach (string member in new[] { "text", "spriteName", "value", "lines", "alpha", "color", "fillAmount" })
 			{
 				object v = c.GetType().GetProperty(member)?.GetValue(c) ?? c.GetType().GetField(member)?.GetValue(c);
-				if (member == "alpha" && v is float a && a == 1f) continue;
+				if ((member == "alpha" || member == "fillAmount") && v is float a && a == 1f) continue;
 				if (member == "color" && v is Color col && col == Color.white) continue;
 				if (v is System.Collections.IEnumerable list && !(v is string)) v = string.Join(" | ", list.Cast<object>());
 				if (v != null && v.ToString() != "") lines.Add(Path(c.transform, g.transform) + " " + c.GetType().Name + "." + member + ": " + v);

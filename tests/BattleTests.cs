@@ -323,6 +323,7 @@ public class BattleTests
 		Assert.NotEqual("", affixes.bossOptionstr);
 		Assert.Equal(affixes.bossOptionstr, bar.OptionLabel.text);
 		Assert.Equal(b.monsterName, bar.NameLabel.text);
+		Assert.Equal(b.EnemyLevel.ToString(), bar.Label.text);
 		Assert.True(Chat(affixes.BossOptionInfo));
 		Assert.True(Chat("[32FF00]"));
 		Assert.Equal(1.5f * JsonFxTest.monStatuses.First(m => m.name == b.monsterstatus.name).mob_size, b.transform.parent.localScale.x, 3);
