@@ -86,9 +86,14 @@ public static partial class Scenes
 			Monster(name);
 		foreach (string missile in new[] { "Prefab/imp_missile", "Prefab/imp_fire_missile", "Prefab/goblin_stone_shot", "Prefab/arrow", "Effect/imp_ice/shoot", "Effect/imp_spark/shoot", "Effect/imp_champ/exp1" })
 			Prefab(missile, Effect(missile.Split('/').Last(), "MISSILE")).AddComponent<Missile>().GetComponent<BoxCollider2D>().enabled = true;
-		Prefab("Effect/Flanae/skill1", Effect("skill1", "SKILLATTACK1")).GetComponent<BoxCollider2D>().enabled = true;
-		Prefab("Effect/Flanae/skill3_2", Effect("skill3_2", "SKILLATTACK2")).GetComponent<BoxCollider2D>().enabled = true;
-		Prefab("Effect/Flanae/skill4_1", Effect("skill4_1", "SKILLATTACK3")).GetComponent<BoxCollider2D>().enabled = true;
+		// The effects that strike by their collider's tag: the player's skills, the bomb's blast, the bosses' bolts and flame.
+		foreach ((string path, string tag) in new[] { ("Effect/Flanae/skill1", "SKILLATTACK1"), ("Effect/Flanae/skill3_2", "SKILLATTACK2"), ("Effect/Flanae/skill4_1", "SKILLATTACK3"),
+			("Prefab/skel_bombeffect", "EXPLOSION"), ("Effect/BlackKnightTrans/act2thunder", "EXPLOSION"), ("Effect/Bossskill/thunder1", "THUNDER"), ("Effect/WormBossSkill/Flame1", "FLAME") })
+		{
+			BoxCollider2D hit = Prefab(path, Effect(path.Split('/').Last(), tag)).GetComponent<BoxCollider2D>();
+			hit.enabled = true;
+			hit.size = new Vector2(1f, 3f);
+		}
 		EngineLoop.MakingAssets = false;
 	}
 

@@ -9,10 +9,10 @@ public class BattleTests
 {
 	static Player Hero { get { return GameObject.Find("flanae").GetComponent<Player>(); } }
 	static bool Chat(string part) { return GameMgr.textList.lines.Any(l => l != null && l.Contains(part)); }
-	static void RunUntil(Func<bool> done, float max, Func<string> why = null)
+	static void RunUntil(Func<bool> done, float max)
 	{
 		for (float t = 0; t < max && !done(); t += 0.25f) Game.Run(0.25f);
-		Assert.True(done(), why?.Invoke());
+		Assert.True(done());
 	}
 	/// <summary>A returning player past the tutorial, at the given round, once the record is loaded.</summary>
 	static string Fighter(int round, string name = "BAT")
@@ -383,5 +383,19 @@ public class BattleTests
 		Assert.Equal(Color.white, GameObject.Find("WeaponSwap").GetComponent<UISprite>().color);
 		Game.Do("send WeaponSwap OnPress true", "wait 0.1");
 		Assert.Equal(pressed, GameObject.Find("WeaponSwap").GetComponent<UISprite>().color);
+	}
+
+	[Fact]
+	public void TheDoomAffixStrikesThePlayerWithLightning()
+	{
+		Fighter(2);
+		GameMgr.RandomBossOption.Add(12);
+		Enemy b = null;
+		RunUntil(() => (b = GameObject.FindObjectsOfType<Enemy>().FirstOrDefault(e => e.MaterialChange == 3)) != null, 400f);
+		Assert.Contains("종말", b.GetComponent<EnemyBossOption>().bossOptionstr);
+		Game.Do("send Auto OnPress true", "send Auto OnPress false");
+		Player.PlayerSat.HP = Player.PlayerSat.MAXHP;
+		float[] falls = Drops(() => Player.PlayerSat.HP, 9f);
+		Assert.True(falls.Any(f => Math.Abs(f - (int)(Player.PlayerSat.MAXHP * 0.07f)) <= 1f));
 	}
 }
