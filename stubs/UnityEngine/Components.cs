@@ -86,7 +86,8 @@ namespace UnityEngine
 	}
 
 	/// <summary>Animator without assets: SetTrigger, SetBool and Play enter the state of that name, whose
-	/// normalizedTime grows with time times speed (one second a cycle).</summary>
+	/// normalizedTime grows with time times speed (one second a cycle). A trigger for the state playing is no new
+	/// transition, and between the exit-time states a trigger waits for the clip's end, as a controller's are.</summary>
 	public class Animator : Behaviour
 	{
 		public float speed = 1f;
