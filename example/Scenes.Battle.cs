@@ -32,32 +32,12 @@ public static partial class Scenes
 		GameObject stick = Obj("Joystick", mgr.JOYADS.transform.FindChild("MobileJoystick"), null, true, new Vector3(150f, 150f, 0f));
 		stick.AddComponent<Joystick>().JoyObj = Obj("JoystickBack", stick.transform.parent);
 
-		// Where the growth and shop parts are not built in (their scene parts are empty), the battle still needs
-		// what they hold: the equipment rows that set the player's HP and normal attack (CharacterUpgrade), and
-		// for a player past the tutorial the guide that reads GUIDESTATE and then leaves (GuideCtr.Start).
-		if (!Built("Growth"))
-		{
-			GameObject.Find("ServerNetwork").GetComponent<Network>().ObjOff[0].SetActive(true);
-			foreach (GameObject row in GameObject.Find("ServerNetwork").GetComponent<Network>().Items)
-			{
-				CharacterUpgrade u = row.AddComponent<CharacterUpgrade>();
-				u.InfoName = Obj("InfoName", row.transform).AddComponent<UILabel>();
-				u.Info = Obj("Info", row.transform).AddComponent<UILabel>();
-				u.SellGold = Obj("SellGold", row.transform).AddComponent<UILabel>();
-			}
-		}
+		// Where the shop part is not built in, a player past the tutorial still needs the guide that reads
+		// GUIDESTATE and then leaves (GuideCtr.Start).
 		if (!Built("Shop") && PlayerPrefs.GetInt("GUIDESTATE") >= 75)
 			Obj("Guide", Obj("GuideHolder").transform).AddComponent<GuideCtr>();
 
 		EngineLoop.MakingAssets = true;
-		if (!Built("Growth"))
-		{
-			ItemClick rune = Prefab("Prefab/runeslot", Obj("runeslot")).AddComponent<ItemClick>();
-			Obj("Sprite", rune.transform).AddComponent<UISprite>();
-			Obj("Background", rune.transform).AddComponent<UISprite>();
-			rune.NewSprite = Obj("NewSprite", rune.transform).AddComponent<UISprite>();
-			rune.EquipSprite = Obj("EquipSprite", rune.transform, null, false).AddComponent<UISprite>();
-		}
 		EnemyHealthBar bars = GameObject.Find("Panel").GetComponent<EnemyHealthBar>();
 		EnemyPosition bar = Bar("monsterHealthbar", "HEALTHBAR").AddComponent<EnemyPosition>();
 		bar.slider = bar.GetComponent<UISlider>();
