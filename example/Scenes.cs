@@ -65,7 +65,7 @@ public static partial class Scenes
 		hudText.AddComponent<Text1>();
 
 		foreach (string label in new[] { "Achive", "LevelLabel", "RoundLabel", "TCLabel", "ChatLogLabel" })
-			Obj(label, hud).AddComponent<UILabel>();
+			if (!(scene == 3 && label == "RoundLabel") && !(scene == 2 && label == "TCLabel")) Obj(label, hud).AddComponent<UILabel>();
 		Obj("Chat Area", hud).AddComponent<UITextList>();
 		Obj("Loading", hud).AddComponent<UISprite>();
 		GameObject prologue = Obj("Prologue", hud);
@@ -98,7 +98,7 @@ public static partial class Scenes
 		mgr.BackGrounds = backgrounds;
 		mgr.RecallObj = Obj("RecallBtn", hud);
 		mgr.RoundSlider = Obj("RoundSlider", hud).AddComponent<UISlider>();
-		mgr.RoundTimeLabel = Obj("RoundTimeLabel", hud).AddComponent<UILabel>();
+		if (scene == 2) mgr.RoundTimeLabel = Obj("RoundTimeLabel", hud).AddComponent<UILabel>();
 		mgr.JOYADS = Obj("JOYADS", hud, null, false);
 		Obj("MobileJoystick", mgr.JOYADS.transform).AddComponent<RectTransform>();
 

@@ -12,6 +12,16 @@ public class PaymentCtr : MonoBehaviour {
         // We can query for item ids whenever we want, we do it at init
         string[] tokens = { "gem1","gem2","gem3", "gem4", "gem5", };
         GoogleIAB.queryInventory(tokens);
+        GoogleIAB.purchaseSucceededEvent += purchaseSucceeded;
+    }
+
+    void OnDestroy() { GoogleIAB.purchaseSucceededEvent -= purchaseSucceeded; }
+
+    void purchaseSucceeded(GooglePurchase purchase)
+    {
+        Network.OrderId = purchase.orderId;
+        GameMgr.Gemstr = purchase.productId;
+        GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallGetGem", GameObject.Find("ServerNetwork").GetComponent<Network>().cGetGem);
     }
 
     public void PayGem099()

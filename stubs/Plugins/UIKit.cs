@@ -1,5 +1,5 @@
 // Stand-in for the engine UI kit's widgets the game uses (UILabel, UISprite, UISlider, UIButton, UIButtonColor,
-// UIGrid, UIPopupList, UIScrollBar, UIPanel, UICenterOnChild, UITextList, UIInput, UIAtlas, HUDText). They are
+// UIGrid, UIPopupList, UIScrollBar, UIPanel, UICenterOnChild, UITextList, UIInput, UIButtonActivate, UIAtlas, HUDText). They are
 // components on game objects holding what the code sets; nothing is drawn. The chat list and the floating HUD
 // texts are how the game tells the player things, so they print each line to standard output.
 using System.Collections.Generic;
@@ -49,10 +49,25 @@ public class UISlider : MonoBehaviour
 	}
 }
 
+/// <summary>A bar the player drags (typed as the value its thumb is dropped at, 0..1); each change of value sends
+/// functionName to eventReceiver, as the kit's On Value Change does.</summary>
 public class UIScrollBar : MonoBehaviour
 {
 	float mValue;
-	public float value { get { return mValue; } set { mValue = Mathf.Clamp01(value); } }
+	public GameObject eventReceiver;
+	public string functionName;
+	public float value
+	{
+		get { return mValue; }
+		set
+		{
+			float v = Mathf.Clamp01(value);
+			if (v == mValue) return;
+			mValue = v;
+			if (eventReceiver != null && !string.IsNullOrEmpty(functionName)) eventReceiver.SendMessage(functionName, SendMessageOptions.DontRequireReceiver);
+		}
+	}
+	void OnDragThumb(float to) { value = to; }
 }
 
 /// <summary>A button's look per state: SetState tints the target widget with the colour of that state.</summary>
@@ -264,10 +279,20 @@ public class UITextList : MonoBehaviour
 	public void Clear() { mLines.Clear(); }
 }
 
+/// <summary>A text field: the device keyboard's text arrives as OnInput and becomes the field's value.</summary>
 public class UIInput : MonoBehaviour
 {
 	string mValue = "";
 	public string value { get { return mValue; } set { mValue = value ?? ""; } }
+	void OnInput(string text) { value = text; }
+}
+
+/// <summary>A button that shows (or hides) its target when clicked.</summary>
+public class UIButtonActivate : MonoBehaviour
+{
+	public GameObject target;
+	public bool state = true;
+	void OnClick() { if (target != null) target.SetActive(state); }
 }
 
 /// <summary>Floating texts over a character (damage numbers, "miss"...): each added text is kept while it floats
