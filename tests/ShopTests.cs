@@ -96,4 +96,100 @@ public class ShopTests
 		Assert.Equal(other, PlayerPrefs.GetString("IDS6"));
 		Assert.True(EngineLoop.Quit);
 	}
+
+	static string Buy(string button, string method)
+	{
+		Game.Do("send " + button + " StoreBtn");
+		string info = Game.Text("InfoLabel");
+		Game.Do("send \"ok Button\" " + method, "wait 0.1");
+		return info;
+	}
+
+	[Fact]
+	public void J35_GemShopPurchasesSpendGemsAndGiveTheirGoods()
+	{
+		string user = Play("STORE", gem: 3500);
+		Assert.StartsWith("100만 골드 구입", Buy("GoldBuy", "Goldbuy"));
+		Assert.Equal("1,000,000", Game.Text("Gold"));
+		Buy("TCBuy", "TCBuy");
+		Assert.Equal("10 개", Game.Text("TCLabel"));
+		Buy("ExpUpDay", "expday");
+		Assert.True(Game.ServerLogged("bufftime.php " + user + " buff3buy1440"));
+		Assert.Equal(12f, (float)Player.PlayerSat.BUFFITEMUSE);
+		Buy("GoldUp", "GoldUP");
+		Assert.Equal("[FF3816]구매완료      [-]", GameObject.Find("GoldUpgradeButton").GetComponentInChildren<UILabel>().text);
+		Assert.Equal("300", Game.Text("Gem"));
+		Game.Do("send SkillPointBuy StoreBtn");
+		Assert.False(Active("InfoLabel"));
+		Assert.Equal(300, (int)Game.Record(user)["GEM"]);
+	}
+
+	[Fact]
+	public void EachPurchaseNeedsItsGemsAndOnePopupAtATime()
+	{
+		Play("GEMS");
+		int[] needs = { 200, 2000, 40, 60, 75, 320, 480, 600, 500, 100, 150, 300, 500 };
+		string[] buttons = { "GoldBuy", "TCBuy", "AutoSkillOne", "PowerUPOne", "ExpUpOne", "AutoSkillDay", "PowerUPDay", "ExpUpDay", "GoldUp", "SkillReset", "RuneDraw", "BossSohwan", "SkillPointBuy" };
+		for (int i = 0; i < needs.Length; i++)
+		{
+			Player.PlayerSat.GEM = needs[i] - 1;
+			Game.Do("send " + buttons[i] + " StoreBtn");
+			Assert.False(Active("InfoLabel"), buttons[i]);
+			Player.PlayerSat.GEM = needs[i];
+			Game.Do("send " + buttons[i] + " StoreBtn", "send GoldBuy StoreBtn");
+			Assert.Single(GameObject.FindObjectsOfType<UILabel>(), l => l.name == "InfoLabel" && l.gameObject.activeInHierarchy);
+			Game.Do("send \"cancle Button\" CancleClick", "wait 0.1");
+		}
+	}
+
+	[Fact]
+	public void RuneDrawWithAFullBagSaysSo()
+	{
+		Play("BAG", gem: 1000);
+		for (int i = 0; i < 50; i++) new GameObject("rune" + i).transform.SetParent(Network.ObjOffStatic[3].transform);
+		Game.Do("send RuneDraw StoreBtn");
+		Assert.True(Chat("룬 가방이 가득차서 룬을 획득할 수 없습니다."));
+		Assert.False(Active("InfoLabel"));
+	}
+
+	[Fact]
+	public void J36_BossSummonResetsTheRoundForGrailsAndBossesOnly()
+	{
+		string user = Play("BOSS", gem: 500, round: 15);
+		Assert.StartsWith("라운드가 1라운드로 초기화 되며\n10개의 성배", Buy("BossSohwan", "BossOkClick"));
+		Game.Run(1f);
+		Assert.True(Chat("[00FFFF]성배 10개를 획득하였습니다.[-]"));
+		Assert.Equal(12, Player.BossSohwanState);
+		Assert.Equal(1, (int)GameMgr.Round);
+		Assert.Equal(1, (int)Game.Record(user)["BUFFBOSS"]);
+		Assert.Equal(200, (int)Game.Record(user)["GEM"]);
+	}
+
+	[Fact]
+	public void J37_BuyingGemsIsAnsweredUnpaidAndAPaidPurchaseIsCredited()
+	{
+		string user = Play("PAY");
+		Game.Do("send Payment PayGem099", "wait 0.1");
+		Assert.True(Game.Logged("GoogleIAB.purchaseProduct(gem1) -> unpaid"));
+		Assert.False(Game.ServerLogged("getgem.php " + user));
+		Prime31.GoogleIAB.Paid = true;
+		try { Game.Do("send Payment PayGem999", "wait 0.1"); }
+		finally { Prime31.GoogleIAB.Paid = false; }
+		Assert.True(Game.ServerLogged("getgem.php " + user + " gem3 +0 gem -> 0 order GPA.standin."));
+		Assert.StartsWith("GPA.standin.", (string)Network.OrderId);
+	}
+
+	[Fact]
+	public void J38_AWatchedAdGivesGems()
+	{
+		Play("ADS");
+		UnityEngine.UI.Button button = GameObject.Find("AdsButton").GetComponent<UnityEngine.UI.Button>();
+		button.interactable = false;
+		Game.Run(0.1f);
+		Assert.True(button.interactable);
+		Game.Do("send AdsButton OnBtnUnityAds", "wait 0.1");
+		Assert.Equal("5", Game.Text("Gem"));
+		Assert.True(Chat("[00FFFF]보석 5개를 획득하였습니다.[-]"));
+		Assert.Equal(1f, (float)Player.PlayerSat.ADSMANIAC);
+	}
 }
