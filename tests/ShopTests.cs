@@ -7,11 +7,13 @@ using Xunit;
 [Collection("game")]
 public class ShopTests
 {
-	static string Play(string name, int gem = 0, int round = 0)
+	/// <summary>A returning player past the tutorial (unless guide is given), in the act field once its round has begun.</summary>
+	static string Play(string name, int gem = 0, int round = 0, int guide = 75, float seconds = 5f)
 	{
 		string user = Game.NewPlayer(name, gem: gem, round: round);
 		Game.Start(user);
-		Game.Run(5f);
+		PlayerPrefs.SetInt("GUIDESTATE", guide);
+		Game.Run(seconds);
 		return user;
 	}
 	static bool Chat(string line) { return GameMgr.textList.lines.Contains(line); }
@@ -191,5 +193,63 @@ public class ShopTests
 		Assert.Equal("5", Game.Text("Gem"));
 		Assert.True(Chat("[00FFFF]보석 5개를 획득하였습니다.[-]"));
 		Assert.Equal(1f, (float)Player.PlayerSat.ADSMANIAC);
+	}
+
+	[Fact]
+	public void J41_RecallReturnsToTheHall()
+	{
+		string user = Play("HALL", round: 15, seconds: 8f);
+		Game.Do("send RecallBtn RecallClick");
+		Assert.Equal("영웅의 전당으로 돌아 가시겠습니까?", Game.Text("InfoLabel"));
+		Game.Do("send \"ok Button\" OkClick1", "wait 1.5");
+		Assert.Equal(3, GameMgr.SceneCheck);
+		Assert.Equal(3, Application.loadedLevel);
+		Assert.False(Active("RoundLabel"));
+		Assert.True(Active("TCLabel"));
+		Assert.True(Game.ServerLogged("charlevelup.php " + user + " gohome"));
+	}
+
+	[Fact]
+	public void RecallIsIgnoredDuringABossSummon()
+	{
+		Play("BOSSREC");
+		Player.BossSohwanState = 5;
+		Game.Do("send RecallBtn RecallClick");
+		Assert.False(Active("InfoLabel"));
+	}
+
+	static void Act(int item)
+	{
+		Game.Do("send HomeList OnClick", "send HomeList PopupMenuClick1", "send \"Drop-down List/" + item + "\" OnClick", "wait 0.5");
+	}
+
+	[Fact]
+	public void J42_ChoosingAnActStartsItsFirstRound()
+	{
+		string user = Play("ACT", round: 15, seconds: 8f);
+		Act(1);
+		Assert.True(Game.Logged("[chat] [00FFFF]성배 10개를 획득하였습니다.[-]"));
+		Assert.Equal(10, (int)GameMgr.Round);
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(10, (int)Game.Record(user)["CURRENTROUND"]);
+		Game.Run(5f);
+		Assert.Equal("10Round", Game.Text("RoundLabel"));
+	}
+
+	[Fact]
+	public void ActsAreLockedUntilThePreviousActIsCleared()
+	{
+		Play("LOCK", round: 30);
+		string[] locked = { "", "", "", "Act3 클리어 후에 시도해 주시기 바랍니다.", "Act4 클리어 후에 시도해 주시기 바랍니다." };
+		for (int item = 3; item <= 4; item++)
+		{
+			Act(item);
+			Assert.Equal(locked[item], Game.Text("InfoLabel"));
+			Game.Do("send \"ok Button\" CancleClick", "wait 0.1");
+		}
+		Assert.Equal(30, (int)GameMgr.Round);
+		Act(2);
+		Assert.Equal(30, (int)GameMgr.Round);
+		Assert.Equal(1, GameMgr.SceneCheck);
 	}
 }
