@@ -252,4 +252,45 @@ public class ShopTests
 		Assert.Equal(30, (int)GameMgr.Round);
 		Assert.Equal(1, GameMgr.SceneCheck);
 	}
+
+	static GameMgr Dungeon(string name, out string user)
+	{
+		user = Play(name);
+		Game.Do("send TodayDungeonButton OnClick", "send Hard OnPress true", "send PopupPanel TodayDungeonOpen", "wait 8");
+		return GameObject.Find("GameManager").GetComponent<GameMgr>();
+	}
+
+	[Fact]
+	public void J43_TheDayDungeonOpensItsTimedRoomAndEnds()
+	{
+		GameMgr room = Dungeon("PIG", out string user);
+		Assert.Equal(2, TodayDungeon.ClickPress);
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.Equal("황금돼지의 방", Game.Text("RoundLabel"));
+		Assert.False(Active("TCLabel"));
+		Assert.StartsWith("종료까지 1:", Game.Text("RoundTimeLabel"));
+		Assert.Equal(GameMgr.TodayTime / 120f, GameObject.Find("RoundSlider").GetComponent<UISlider>().value);
+		Assert.Equal(60, room.maxMonster);
+		room.monsterCount = 60;   // the room's 60 pigs have come and none is left: cleared
+		Game.Run(0.5f);
+		Assert.True(Game.ServerLogged("daydungeon_pig_end.php " + user + " PIGTRY -> 2"));
+		Assert.Equal(2, (int)Network.PIGTRYOBS);
+		Assert.Equal(0, room.monsterCount);
+	}
+
+	[Fact]
+	public void TheDungeonEndsOnlyOnceAllItsPigsHaveComeAndNeedsTriesLeft()
+	{
+		GameMgr room = Dungeon("PIG2", out string user);
+		GameMgr.TodayTime = 130;
+		Game.Run(2f);
+		Assert.False(Game.ServerLogged("daydungeon_pig_end.php " + user));
+		room.monsterCount = 60;
+		Game.Run(0.1f);
+		Assert.True(Game.ServerLogged("daydungeon_pig_end.php " + user + " PIGTRY -> 2"));
+		for (int i = 0; i < 2; i++) ServerFixture.Post("daydungeon_pig_end.php", ("USERNAME", user));
+		Game.Do("send TodayDungeonButton OnClick", "send PopupPanel TodayDungeonOpen", "wait 0.1");
+		Assert.True(Chat("오늘의 던전 입장 횟수를 모두 사용하셨습니다."));
+		Assert.Equal(2, Application.loadedLevel);
+	}
 }
