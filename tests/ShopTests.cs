@@ -293,4 +293,46 @@ public class ShopTests
 		Assert.True(Chat("오늘의 던전 입장 횟수를 모두 사용하셨습니다."));
 		Assert.Equal(2, Application.loadedLevel);
 	}
+
+	static string Guide() { return GameObject.Find("GuideLabel").GetComponent<UILabel>().text; }
+
+	[Fact]
+	public void J44_TheGuideTeachesTheIdAndGivesItsReward()
+	{
+		string user = Play("GUIDE", guide: 71, seconds: 6f);
+		Assert.StartsWith("참! 꼭 알려 드려야 할게 있어요", Guide());
+		Game.Do("send Option OptionPopup", "wait 0.5");
+		Assert.StartsWith("영웅님의 소중한 ID에요!", Guide());
+		Game.Do("wait 5");
+		Assert.StartsWith("ID는 절대 다른 사람에게", Guide());
+		Game.Do("send \"OptionPopup/ok Button\" OptionClose", "wait 0.5");
+		Assert.True(Chat("튜토리얼 보상을 획득 하였습니다."));
+		Assert.Equal("100", Game.Text("Gem"));
+		Assert.Equal(75, PlayerPrefs.GetInt("GUIDESTATE"));
+		Assert.Equal(1, (int)Game.Record(user)["TUTORIAL"]);
+		Game.Run(6f);
+		Assert.False(Active("angelguide"));
+	}
+
+	[Fact]
+	public void TheGuideFirstAllowsOnlyActOneAndItsPanelToggles()
+	{
+		Game.Start();
+		Game.Do("wait 5", "send GameManager SkipClick", "wait 1");
+		Assert.StartsWith("페이렌님!", Guide());
+		Game.Do("send HomeList OnClick", "send HomeList PopupMenuClick1", "wait 0.5", "send \"Drop-down List/1\" OnClick");
+		Assert.StartsWith("빨리 지상으로 내려가", Guide());
+		Assert.Equal(1, Application.loadedLevel);
+		Game.Do("send \"Drop-down List/0\" OnClick", "wait 0.1");
+		Assert.Equal(2, PlayerPrefs.GetInt("GUIDESTATE"));
+		Assert.True(Game.Logged("Application.LoadLevel(1)"));
+
+		GuideCtr.GuideState = 14;
+		Game.Do("send PopupPanel GuideOn", "wait 4.5");
+		Assert.True(Active("GuideSprite"));
+		Assert.Equal(16, GuideCtr.GuideState);
+		Game.Do("send PopupPanel GuideOff");
+		Assert.Equal(17, PlayerPrefs.GetInt("GUIDESTATE"));
+		Assert.False(Active("GuideSprite"));
+	}
 }
