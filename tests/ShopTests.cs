@@ -16,6 +16,11 @@ public class ShopTests
 		Game.Run(seconds);
 		return user;
 	}
+	/// <summary>Opens the store as the player does, through the side menu's store tab where the scene has one.</summary>
+	static void OpenStore()
+	{
+		if (Active("Sidebutton")) Game.Do("send Sidebutton OnPress true", "wait 0.2", "send store OnPress true", "wait 0.2");
+	}
 	static bool Chat(string line) { return GameMgr.textList.lines.Contains(line); }
 	static bool Active(string name) { return GameObject.Find(name) != null; }
 
@@ -111,6 +116,7 @@ public class ShopTests
 	public void J35_GemShopPurchasesSpendGemsAndGiveTheirGoods()
 	{
 		string user = Play("STORE", gem: 3500);
+		OpenStore();
 		Assert.StartsWith("100만 골드 구입", Buy("GoldBuy", "Goldbuy"));
 		Assert.Equal("1,000,000", Game.Text("Gold"));
 		Buy("TCBuy", "TCBuy");
@@ -130,6 +136,7 @@ public class ShopTests
 	public void EachPurchaseNeedsItsGemsAndOnePopupAtATime()
 	{
 		Play("GEMS");
+		OpenStore();
 		int[] needs = { 200, 2000, 40, 60, 75, 320, 480, 600, 500, 100, 150, 300, 500 };
 		string[] buttons = { "GoldBuy", "TCBuy", "AutoSkillOne", "PowerUPOne", "ExpUpOne", "AutoSkillDay", "PowerUPDay", "ExpUpDay", "GoldUp", "SkillReset", "RuneDraw", "BossSohwan", "SkillPointBuy" };
 		for (int i = 0; i < needs.Length; i++)
@@ -148,6 +155,7 @@ public class ShopTests
 	public void RuneDrawWithAFullBagSaysSo()
 	{
 		Play("BAG", gem: 1000);
+		OpenStore();
 		for (int i = 0; i < 50; i++) new GameObject("rune" + i).transform.SetParent(Network.ObjOffStatic[3].transform);
 		Game.Do("send RuneDraw StoreBtn");
 		Assert.True(Chat("룬 가방이 가득차서 룬을 획득할 수 없습니다."));
@@ -158,6 +166,7 @@ public class ShopTests
 	public void J36_BossSummonResetsTheRoundForGrailsAndBossesOnly()
 	{
 		string user = Play("BOSS", gem: 500, round: 15);
+		OpenStore();
 		Assert.StartsWith("라운드가 1라운드로 초기화 되며\n10개의 성배", Buy("BossSohwan", "BossOkClick"));
 		Game.Run(1f);
 		Assert.True(Chat("[00FFFF]성배 10개를 획득하였습니다.[-]"));
@@ -171,6 +180,7 @@ public class ShopTests
 	public void J37_BuyingGemsIsAnsweredUnpaidAndAPaidPurchaseIsCredited()
 	{
 		string user = Play("PAY");
+		OpenStore();
 		Game.Do("send Payment PayGem099", "wait 0.1");
 		Assert.True(Game.Logged("GoogleIAB.purchaseProduct(gem1) -> unpaid"));
 		Assert.False(Game.ServerLogged("getgem.php " + user));
@@ -185,6 +195,7 @@ public class ShopTests
 	public void J38_AWatchedAdGivesGems()
 	{
 		Play("ADS");
+		OpenStore();
 		UnityEngine.UI.Button button = GameObject.Find("AdsButton").GetComponent<UnityEngine.UI.Button>();
 		button.interactable = false;
 		Game.Run(0.1f);
@@ -251,6 +262,12 @@ public class ShopTests
 		Act(2);
 		Assert.Equal(30, (int)GameMgr.Round);
 		Assert.Equal(1, GameMgr.SceneCheck);
+		Game.Run(8f);
+		GameMgr.Round = 33;
+		Act(5);
+		Assert.Equal(33, (int)GameMgr.Round);
+		Assert.False(Game.Logged("[chat] [00FFFF]성배 6개"));
+		Assert.Equal(2, Game.Log.Count(l => l == "Application.LoadLevel(1)"));
 	}
 
 	static GameMgr Dungeon(string name, out string user)
