@@ -32,11 +32,6 @@ public static partial class Scenes
 		GameObject stick = Obj("Joystick", mgr.JOYADS.transform.FindChild("MobileJoystick"), null, true, new Vector3(150f, 150f, 0f));
 		stick.AddComponent<Joystick>().JoyObj = Obj("JoystickBack", stick.transform.parent);
 
-		// Where the shop part is not built in, a player past the tutorial still needs the guide that reads
-		// GUIDESTATE and then leaves (GuideCtr.Start).
-		if (!Built("Shop") && PlayerPrefs.GetInt("GUIDESTATE") >= 75)
-			Obj("Guide", Obj("GuideHolder").transform).AddComponent<GuideCtr>();
-
 		EngineLoop.MakingAssets = true;
 		EnemyHealthBar bars = GameObject.Find("Panel").GetComponent<EnemyHealthBar>();
 		EnemyPosition bar = Bar("monsterHealthbar", "HEALTHBAR").AddComponent<EnemyPosition>();
@@ -77,7 +72,6 @@ public static partial class Scenes
 		EngineLoop.MakingAssets = false;
 	}
 
-	static bool Built(string part) { return typeof(Scenes).GetMethod(part, BindingFlags.NonPublic | BindingFlags.Static) != null; }
 
 	/// <summary>A monster prefab as the code uses it: the root (tag MONSTER, HIDDEN for the bonus monsters) holds
 	/// "HpBarPosition" and "mobHp", which carries Enemy, boss or Hidden (tag ENEMY), its animator, renderer and body

@@ -63,18 +63,6 @@ public static partial class Scenes
 		popups.TodayDungeonButton.AddComponent<UIButtonActivate>().target = popups.TodayDungeonObj;
 		string[] levels = { "Easy", "Normal", "Hard" };
 		for (int i = 0; i < 3; i++) Obj(levels[i], popups.TodayDungeonObj.transform).AddComponent<TodayDungeon>().PressNum = i;
-		if (scene == 2)
-		{
-			// The room has six spawn points (CreateTodayDungeon picks 0-5); its flag, unless the battle's part made it.
-			GameMgr mgr = GameObject.Find("GameManager").GetComponent<GameMgr>();
-			mgr.points = mgr.points.Concat(Enumerable.Range(mgr.points.Length, 6 - mgr.points.Length).Select(i => Obj("SpawnPoint" + i, mgr.transform, null, true, new Vector3(3f + i * 0.5f, -0.8f + i * 0.4f, 0)).transform)).ToArray();
-			if (((GameObject)Resources.Load("Prefab/flag")).GetComponent<FlagControl>() == null)
-			{
-				GameObject flag = Obj("flag");
-				flag.AddComponent<FlagControl>()._animator = flag.AddComponent<Animator>();
-				Prefab("Prefab/flag", flag);
-			}
-		}
 
 		// The tutorial guide (J44) and the buttons its arrow points at.
 		Obj("Guide", hud);

@@ -79,7 +79,7 @@ public static partial class Scenes
 		manager.AddComponent<AudioSource>();
 		GameMgr mgr = manager.AddComponent<GameMgr>();
 		mgr.maxMonster = 10;
-		mgr.points = Enumerable.Range(0, 4).Select(i => Obj("SpawnPoint" + i, manager.transform, null, true, new Vector3(3f + i * 0.5f, -0.8f + i * 0.4f, 0)).transform).ToArray();
+		mgr.points = Enumerable.Range(0, scene == 2 ? 6 : 4).Select(i => Obj("SpawnPoint" + i, manager.transform, null, true, new Vector3(3f + i * 0.5f, -0.8f + i * 0.4f, 0)).transform).ToArray();
 		mgr.flagpoints = Enumerable.Range(0, 7).Select(i => Obj("FlagPoint" + i, manager.transform, null, true, new Vector3(-3f + i, 1.2f, 0)).transform).ToArray();
 		mgr.Prologue = Enumerable.Range(1, 4).Select(i => Obj("Prologue" + i, prologue.transform).AddComponent<UISprite>()).ToArray();
 		mgr.PrologueLabel = Obj("PrologueLabel", prologue.transform).AddComponent<UILabel>();
