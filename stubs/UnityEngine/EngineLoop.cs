@@ -109,7 +109,6 @@ namespace UnityEngine
 				m = x.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 					.Where(mi => mi.Name == name && !mi.IsGenericMethod && (args < 0 ? mi.GetParameters().Length <= 1 : mi.GetParameters().Length == args))
 					.OrderBy(mi => mi.GetParameters().Length).FirstOrDefault();
-			if (m == null && args == -1) m = null;
 			methods[key] = m;
 			return m;
 		}
