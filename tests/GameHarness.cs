@@ -30,7 +30,9 @@ public sealed class ServerFixture : IDisposable
 		server.BeginOutputReadLine();
 		for (int i = 0; i < 100; i++)
 		{
-			try { Post("checkkey.php", ("USERNAME", "PING")); return; } catch (Exception) { System.Threading.Thread.Sleep(100); }
+			if (server.HasExited) throw new Exception("the game server stand-in could not listen on " + Host + ":80 (is another one running?)");
+			try { Post("checkkey.php", ("USERNAME", "PING")); } catch (Exception) { System.Threading.Thread.Sleep(100); continue; }
+			if (!server.WaitForExit(300)) return;
 		}
 		throw new Exception("the game server stand-in did not start");
 	}
