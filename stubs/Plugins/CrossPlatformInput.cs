@@ -1,6 +1,6 @@
 // Stand-in for the engine's standard-assets cross-platform input (UnityStandardAssets.CrossPlatformInput
 // .CrossPlatformInputManager): named virtual axes that an on-screen control (the game's Joystick) registers and
-// updates, and that the rest of the game reads with GetAxis.
+// updates.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -10,8 +10,6 @@ namespace UnityStandardAssets.CrossPlatformInput
 	{
 		static readonly Dictionary<string, VirtualAxis> axes = new Dictionary<string, VirtualAxis>();
 
-		public static bool AxisExists(string name) { return axes.ContainsKey(name); }
-
 		public static void RegisterVirtualAxis(VirtualAxis axis)
 		{
 			if (axes.ContainsKey(axis.name)) Debug.LogError("There is already a virtual axis named " + axis.name + " registered.");
@@ -19,9 +17,6 @@ namespace UnityStandardAssets.CrossPlatformInput
 		}
 
 		public static void UnRegisterVirtualAxis(string name) { axes.Remove(name); }
-
-		/// <summary>The value the control last set on the axis of that name (0 if none is registered).</summary>
-		public static float GetAxis(string name) { return axes.TryGetValue(name, out VirtualAxis a) ? a.GetValue : 0f; }
 
 		public class VirtualAxis
 		{

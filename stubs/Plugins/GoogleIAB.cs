@@ -1,5 +1,5 @@
 // Stand-in for the Prime31 Google in-app billing plug-in (Prime31.GoogleIAB). There is no store: billing
-// answers unpaid, so a purchase never completes (purchaseFailedEvent). Only a test may set Paid, and then a
+// answers unpaid, so a purchase never completes. Only a test may set Paid, and then a
 // purchase succeeds (purchaseSucceededEvent). Each call is logged to standard output.
 using System;
 using System.Runtime.CompilerServices;
@@ -13,13 +13,11 @@ namespace Prime31
 	{
 		public string productId;
 		public string orderId;
-		public override string ToString() { return "GooglePurchase(" + productId + ", " + orderId + ")"; }
 	}
 
 	public static class GoogleIAB
 	{
 		public static event Action<GooglePurchase> purchaseSucceededEvent;
-		public static event Action<string, int> purchaseFailedEvent;
 		/// <summary>False: the store answers unpaid. Set by tests only.</summary>
 		public static bool Paid { get; internal set; }
 		static int orders;
@@ -32,7 +30,6 @@ namespace Prime31
 		{
 			Debug.Log("GoogleIAB.purchaseProduct(" + sku + ") -> " + (Paid ? "paid" : "unpaid"));
 			if (Paid) purchaseSucceededEvent?.Invoke(new GooglePurchase { productId = sku, orderId = "GPA.standin." + (++orders) });
-			else purchaseFailedEvent?.Invoke("unpaid", 1);
 		}
 	}
 }

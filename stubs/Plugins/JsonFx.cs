@@ -42,11 +42,8 @@ namespace Pathfinding.Serialization.JsonFx
 			return (ObscuredFloat)(blank ? 0f : Convert.ToSingle(reader.Value, c));
 		}
 
-		public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
-		{
-			if (value is ObscuredInt i) writer.WriteValue((int)i);
-			else if (value is ObscuredFloat f) writer.WriteValue((float)f);
-			else writer.WriteValue((string)(ObscuredString)value);
-		}
+		public override bool CanWrite { get { return false; } }
+
+		public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) { throw new NotSupportedException(); }
 	}
 }

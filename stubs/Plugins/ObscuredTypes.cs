@@ -25,8 +25,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
 		public static implicit operator ObscuredInt(int value) { return new ObscuredInt(value); }
 		public static implicit operator int(ObscuredInt value) { return value.InternalDecrypt(); }
-		public static ObscuredInt operator ++(ObscuredInt input) { return new ObscuredInt(input.InternalDecrypt() + 1); }
-		public static ObscuredInt operator --(ObscuredInt input) { return new ObscuredInt(input.InternalDecrypt() - 1); }
 		public static bool operator ==(ObscuredInt a, ObscuredInt b) { return a.InternalDecrypt() == b.InternalDecrypt(); }
 		public static bool operator !=(ObscuredInt a, ObscuredInt b) { return a.InternalDecrypt() != b.InternalDecrypt(); }
 
@@ -58,8 +56,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
 		public static implicit operator ObscuredFloat(float value) { return new ObscuredFloat(value); }
 		public static implicit operator float(ObscuredFloat value) { return value.InternalDecrypt(); }
-		public static ObscuredFloat operator ++(ObscuredFloat input) { return new ObscuredFloat(input.InternalDecrypt() + 1f); }
-		public static ObscuredFloat operator --(ObscuredFloat input) { return new ObscuredFloat(input.InternalDecrypt() - 1f); }
 		public static bool operator ==(ObscuredFloat a, ObscuredFloat b) { return a.InternalDecrypt() == b.InternalDecrypt(); }
 		public static bool operator !=(ObscuredFloat a, ObscuredFloat b) { return a.InternalDecrypt() != b.InternalDecrypt(); }
 

@@ -75,10 +75,7 @@ public class UIButtonColor : MonoBehaviour
 {
 	public enum State { Normal, Hover, Pressed, Disabled }
 
-	public GameObject tweenTarget;
-	public Color hover = new Color(0.88f, 0.88f, 0.88f, 1f);
 	public Color pressed = new Color(0.7f, 0.7f, 0.7f, 1f);
-	public Color disabledColor = Color.gray;
 	Color mDefaultColor = Color.white;
 	bool mDefaultRead;
 	State mState = State.Normal;
@@ -90,7 +87,7 @@ public class UIButtonColor : MonoBehaviour
 		set { mDefaultRead = true; mDefaultColor = value; SetState(mState, true); }
 	}
 
-	UIWidget Target { get { return (tweenTarget != null ? tweenTarget : gameObject).GetComponent<UIWidget>(); } }
+	UIWidget Target { get { return GetComponent<UIWidget>(); } }
 
 	void ReadDefault()
 	{
@@ -108,9 +105,7 @@ public class UIButtonColor : MonoBehaviour
 		if (w == null) return;
 		switch (state)
 		{
-			case State.Hover: w.color = hover; break;
 			case State.Pressed: w.color = pressed; break;
-			case State.Disabled: w.color = disabledColor; break;
 			default: w.color = mDefaultColor; break;
 		}
 	}
@@ -118,59 +113,32 @@ public class UIButtonColor : MonoBehaviour
 
 public class UIButton : UIButtonColor { }
 
-/// <summary>Lays its active children out in rows (or columns) of maxPerLine cells of cellWidth by cellHeight.</summary>
+/// <summary>Lays its active children out in one row, a cell of cellWidth each.</summary>
 public class UIGrid : MonoBehaviour
 {
-	public enum Arrangement { Horizontal, Vertical }
-	public enum Sorting { None, Alphabetic }
-
-	public Arrangement arrangement = Arrangement.Horizontal;
-	public Sorting sorting = Sorting.None;
-	public int maxPerLine;
-	public float cellWidth = 200f;
-	public float cellHeight = 200f;
-	public bool hideInactive = true;
-	/// <summary>Set to lay the children out again on the next frame.</summary>
-	public bool repositionNow;
+	const float cellWidth = 200f;
 
 	void Start() { Reposition(); }
 
-	void Update()
-	{
-		if (!repositionNow) return;
-		repositionNow = false;
-		Reposition();
-	}
-
-	/// <summary>The children that take a cell: the active ones (all, if hideInactive is off), in sorting order.</summary>
+	/// <summary>The children that take a cell: the active ones.</summary>
 	public List<Transform> GetChildList()
 	{
 		List<Transform> list = new List<Transform>();
 		for (int i = 0; i < transform.childCount; i++)
 		{
 			Transform t = transform.GetChild(i);
-			if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
+			if (t.gameObject.activeSelf) list.Add(t);
 		}
-		if (sorting == Sorting.Alphabetic) list = list.OrderBy(t => t.name, System.StringComparer.Ordinal).ToList();
 		return list;
 	}
 
 	public void Reposition() { ResetPosition(GetChildList()); }
 
-	/// <summary>Puts the given children in consecutive cells, left to right and top to bottom (or top to bottom
-	/// and left to right for a vertical grid), starting at the grid's origin.</summary>
+	/// <summary>Puts the given children in consecutive cells, left to right, starting at the grid's origin.</summary>
 	public void ResetPosition(List<Transform> list)
 	{
 		if (list == null) return;
-		for (int i = 0; i < list.Count; i++)
-		{
-			int along = maxPerLine > 0 ? i % maxPerLine : i;
-			int across = maxPerLine > 0 ? i / maxPerLine : 0;
-			int column = arrangement == Arrangement.Horizontal ? along : across;
-			int row = arrangement == Arrangement.Horizontal ? across : along;
-			Transform t = list[i];
-			t.localPosition = new Vector3(cellWidth * column, 0f - cellHeight * row, t.localPosition.z);
-		}
+		for (int i = 0; i < list.Count; i++) list[i].localPosition = new Vector3(cellWidth * i, 0f, list[i].localPosition.z);
 	}
 }
 

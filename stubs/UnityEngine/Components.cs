@@ -8,30 +8,22 @@ namespace UnityEngine
 {
 	public class Sprite : Object { }
 	public class Texture : Object { }
-	public class Texture2D : Texture { }
 	public class Material : Object
 	{
 		public Color color = Color.white;
-		public Texture mainTexture;
-		public Material() { }
-		public Material(Material m) { if (m != null) { name = m.name; color = m.color; } }
 	}
-	public class AudioClip : Object { public float length = 1f; }
-	public class Mesh : Object { }
+	public class AudioClip : Object { }
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
 		public Material material = new Material();
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 		public int sortingOrder;
-		public string sortingLayerName = "Default";
 	}
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
 		public Color color = Color.white;
-		public bool flipX, flipY;
 	}
 	public class MeshRenderer : Renderer { }
 
@@ -45,7 +37,7 @@ namespace UnityEngine
 	}
 	public class BoxCollider2D : Collider2D
 	{
-		public Vector2 size = Vector2.one;
+		public Vector2 size = new Vector2(1f, 1f);
 		public override Bounds bounds
 		{
 			get
@@ -56,33 +48,20 @@ namespace UnityEngine
 			}
 		}
 	}
-	public class CircleCollider2D : Collider2D { public float radius = 0.5f; }
-	public class Rigidbody2D : Component { public Vector2 velocity; public float gravityScale = 1f; public bool isKinematic; }
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1f, pitch = 1f;
-		public bool loop, mute, playOnAwake = true;
+		public float volume = 1f;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = clip != null; }
-		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
 		public void PlayOneShot(AudioClip c) { }
-		public void PlayOneShot(AudioClip c, float volumeScale) { }
 	}
-	public class AudioListener : Behaviour { public static float volume = 1f; }
 
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5f, fieldOfView = 60f, depth;
 		public bool orthographic = true;
-		public Color backgroundColor;
-		public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>(); } }
-		public Vector3 WorldToScreenPoint(Vector3 p) { return p; }
-		public Vector3 ScreenToWorldPoint(Vector3 p) { return p; }
-		public Vector3 WorldToViewportPoint(Vector3 p) { return p; }
-		public Vector3 ViewportToWorldPoint(Vector3 p) { return p; }
 	}
 
 	/// <summary>Animator without assets: SetTrigger, SetBool and Play enter the state of that name, whose
@@ -91,7 +70,6 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		public float speed = 1f;
-		public bool applyRootMotion;
 		internal string state = "idle";
 		internal float stateTime;
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
@@ -125,13 +103,9 @@ namespace UnityEngine
 			if (stateTime < 1f && Array.IndexOf(exitTimeStates, state) >= 0 && Array.IndexOf(exitTimeStates, name) >= 0) pending = name;
 			else Enter(name);
 		}
-		public void ResetTrigger(string name) { }
 		public void SetBool(string name, bool value) { parameters[name] = value; if (value) Enter(name); }
-		public bool GetBool(string name) { return parameters.TryGetValue(name, out object v) && (bool)v; }
 		public void SetFloat(string name, float value) { parameters[name] = value; }
 		public float GetFloat(string name) { return parameters.TryGetValue(name, out object v) ? (float)v : 0f; }
-		public void SetInteger(string name, int value) { parameters[name] = value; }
-		public int GetInteger(string name) { return parameters.TryGetValue(name, out object v) ? (int)v : 0; }
 		public void Play(string stateName) { Enter(stateName); }
 		public void Play(string stateName, int layer) { Enter(stateName); }
 		/// <summary>Hash 0 restarts the current state.</summary>
@@ -145,9 +119,6 @@ namespace UnityEngine
 		public float normalizedTime;
 		public AnimatorStateInfo(string state, float normalizedTime) { this.state = state; this.normalizedTime = normalizedTime; }
 		public int fullPathHash { get { return Animator.StringToHash("Base Layer." + state); } }
-		public int nameHash { get { return fullPathHash; } }
-		public int shortNameHash { get { return Animator.StringToHash(state); } }
-		public float length { get { return 1f; } }
 		public bool IsName(string name) { return name == state || name == "Base Layer." + state; }
 	}
 
@@ -161,23 +132,11 @@ namespace UnityEngine
 		public Keyframe[] keys;
 		public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
 		public int MoveKey(int index, Keyframe key) { if (keys != null && index < keys.Length) keys[index] = key; return index; }
-		public float Evaluate(float t)
-		{
-			if (keys == null || keys.Length == 0) return 0f;
-			for (int i = 1; i < keys.Length; i++)
-				if (t <= keys[i].time) return Mathf.Lerp(keys[i - 1].value, keys[i].value, (t - keys[i - 1].time) / Math.Max(keys[i].time - keys[i - 1].time, 1e-5f));
-			return keys[keys.Length - 1].value;
-		}
 	}
 
 	public class GUIStyle
 	{
-		public int fontSize;
-		public TextAnchor alignment;
-		public GUIStyleState normal = new GUIStyleState();
 	}
-	public class GUIStyleState { public Color textColor; }
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
 	/// <summary>Immediate-mode GUI: there is no screen, so a label is kept where the start can show it.</summary>
 	public static class GUI
 	{

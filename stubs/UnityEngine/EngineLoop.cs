@@ -14,7 +14,7 @@ namespace UnityEngine
 {
 	public static class EngineLoop
 	{
-		internal class Invocation { public string method; public float at; public float repeat; }
+		internal class Invocation { public string method; public float at; }
 		class Pending { public Object obj; public float at; }
 
 		internal static readonly List<GameObject> Objects = new List<GameObject>();
@@ -32,8 +32,6 @@ namespace UnityEngine
 		public static Action<int> SceneBuilder;
 		public static bool Quit;
 		internal static int levelToLoad = -1;
-
-		public static IEnumerable<GameObject> LiveObjects { get { return Objects.Where(g => !g.destroyed); } }
 
 		/// <summary>Awake and OnEnable wait until EndLoad, as in a scene load, so the fields set by the builder are in place.</summary>
 		public static void BeginLoad() { loadDepth++; }
@@ -162,7 +160,6 @@ namespace UnityEngine
 				case WaitForSeconds s: return Time.time >= s.until;
 				case WWW www: return www.isDone;
 				case Coroutine c: return c.done;
-				case CustomYieldInstruction y: return !y.keepWaiting;
 				default: return true;
 			}
 		}
@@ -291,7 +288,7 @@ namespace UnityEngine
 				if (mb.destroyed) continue;
 				foreach (Invocation i in mb.invokes.Where(i => Time.time >= i.at).ToList())
 				{
-					if (i.repeat > 0) i.at += Math.Max(i.repeat, 0.0001f); else mb.invokes.Remove(i);
+					mb.invokes.Remove(i);
 					Call(mb, i.method);
 				}
 				foreach (Coroutine c in mb.coroutines.ToList())
@@ -303,7 +300,6 @@ namespace UnityEngine
 			ForEach(live, "LateUpdate");
 			ForEach(live, "OnGUI");
 			foreach (Pending p in destroys.Where(p => Time.time >= p.at).ToList()) { destroys.Remove(p); DestroyNow(p.obj); }
-			Time.frameCount++;
 			if (levelToLoad >= 0) { int n = levelToLoad; levelToLoad = -1; Load(n); }
 		}
 		static void ForEach(List<MonoBehaviour> live, string message)

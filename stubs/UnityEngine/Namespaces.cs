@@ -6,17 +6,13 @@ namespace UnityEngine.UI
 {
 	public class Selectable : Behaviour { public bool interactable = true; }
 	public class Button : Selectable { }
-	public class Image : Behaviour { public Sprite sprite; public Color color = Color.white; public float fillAmount = 1f; }
-	public class Text : Behaviour { public string text = ""; public Color color = Color.white; }
 }
 
 namespace UnityEngine.EventSystems
 {
-	public class BaseEventData { }
-	public class PointerEventData : BaseEventData
+	public class PointerEventData
 	{
-		public Vector2 position, delta, pressPosition;
-		public int pointerId;
+		public Vector2 position;
 	}
 	public interface IEventSystemHandler { }
 	public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
@@ -27,12 +23,8 @@ namespace UnityEngine.EventSystems
 
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene { public string name; public int buildIndex; }
-	public static class SceneManager
-	{
-		public static void LoadScene(int sceneBuildIndex) { Application.LoadLevel(sceneBuildIndex); }
-		public static Scene GetActiveScene() { return new Scene { buildIndex = Application.loadedLevel, name = "Scene" + Application.loadedLevel }; }
-	}
+	// Nothing here is called: GuideCtr.cs names this namespace in a using, and a namespace needs one type to exist.
+	public static class SceneManager { }
 }
 
 namespace UnityEngine.Advertisements
@@ -44,12 +36,8 @@ namespace UnityEngine.Advertisements
 		/// <summary>What the stand-in reports for the next ad (Finished unless a run sets otherwise).</summary>
 		public static ShowResult NextResult = ShowResult.Finished;
 		public static bool isInitialized { get; private set; }
-		public static void Initialize(string gameId) { Initialize(gameId, false); }
 		public static void Initialize(string gameId, bool testMode) { isInitialized = true; Debug.Log("Advertisement.Initialize(" + gameId + ")"); }
 		public static bool IsReady() { return isInitialized; }
-		public static bool IsReady(string placementId) { return isInitialized; }
-		public static void Show() { Show(null, null); }
-		public static void Show(string placementId) { Show(placementId, null); }
 		public static void Show(string placementId, ShowOptions options)
 		{
 			Debug.Log("Advertisement.Show(" + placementId + ") -> " + NextResult);

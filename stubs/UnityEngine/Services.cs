@@ -12,17 +12,16 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		public static float time, deltaTime, unscaledTime, unscaledDeltaTime, timeScale = 1f, realtimeSinceStartup, fixedDeltaTime = 0.02f;
-		public static int frameCount;
+		public static float time, deltaTime, unscaledTime, timeScale = 1f;
 		internal static float levelLoadTime;
 		public static float smoothDeltaTime { get { return deltaTime; } }
 		public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
 		internal static void Advance(float dt)
 		{
-			unscaledDeltaTime = dt; unscaledTime += dt; realtimeSinceStartup += dt;
+			unscaledTime += dt;
 			deltaTime = dt * timeScale; time += deltaTime;
 		}
-		internal static void Reset() { time = deltaTime = unscaledTime = unscaledDeltaTime = realtimeSinceStartup = levelLoadTime = 0f; timeScale = 1f; frameCount = 0; }
+		internal static void Reset() { time = deltaTime = unscaledTime = levelLoadTime = 0f; timeScale = 1f; }
 	}
 
 	public static class Debug
@@ -31,7 +30,6 @@ namespace UnityEngine
 		public static event Action<string> Logged;
 		public static void Log(object message) { Write(message?.ToString() ?? "Null"); }
 		public static void Log(object message, Object context) { Log(message); }
-		public static void LogWarning(object message) { Write("Warning: " + message); }
 		public static void LogError(object message) { Write("Error: " + message); }
 		public static void LogException(Exception e) { Write("Exception: " + e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace); }
 		internal static void Write(string s)
@@ -63,9 +61,6 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue = 0) { return Values.TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.Number ? (int)e.GetDouble() : defaultValue; }
 		public static float GetFloat(string key, float defaultValue = 0f) { return Values.TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.Number ? (float)e.GetDouble() : defaultValue; }
 		public static string GetString(string key, string defaultValue = "") { return Values.TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.String ? e.GetString() : defaultValue; }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { Values.Remove(key); }
-		public static void DeleteAll() { Values.Clear(); }
 		public static void Save()
 		{
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(Path_)));
@@ -81,9 +76,7 @@ namespace UnityEngine
 	{
 		public static string version = "1.0";
 		public static RuntimePlatform platform = RuntimePlatform.Android;
-		public static bool isPlaying = true;
-		public static int targetFrameRate = -1;
-		public static string persistentDataPath = Environment.GetEnvironmentVariable("GAME_DATA_PATH") ?? Path.Combine(Path.GetTempPath(), "game-data");
+		public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "game-data");
 		public static int loadedLevel;
 		public static void Quit() { Debug.Write("Application.Quit"); EngineLoop.Quit = true; }
 		public static void LoadLevel(int index) { Debug.Write("Application.LoadLevel(" + index + ")"); loadedLevel = index; EngineLoop.levelToLoad = index; }
@@ -108,12 +101,6 @@ namespace UnityEngine
 		public static void Press(KeyCode key) { pressed.Add(key); }
 		internal static void BeginFrame() { down.Clear(); down.UnionWith(pressed); pressed.Clear(); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-		public static bool GetKey(KeyCode key) { return down.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
-		public static bool GetMouseButton(int button) { return false; }
-		public static Vector3 mousePosition { get { return Vector3.zero; } }
-		public static int touchCount { get { return 0; } }
 	}
 
 	public class AsyncOperation : YieldInstruction { public bool isDone = true; }
@@ -129,7 +116,6 @@ namespace UnityEngine
 		}
 		internal static void Clear() { assets.Clear(); }
 		public static Object Load(string path) { return Load(path, typeof(GameObject)); }
-		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 		public static Object Load(string path, Type type)
 		{
 			if (assets.TryGetValue(path, out Object o) && type.IsInstanceOfType(o)) return o;
@@ -157,8 +143,6 @@ namespace UnityEngine
 		internal float seconds, until;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-	public class WaitForEndOfFrame : YieldInstruction { }
-	public abstract class CustomYieldInstruction { public abstract bool keepWaiting { get; } }
 
 	public class WWWForm
 	{
@@ -176,8 +160,6 @@ namespace UnityEngine
 		public string error { get; private set; }
 		public byte[] bytes { get; private set; } = new byte[0];
 		public bool isDone { get; private set; }
-		public float progress { get { return isDone ? 1f : 0f; } }
-		public WWW(string url) : this(url, null) { }
 		public WWW(string url, WWWForm form)
 		{
 			this.url = url;
@@ -202,12 +184,5 @@ namespace UnityEngine
 		public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
 	}
 
-	[AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float a, float b) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string t) { } }
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-	[AttributeUsage(AttributeTargets.Class)] public class ExecuteInEditMode : Attribute { }
-	[AttributeUsage(AttributeTargets.Class)] public class AddComponentMenu : Attribute { public AddComponentMenu(string m) { } }
 }
