@@ -72,6 +72,8 @@ public class GrowthTests
 		Game.Do("send ring/UpgradeButton ItemAccessoryUpgrade", "wait 0.2");
 		Assert.Equal("강 화", Game.Text("ring/UpgradeButton/Label"));
 		Assert.Equal(1f, (float)Game.Record(user)["RING"]);
+		Assert.Equal(0, (int)Game.Record(user)["GEM"]);   // opening the ring spends its 500 gems
+		Assert.Equal("0", Game.Text("Gem"));
 		Game.Do("send ring/UpgradeButton ItemAccessoryUpgrade", "wait 0.2");
 		Assert.Equal(2f, (float)Game.Record(user)["RING"]);
 		Assert.Equal("500,000", Game.Text("Gold"));
@@ -338,6 +340,8 @@ public class GrowthTests
 		Assert.Equal(1f, (float)Game.Record(user)["ACHIEVE10"]);
 		Game.Do("send OldBoy UpgradeClick", "wait 0.2");
 		Assert.Equal(2f, (float)Game.Record(user)["ACHIEVE1"]);
+		Assert.Equal(288f, (float)Game.Record(user)["ACHIEVE"]);   // lv 1 -> 2 spends the 12 grails its label showed
+		Assert.Equal("288", Game.Text("Achive"));
 		Assert.Equal("올드보이 lv 2", Game.Text("OldBoy/InfoName"));
 		Assert.Equal("[ffffff]33[-]", Game.Text("OldBoy/GrailLabel"));
 		Assert.Equal("90 / 225", Game.Text("OldBoy/Progress Bar/Label"));

@@ -115,7 +115,7 @@ public class ShopTests
 	[Fact]
 	public void J35_GemShopPurchasesSpendGemsAndGiveTheirGoods()
 	{
-		string user = Play("STORE", gem: 3500);
+		string user = Play("STORE", gem: 4000);
 		OpenStore();
 		Assert.StartsWith("100만 골드 구입", Buy("GoldBuy", "Goldbuy"));
 		Assert.Equal("1,000,000", Game.Text("Gold"));
@@ -123,9 +123,13 @@ public class ShopTests
 		Assert.Equal("10 개", Game.Text("TCLabel"));
 		Buy("ExpUpDay", "expday");
 		Assert.True(Game.ServerLogged("bufftime.php " + user + " buff3buy1440"));
+		Assert.InRange((float)Player.PlayerSat.BUFFENDTIME3, 1439f, 1440f);   // minutes left of the bought day
 		Assert.Equal(12f, (float)Player.PlayerSat.BUFFITEMUSE);
 		Buy("GoldUp", "GoldUP");
 		Assert.Equal("[FF3816]구매완료      [-]", GameObject.Find("GoldUpgradeButton").GetComponentInChildren<UILabel>().text);
+		Assert.Equal("800", Game.Text("Gem"));
+		Assert.StartsWith("스킬포인트 5개를 구매합니다.", Buy("SkillPointBuy", "SkillPointOkClick"));
+		Assert.Equal(5, (int)Game.Record(user)["SKILLPOINT"]);
 		Assert.Equal("300", Game.Text("Gem"));
 		Game.Do("send SkillPointBuy StoreBtn");
 		Assert.False(Active("InfoLabel"));
@@ -187,7 +191,10 @@ public class ShopTests
 		Prime31.GoogleIAB.Paid = true;
 		try { Game.Do("send Payment PayGem999", "wait 0.1"); }
 		finally { Prime31.GoogleIAB.Paid = false; }
-		Assert.True(Game.ServerLogged("getgem.php " + user + " gem3 +0 gem -> 0 order GPA.standin."));
+		Assert.True(Game.ServerLogged("getgem.php " + user + " gem3 +1000 gem -> 1000 order GPA.standin."));
+		Assert.Equal(1000, (int)Game.Record(user)["GEM"]);
+		Assert.Equal("1000", Game.Text("Gem"));
+		Assert.True(Chat("[00FFFF]보석 1000개를 획득하였습니다.[-]"));
 		Assert.StartsWith("GPA.standin.", (string)Network.OrderId);
 	}
 

@@ -53,11 +53,17 @@ public class StartUpTests
 	public void J4_EveryMinuteThePlayTimeAndBuffsAreSynced()
 	{
 		string user = Game.NewPlayer("SYNC", round: 2);
+		ServerFixture.Post("bufftime.php", ("USERNAME", user), ("BUFFCASE", "buff3buy60"));
 		Game.Start(user);
 		Game.Run(62f);
 		Assert.Equal(1f, (float)Game.Record(user)["PLAYTIME"]);
 		Assert.True(Game.ServerLogged("bufftime.php " + user));
 		Assert.False(EngineLoop.Quit);
+		// the bought hour counts down by the clock: the sync brings the minutes left, not the minutes bought
+		Assert.InRange((float)Game.Record(user)["BUFFENDTIME3"], 59f, 59.999f);
+		Assert.InRange((float)Player.PlayerSat.BUFFENDTIME3, 59f, 60f);
+		Assert.False(GameObject.Find("BuffExp").transform.FindChild("Foreground").gameObject.activeSelf);
+		Assert.Equal("questicon1", GameObject.Find("Quest").GetComponentInChildren<UISprite>().spriteName);   // no quest to claim
 	}
 
 	[Fact]
