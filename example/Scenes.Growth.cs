@@ -23,6 +23,7 @@ public static partial class Scenes
 		sideUI.RelicInfoLabel = Obj("RelicInfoLabel", hud).AddComponent<UILabel>();
 		GameObject grid = Obj("Grid", sideUI.scrollview.transform);
 		GameObject achieveGrid = Obj("AchieveGrid", sideUI.Achievescrollview.transform);
+		net.AchieveGrid = achieveGrid;
 		Obj("StoreGrid", sideUI.Storescrollview.transform);
 		Obj("Storebtn", sideUI.Storescrollview.transform);
 		net.ObjOff[3].transform.SetParent(sideUI.Relicscrollview.transform, false);

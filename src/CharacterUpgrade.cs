@@ -260,6 +260,7 @@ public class CharacterUpgrade : MonoBehaviour {
                     }
                     else
                     {
+                        ClickCheck = 0; // 잠긴 장신구 (아직 열지 못함): 아무것도 하지 않았으니 다른 강화를 막지 않는다
                         return;
                     }
 

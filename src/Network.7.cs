@@ -45,7 +45,7 @@ public partial class Network : MonoBehaviour{
 				GameMgr.Round = Player.PlayerSat.CURRENTROUND;
 			}
 		}
-		// 장비(CharacterUpgrade.Start1/Start2), 스킬(skillupgrade.SkillSet), 룬의 능력치를 로드한 값으로 다시 계산한다.
+		// 장비(CharacterUpgrade.Start1/Start2), 스킬(skillupgrade.SkillSet), 룬의 능력치와 업적 줄(AchieveCtr.Start)을 로드한 값으로 다시 계산한다.
 		foreach(GameObject item in Items){
 			CharacterUpgrade upgrade = item.GetComponentInChildren<CharacterUpgrade>();
 			if(upgrade == null){
@@ -58,6 +58,11 @@ public partial class Network : MonoBehaviour{
 			}
 		}
 		skillupgrade.SkillSet();
+		if(AchieveGrid != null){
+			foreach(AchieveCtr row in AchieveGrid.GetComponentsInChildren<AchieveCtr>(true)){
+				row.Start();
+			}
+		}
 		ObjOffStatic[3].GetComponent<RelicGrid>().LoadItem();
 
 		if((int)Player.PlayerSat.GOLD>1000){

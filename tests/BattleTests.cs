@@ -15,10 +15,10 @@ public class BattleTests
 		Assert.True(done());
 	}
 	/// <summary>A returning player past the tutorial, at the given round, once the record is loaded.</summary>
-	static string Fighter(int round, string name = "BAT")
+	static string Fighter(int round, string name = "BAT", int seed = 1)
 	{
 		string user = Game.NewPlayer(name, round: round);
-		Game.Start(user, guide: 75);
+		Game.Start(user, seed, guide: 75);
 		Game.Run(1f);
 		return user;
 	}
@@ -288,23 +288,31 @@ public class BattleTests
 		Assert.Equal(0, Hero.AutoSet);
 	}
 
+	// Seeds with which the first bonus roll (a minute into the round) brings the one named.
 	[Theory]
-	[InlineData(25, "goldpig")]
-	[InlineData(26, "unicorn")]
-	public void J21_ABonusMonsterAppearsAndPaysOut(int index, string name)
+	[InlineData(2, "goldpig")]
+	[InlineData(1, "unicorn")]
+	public void J21_ABonusMonsterIsCaughtWithTheJoystickAndKilledWithAttack(int seed, string name)
 	{
-		string user = Fighter(2, "BONUS");
-		JsonFxTest.monStatuses[index].runspeed = 0f;
+		string user = Fighter(2, "BONUS", seed);
 		GameObject bonus = null;
-		RunUntil(() => (bonus = GameObject.FindGameObjectsWithTag("HIDDEN").FirstOrDefault(h => h.name == name + "(Clone)")) != null, 1200f);
+		RunUntil(() => (bonus = GameObject.FindGameObjectsWithTag("HIDDEN").FirstOrDefault(h => h.name == name + "(Clone)")) != null, 600f);
 		Assert.True(Chat("보너스 몬스터 출현!!"));
 		Hidden h = bonus.GetComponentInChildren<Hidden>();
 		Assert.Equal(10f, h.hp);
 		int gold = GameMgr.stackgold;
-		float exp = Player.PlayerSat.EXP, kills = Player.PlayerSat.HIDDENKILL;
-		Hero.transform.position = bonus.transform.position - new Vector3(0.3f, 0.8f, 0f);
-		Game.Do("send Auto OnPress true", "send Auto OnPress false", "send Attack OnPress true");
+		float exp = Player.PlayerSat.EXP, kills = Player.PlayerSat.HIDDENKILL, from = bonus.transform.position.x;
+		// As a player would: run with the joystick to a spot ahead of it on its row, turn back and hold Attack as it comes.
+		Vector3 spot = new Vector3(5f, bonus.transform.position.y - 0.55f, 0f);
+		Game.Do("send Joystick Click", "send Joystick OnPointerDown 150,150");
+		for (int i = 0; i < 200 && Vector3.Distance(Hero.transform.position, spot) > 0.05f; i++)
+		{
+			Vector3 d = (spot - Hero.transform.position).normalized * 40f;
+			Game.Do("send Joystick OnDrag " + (int)(150 + d.x) + "," + (int)(150 + d.y), "wait 0.05");
+		}
+		Game.Do("send Attack OnPress true", "send Joystick OnDrag 110,150");
 		RunUntil(() => h.isDie, 30f);
+		Assert.True(bonus.transform.position.x > from + 0.3f);
 		Assert.Equal(kills + 1f, (float)Player.PlayerSat.HIDDENKILL);
 		Assert.True(Game.ServerLogged("bonusmob.php " + user));
 		if (name == "goldpig") Assert.True(GameMgr.stackgold >= gold + 50 * (int)Player.PlayerSat.LEVEL);

@@ -79,6 +79,18 @@ public class GrowthTests
 		Assert.StartsWith("장신구 레벨은 수호자 업적 레벨 만큼", Game.Text("okPopup(Clone)/InfoLabel"));
 	}
 
+	[Fact]
+	public void ALockedAccessoryThatCannotBeOpenedLeavesTheOtherUpgradesFree()
+	{
+		string user = Player("LOCK", gold: 10000, level: 2);
+		Open(user);
+		Game.Do("send ring/UpgradeButton ItemAccessoryUpgrade", "wait 0.2");
+		Assert.Equal(0f, (float)Game.Record(user)["RING"]);
+		Game.Do("send sword/UpgradeButton ItemUpgrade", "wait 0.2");
+		Assert.Equal(2f, (float)Game.Record(user)["SWORD"]);
+		Assert.Equal("9,800", Game.Text("Gold"));
+	}
+
 	static string[] Points(int n) { return Enumerable.Repeat("levelupskillpoint", n).ToArray(); }
 
 	[Fact]
@@ -207,6 +219,24 @@ public class GrowthTests
 		Assert.Equal("93,400", Game.Text("Gold"));
 	}
 
+	[Fact]
+	public void J29_AnEnchantIsKeptAfterARestart()
+	{
+		string user = Player("KEEP", gold: 100000, runes: "1115:0100000000030");
+		Open(user, "relic");
+		Game.Do("send 115 OnClick");
+		NextRoll(11);
+		Game.Do("send Inchent InchentClick", "wait 0.2");
+		NextRoll(16);
+		Game.Do("send Inchent InchentClick", "wait 0.2");
+		Assert.Equal("룬 3단계 강화 성공 하였습니다.", Chat);
+		Open(user, "relic");
+		Game.Do("send 115 OnClick");
+		Assert.Equal(3, Rune("115").inchent);
+		Assert.Contains("+ 3[-]", Game.Text("RelicInfoLabel"));
+		Assert.Equal(100000 - 1200 - 1800, (int)Game.Record(user)["GOLD"]);
+	}
+
 	[Theory]
 	[InlineData("1115:0100000000030", 11, 1)]  // +1..+15: (95 - 5i) %
 	[InlineData("1115:1500000000030", 81, 15)]
@@ -330,8 +360,10 @@ public class GrowthTests
 	[Fact]
 	public void J33_AnAchievementIsUpgradedWithGrailsWhenItsBarIsFull()
 	{
-		string user = Grails("GRAIL", 300, playtime: 90);
+		string user = Grails("GRAIL", 300, 90, "achieve2");
 		Open(user, "achievement");
+		Assert.Equal("대장장이 lv 2", Game.Text("BlackSmith/InfoName"));
+		Assert.Equal("강화 비용 감소 : 2.5%\n다음 강화 비용 감소 : 5%", Game.Text("BlackSmith/InfoSecond"));
 		Assert.True(Enabled("OldBoy/UpgradeButton"));
 		Assert.Equal("[ffffff]12[-]", Game.Text("OldBoy/GrailLabel"));
 		Game.Do("send Guardian UpgradeClick", "wait 0.2");
