@@ -409,22 +409,8 @@ public partial class Network : MonoBehaviour {
     // (부른 쪽이 룬의 단계를 올린 다음이다; +10/+20/+45 의 옵션을 정할 때처럼 CallRune).
     public IEnumerator CallCheckGoldRuneKey(string _addres)
     {
-        WWWForm cForm3 = new WWWForm();
-        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
-        cForm3.AddField("USERNAME", LogInID);
-        WWW wwwUrl = new WWW(_addres, cForm3);
-        yield return wwwUrl;
-        Debug.Log(wwwUrl.text);
-        if (System.Convert.ToInt32(wwwUrl.text) != ConRandom)
-        {
-            Application.Quit();
-            GameMgr.textList.Add("어플종료");
-        }
-        else
-        {
-            StartCoroutine(CallUseGold(cCostGold));
-            StartCoroutine(CallRune(cSaveRuneAddres));
-        }
+        yield return StartCoroutine(CallCheckGoldKey(_addres));
+        StartCoroutine(CallRune(cSaveRuneAddres));
     }
 
     public IEnumerator CallTutorial(string _addres)

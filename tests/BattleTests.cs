@@ -307,7 +307,8 @@ public class BattleTests
 		Game.Do("send Joystick Click", "send Joystick OnPointerDown 150,150");
 		for (int i = 0; i < 200 && Vector3.Distance(Hero.transform.position, spot) > 0.05f; i++)
 		{
-			Vector3 d = (spot - Hero.transform.position).normalized * 40f;
+			Vector3 d = spot - Hero.transform.position;
+			d = d * (40f / d.magnitude);
 			Game.Do("send Joystick OnDrag " + (int)(150 + d.x) + "," + (int)(150 + d.y), "wait 0.05");
 		}
 		Game.Do("send Attack OnPress true", "send Joystick OnDrag 110,150");

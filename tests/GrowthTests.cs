@@ -370,10 +370,11 @@ public class GrowthTests
 		Assert.Equal("[ffffff]12[-]", Game.Text("OldBoy/GrailLabel"));
 		Game.Do("send Guardian UpgradeClick", "wait 0.2");
 		Assert.Equal(1f, (float)Game.Record(user)["ACHIEVE10"]);
+		float grails = (float)Game.Record(user)["ACHIEVE"];
 		Game.Do("send OldBoy UpgradeClick", "wait 0.2");
 		Assert.Equal(2f, (float)Game.Record(user)["ACHIEVE1"]);
-		Assert.Equal(288f, (float)Game.Record(user)["ACHIEVE"]);   // lv 1 -> 2 spends the 12 grails its label showed
-		Assert.Equal("288", Game.Text("Achive"));
+		Assert.Equal(grails - 12f, (float)Game.Record(user)["ACHIEVE"]);   // lv 1 -> 2 spends the 12 grails its label showed
+		Assert.Equal((grails - 12f).ToString(), Game.Text("Achive"));
 		Assert.Equal("올드보이 lv 2", Game.Text("OldBoy/InfoName"));
 		Assert.Equal("[ffffff]33[-]", Game.Text("OldBoy/GrailLabel"));
 		Assert.Equal("90 / 225", Game.Text("OldBoy/Progress Bar/Label"));
