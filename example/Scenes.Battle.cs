@@ -29,8 +29,10 @@ public static partial class Scenes
 		attack.attackAnims = p.attackAnims;
 		for (int i = 1; i <= 4; i++)
 			Obj("Foreground", Button("Skill" + i, hud).transform).AddComponent<UISprite>().fillAmount = 0f;
-		GameObject stick = Obj("Joystick", mgr.JOYADS.transform.FindChild("MobileJoystick"), null, true, new Vector3(150f, 150f, 0f));
-		stick.AddComponent<Joystick>().JoyObj = Obj("JoystickBack", stick.transform.parent);
+		Transform mobile = mgr.JOYADS.transform.FindChild("MobileJoystick");
+		Obj("JoystickBackGroundSprite", mobile, null, true, new Vector3(150f, 150f, 0f)).AddComponent<UnityEngine.UI.Image>();
+		GameObject stick = Obj("Joystick", mobile, null, true, new Vector3(150f, 150f, 0f));
+		stick.AddComponent<Joystick>().JoyObj = Obj("JoystickBack", mobile);
 
 		EngineLoop.MakingAssets = true;
 		EnemyHealthBar bars = GameObject.Find("Panel").GetComponent<EnemyHealthBar>();

@@ -16,6 +16,7 @@ public static partial class Scenes
 		GameObject side = Obj("SideUI", hud);
 		GameObject sideButton = Obj("Sidebutton", side.transform);
 		SideUICtr sideUI = sideButton.AddComponent<SideUICtr>();
+		Obj("SidebuttonImage", sideButton.transform).AddComponent<UISprite>();
 		sideUI.scrollview = Obj("ScrollView", hud);
 		sideUI.Relicscrollview = Obj("RelicScrollView", hud);
 		sideUI.Achievescrollview = Obj("AchieveScrollView", hud);
@@ -40,6 +41,7 @@ public static partial class Scenes
 		}
 
 		// The tabs.
+		Obj("Status", Obj("TabTrans", net.ObjOff[0].transform).transform).AddComponent<UISprite>();   // the hero's stats, on the item tab
 		itemupgrade items = net.ObjOff[0].AddComponent<itemupgrade>();
 		foreach (var f in typeof(itemupgrade).GetFields().Where(f => f.FieldType == typeof(UILabel)))
 			f.SetValue(items, Obj(f.Name, net.ObjOff[0].transform).AddComponent<UILabel>());
@@ -48,10 +50,13 @@ public static partial class Scenes
 		net.ObjOff[4].AddComponent<achievementupgrade>();
 		Obj("store", net.ObjOff[4].transform).AddComponent<storeupgrade>();
 
-		// The skill panel.
+		// The skill panel: the four skill slots (each with its level label), the labels and the upgrade button.
 		GameObject skills = Obj("LockTrans", hud);
-		foreach (string label in new[] { "SkillSlot1Label", "SkillSlot2Label", "SkillSlot3Label", "SkillSlot4Label", "SkillPointLabel", "SkillInfoLabel", "SkillLevelInfoLabel" })
+		for (int i = 1; i <= 4; i++)
+			Obj("SkillSlot" + i + "Label", Obj("SkillSlot" + i, skills.transform, null, true, new Vector3(-1f + 0.4f * i, 0.5f, 0f)).transform);
+		foreach (string label in new[] { "SkillPointLabel", "SkillInfoLabel", "SkillLevelInfoLabel" })
 			Obj(label, skills.transform);
+		Obj("SkillUpgrade", skills.transform, null, true, new Vector3(1f, -0.5f, 0f));
 		Obj("Skill3", skills.transform);
 		Obj("Skill4", skills.transform);
 

@@ -2,8 +2,8 @@
 // buttons (StoreCtr, named as StoreBtn branches on them), the confirm popups they load (an InfoLabel and the
 // "ok Button"/"cancle Button" whose PopUpCtr method the prefab wires), billing (PaymentCtr), the ad button
 // (AdsManager), the option button and its popups (OptionCtr: volumes, ID, credits, coupon, load by ID), the act
-// list (HomeList), the recall button, the day dungeon's popup and difficulty buttons (TodayDungeon) and the
-// tutorial guide (GuideCtr).
+// list (HomeList), the recall button, the day dungeon's popup and difficulty buttons (TodayDungeon), the
+// tutorial guide (GuideCtr, with its arrows) and the quit popup the back key opens.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,7 +11,7 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
 	static readonly string[] StoreButtons = { "GoldBuy", "TCBuy", "AutoSkillOne", "PowerUPOne", "ExpUpOne", "AutoSkillDay", "PowerUPDay", "ExpUpDay", "GoldUp", "SkillReset", "RuneDraw", "BossSohwan", "SkillPointBuy" };
-	static readonly string[] Popups = { "popup/okcancleGoldbuyPopup", "popup/okcancleTCBuyPopup", "popup/okcancleoneautoPopup", "popup/okcancleonepowerPopup", "popup/okcancleoneExpPopup", "popup/okcancleDayautoPopup", "popup/okcancleDaypowerPopup", "popup/okcancleDayExpPopup", "popup/okcancleGoldupPopup", "popup/okcancleSkillResetPopup", "popup/okcancleRunePopup", "bosssohwanPopup", "SkillPointBuyPopup", "okcancleHomePopup", "popup/okPopup" };
+	static readonly string[] Popups = { "popup/okcancleGoldbuyPopup", "popup/okcancleTCBuyPopup", "popup/okcancleoneautoPopup", "popup/okcancleonepowerPopup", "popup/okcancleoneExpPopup", "popup/okcancleDayautoPopup", "popup/okcancleDaypowerPopup", "popup/okcancleDayExpPopup", "popup/okcancleGoldupPopup", "popup/okcancleSkillResetPopup", "popup/okcancleRunePopup", "bosssohwanPopup", "SkillPointBuyPopup", "okcancleHomePopup", "popup/okPopup", "okcancleQuitPopup 1" };
 
 	static partial void Shop(int scene, Transform hud)
 	{
@@ -75,7 +75,7 @@ public static partial class Scenes
 		guide.GuideSpriteObj = Obj("GuideSpriteObj", guidePanel.transform, null, false);
 		guide.GuideLabel = Obj("GuideLabel", guide.GuideSpriteObj.transform).AddComponent<UILabel>();
 		guide.GuideEffObj = Obj("GuideEffObj", guidePanel.transform, null, false);
-		guide.GuideEffObj1 = new[] { Obj("GuideEffObj1", guidePanel.transform, null, false) };
+		guide.GuideEffObj1 = Enumerable.Range(0, 4).Select(i => Obj("GuideEffObj1" + (i > 0 ? " (" + i + ")" : ""), guidePanel.transform, null, false)).ToArray();
 		guide.SkillObj = Obj("GuideTarget", guidePanel.transform);
 		GameObject colliders = Obj("CollManager", guidePanel.transform);
 		guide.CollManager = Enumerable.Range(0, 66).Select(i => Obj("Coll" + i, colliders.transform).AddComponent<BoxCollider>()).ToArray();

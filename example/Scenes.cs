@@ -95,7 +95,7 @@ public static partial class Scenes
 		mgr.RoundSlider = Obj("RoundSlider", hud).AddComponent<UISlider>();
 		if (scene == 2) mgr.RoundTimeLabel = Obj("RoundTimeLabel", hud).AddComponent<UILabel>();
 		mgr.JOYADS = Obj("JOYADS", hud, null, false);
-		Obj("MobileJoystick", mgr.JOYADS.transform).AddComponent<RectTransform>();
+		Obj("MobileJoystick", mgr.JOYADS.transform).AddComponent<RectTransform>();   // a canvas object: the RectTransform is its transform
 
 		foreach (string buff in new[] { "BuffAuto", "BuffPower", "BuffExp", "BuffBoss" })
 		{

@@ -218,6 +218,9 @@ public class ShopTests
 		Assert.False(Active("RoundLabel"));
 		Assert.True(Active("TCLabel"));
 		Assert.True(Game.ServerLogged("charlevelup.php " + user + " gohome"));
+		Game.Run(5f);   // the hall's joystick is moved off the screen (GameMgr.cs:330)
+		Assert.StartsWith("MobileJoystick at (10000.0, 0.0, 0.0)", Commands.Show(GameObject.Find("MobileJoystick")));
+		Assert.Same(GameObject.Find("MobileJoystick").transform, GameObject.Find("MobileJoystick").GetComponent<RectTransform>());
 	}
 
 	[Fact]
@@ -312,6 +315,65 @@ public class ShopTests
 	}
 
 	static string Guide() { return GameObject.Find("GuideLabel").GetComponent<UILabel>().text; }
+	static Vector3 Arrow() { return GameObject.Find("angelguide").GetComponent<GuideCtr>().GuideEffObj.transform.position; }
+	static Vector3 At(string name) { return GameObject.Find(name).transform.position; }
+	static void RunUntil(System.Func<bool> done, float max)
+	{
+		for (float t = 0; t < max && !done(); t += 0.5f) Game.Run(0.5f);
+		Assert.True(done());
+	}
+
+	[Fact]
+	public void J44_ANewPlayerWalksTheGuidePastTheJoystickAndTheSkillSlots()
+	{
+		Game.Start();
+		Game.Do("wait 5", "send GameManager SkipClick", "wait 5", "send HomeList OnClick", "send HomeList PopupMenuClick1", "wait 0.5", "send \"Drop-down List/0\" OnClick", "wait 6");
+		Assert.StartsWith("조이스틱을 움직여서", Guide());
+		Assert.Equal(At("JoystickBackGroundSprite"), Arrow());
+		Game.Do("send Joystick Click", "wait 1", "send Attack OnPress true", "send Attack OnPress false", "wait 1");
+		Assert.StartsWith("스킬을 사용해 보세요!", Guide());
+		// A new record has learned no skill: the first level's point learns skill 1; the round is held, so the
+		// skill is used after a move of the joystick.
+		RunUntil(() => (int)global::Player.PlayerSat.SKILLPOINT > 0, 120f);
+		Game.Do("send Sidebutton OnPress true", "send skill OnPress true", "send skill Skill1TextOutPut", "send skill SkillUpgrade", "wait 0.5", "send item OnPress true", "send Sidebutton OnPress true",
+			"send Joystick Click", "send Joystick OnDrag 190,150", "wait 0.5", "send Joystick OnPointerUp 150,150", "send flanae SkillUse1", "wait 1", "send Auto OnPress true", "wait 11",
+			"send PopupPanel GuideOn", "wait 1", "send PopupPanel GuideOff");
+		RunUntil(() => GuideCtr.GuideState == 23, 300f);   // the round's boss is beaten
+		Game.Do("send RecallBtn RecallClick", "wait 0.5", "send \"okcancleHomePopup(Clone)/ok Button\" OkClick1", "wait 7");
+		Assert.Equal(3, GameMgr.SceneCheck);
+		Assert.Equal(At("SidebuttonImage"), Arrow());
+		Game.Do("send Sidebutton OnPress true", "wait 1");
+		Assert.Equal(At("Status"), Arrow());
+		Game.Do("wait 10", "send sword/UpgradeButton ItemUpgrade", "wait 1", "send skill OnPress true", "wait 0.5");
+		for (int slot = 1; slot <= 4; slot++)
+		{
+			Assert.Equal(At("SkillSlot" + slot + "/Background"), Arrow());
+			Game.Do("send skill Skill" + slot + "TextOutPut", "wait 0.5");
+		}
+		Assert.StartsWith("카운터 대쉬를 강화 해 봐요!", Guide());
+		Game.Do("send skill Skill1TextOutPut", "wait 0.5");
+		Assert.Equal(At("SkillUpgrade/Background"), Arrow());
+		Game.Do("send skill SkillUpgrade", "wait 0.5");
+		Assert.Equal(At("SidebuttonImage"), Arrow());
+		Game.Do("send Sidebutton OnPress true", "wait 0.5", "send HomeList OnClick", "send HomeList PopupMenuClick1", "wait 0.5", "send \"Drop-down List/0\" OnClick", "wait 1");
+		Assert.Equal(52, PlayerPrefs.GetInt("GUIDESTATE"));
+		Assert.Equal(1, GameMgr.SceneCheck);
+		Assert.False(Game.Logged("Exception"));
+	}
+
+	[Fact]
+	public void J44_TheGuidePointsAtTheFiveRuneSlots()
+	{
+		Play("ARROW", guide: 62, seconds: 5f);
+		Assert.StartsWith("이곳을 터치하면 장착한", Guide());
+		for (int slot = 2; slot <= 5; slot++)
+			Assert.Equal(At(slot + "/Sprite"), GameObject.Find("angelguide").GetComponent<GuideCtr>().GuideEffObj1[slot - 2].transform.position);
+		Assert.True(Active("GuideEffObj1 (3)"));
+		Game.Do("send 1 RelicColorRange", "wait 0.5");
+		Assert.StartsWith("업적을 강화해 봐요", Guide());
+		Assert.False(Active("GuideEffObj1") || Active("GuideEffObj1 (3)"));
+		Assert.False(Game.Logged("Exception"));
+	}
 
 	[Fact]
 	public void J44_TheGuideTeachesTheIdAndGivesItsReward()

@@ -109,8 +109,13 @@ public class StartUpTests
 		Game.Do("wait 1", "key Escape", "wait 0.1");
 		Assert.Equal("게임을 종료 하시겠습니까?", Game.Text("okcancleQuitPopup 1(Clone)/InfoLabel"));
 		Assert.Equal(-1, SideUICtr.PressCheck1);
-		Game.Do("send PopupPanel QuitAppOK");
+		Game.Do("send \"okcancleQuitPopup 1(Clone)/cancle Button\" CancleClick", "wait 0.1");
+		Assert.Null(GameObject.Find("okcancleQuitPopup 1(Clone)"));
+		Assert.NotNull(GameObject.Find("PopupPanel"));
+		Assert.False(EngineLoop.Quit);
+		Game.Do("key Escape", "wait 0.1", "send \"okcancleQuitPopup 1(Clone)/ok Button\" QuitAppOK");
 		Assert.True(EngineLoop.Quit);
+		Assert.False(Game.Logged("has no receiver"));
 	}
 
 	[Fact]

@@ -239,6 +239,11 @@ namespace UnityEngine
 			GameObject g = new GameObject(src.name, src.autoFill) { tag = src.tag, layer = src.layer };
 			MakingAssets = assets;
 			g.activeSelfFlag = src.activeSelfFlag;
+			if (src.transform is RectTransform rect)
+			{
+				RectTransform r = (RectTransform)g.AddComponent(typeof(RectTransform));
+				r.anchoredPosition = rect.anchoredPosition; r.sizeDelta = rect.sizeDelta;
+			}
 			map[src] = g; map[src.transform] = g.transform;
 			g.transform.localPosition = src.transform.localPosition;
 			g.transform.localRotation = src.transform.localRotation;

@@ -1,5 +1,5 @@
 // Stand-in for the game engine's object model (UnityEngine.Object, GameObject, Component, Behaviour,
-// MonoBehaviour, Transform). The real engine is not in the repo; this keeps the object tree, tags,
+// MonoBehaviour, Transform, RectTransform). The real engine is not in the repo; this keeps the object tree, tags,
 // activation and components, and hands lifecycle, coroutines and invokes to EngineLoop.
 using System;
 using System.Collections;
@@ -103,6 +103,8 @@ namespace UnityEngine
 
 		public Component AddComponent(Type t)
 		{
+			// A RectTransform takes the place of the object's Transform (it becomes its transform), as in the engine.
+			if (t == typeof(RectTransform) && components.Count > 0) return transform as RectTransform ?? ReplaceTransform(new RectTransform());
 			Component c = (Component)Activator.CreateInstance(t, true);
 			c.go = this;
 			components.Add(c);
@@ -110,6 +112,19 @@ namespace UnityEngine
 			return c;
 		}
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+		RectTransform ReplaceTransform(RectTransform r)
+		{
+			Transform old = transform;
+			r.go = this;
+			r.localPosition = old.localPosition; r.localRotation = old.localRotation; r.localScale = old.localScale;
+			r.parentT = old.parentT;
+			if (old.parentT != null) old.parentT.children[old.parentT.children.IndexOf(old)] = r;
+			r.children.AddRange(old.children);
+			foreach (Transform child in r.children) child.parentT = r;
+			components[0] = r;
+			old.destroyed = true;
+			return r;
+		}
 		public Component GetComponent(Type t)
 		{
 			foreach (Component c in components) if (t.IsInstanceOfType(c) && !c.destroyed) return c;
