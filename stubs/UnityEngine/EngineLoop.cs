@@ -236,6 +236,7 @@ namespace UnityEngine
 			GameObject g = new GameObject(src.name, src.autoFill) { tag = src.tag, layer = src.layer };
 			MakingAssets = assets;
 			g.activeSelfFlag = src.activeSelfFlag;
+			if (src.transform is RectTransform) g.AddComponent(typeof(RectTransform));
 			map[src] = g; map[src.transform] = g.transform;
 			g.transform.localPosition = src.transform.localPosition;
 			g.transform.localRotation = src.transform.localRotation;
