@@ -413,25 +413,10 @@ public partial class Network : MonoBehaviour {
         StartCoroutine(CallRune(cSaveRuneAddres));
     }
 
-    public IEnumerator CallTutorial(string _addres)
-    {
-        WWWForm cForm3 = new WWWForm();
-        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
-        cForm3.AddField("USERNAME", LogInID);
-        WWW wwwUrl = new WWW(_addres, cForm3);
-        yield return wwwUrl;
-        Debug.Log(wwwUrl.text);
-    }
+    // 튜토리얼 완료, 보너스 몬스터 처치, 오늘의 던전 종료는 아이디만 보내고 답은 쓰지 않는다 (CallYoudie 와 같은 요청).
+    public IEnumerator CallTutorial(string _addres) { return CallYoudie(_addres); }
 
-    public IEnumerator CallBonusMob(string _addres)
-    {
-        WWWForm cForm3 = new WWWForm();
-        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
-        cForm3.AddField("USERNAME", LogInID);
-        WWW wwwUrl = new WWW(_addres, cForm3);
-        yield return wwwUrl;
-        Debug.Log(wwwUrl.text);
-    }
+    public IEnumerator CallBonusMob(string _addres) { return CallYoudie(_addres); }
 
     // 오늘의 던전 입장: 남은 횟수가 있으면 라운드를 떠날 때처럼 (PopUpCtr.HomeActClick) 정리하고 2번 씬으로 간다.
     public IEnumerator daydungeonpig(string _addres)
@@ -503,15 +488,7 @@ public partial class Network : MonoBehaviour {
         }
     }
 
-    public IEnumerator daydungeonpigend(string _addres)
-    {
-        WWWForm cForm3 = new WWWForm();
-        cForm3.AddField("EXECUTE_SERVER", "syrorelgame1");
-        cForm3.AddField("USERNAME", LogInID);
-        WWW wwwUrl = new WWW(_addres, cForm3);
-        yield return wwwUrl;
-        Debug.Log(wwwUrl.text);
-    }
+    public IEnumerator daydungeonpigend(string _addres) { return CallYoudie(_addres); }
 
     // CallBuffTime 이 네트워크 오류 팝업을 띄운 5초 뒤
     void AppQuit1()

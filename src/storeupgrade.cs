@@ -2,20 +2,14 @@ using UnityEngine;
 
 public class storeupgrade : MonoBehaviour {
 
-    public GameObject skillup;
-    public GameObject relicup;
     public GameObject itemup;
-    public GameObject achieup;
     public static GameObject StoreObj;
     public static GameObject StorebtnObj;
 
     // Use this for initialization
     void Start () {
 
-        skillup = GameObject.Find("skill").gameObject;
-        relicup = GameObject.Find("relic").gameObject;
         itemup = GameObject.Find("item").gameObject;
-        achieup = GameObject.Find("achievement").gameObject;
         StoreObj = GameObject.Find("StoreGrid").gameObject;
         StorebtnObj = GameObject.Find("Storebtn").gameObject;
 

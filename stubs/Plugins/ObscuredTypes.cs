@@ -33,7 +33,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public override int GetHashCode() { return InternalDecrypt().GetHashCode(); }
 		public override string ToString() { return InternalDecrypt().ToString(); }
 		public string ToString(string format) { return InternalDecrypt().ToString(format); }
-		public string ToString(IFormatProvider provider) { return InternalDecrypt().ToString(provider); }
 		public string ToString(string format, IFormatProvider provider) { return InternalDecrypt().ToString(format, provider); }
 	}
 
@@ -64,7 +63,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		public override int GetHashCode() { return InternalDecrypt().GetHashCode(); }
 		public override string ToString() { return InternalDecrypt().ToString(); }
 		public string ToString(string format) { return InternalDecrypt().ToString(format); }
-		public string ToString(IFormatProvider provider) { return InternalDecrypt().ToString(provider); }
 		public string ToString(string format, IFormatProvider provider) { return InternalDecrypt().ToString(format, provider); }
 	}
 
