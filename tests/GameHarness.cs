@@ -1,4 +1,4 @@
-// Test helpers: the game server stand-in runs on 127.0.0.1:80 for the whole run; each test builds the
+// Test helpers: the game server stand-in runs on a loopback address, port 80, for the whole run; each test builds the
 // start's scene afresh (the game's statics back to their first values) and steps the frame loop in
 // simulated time.
 using System;
@@ -16,13 +16,26 @@ using Xunit;
 public sealed class ServerFixture : IDisposable
 {
 	static readonly HttpClient http = new HttpClient();
-	/// <summary>The loopback address the server stand-in listens on for this run (env GAME_TEST_HOST, default 127.0.0.1).</summary>
-	public static readonly string Host = Environment.GetEnvironmentVariable("GAME_TEST_HOST") ?? "127.0.0.1";
-	readonly Process server;
+	/// <summary>The loopback address the server stand-in listens on for this run (env GAME_TEST_HOST; else the first of
+	/// 127.0.0.1-127.0.0.9 where port 80 is free).</summary>
+	public static string Host;
+	Process server;
 	/// <summary>What the server stand-in printed, one line a request.</summary>
 	public static readonly List<string> Output = new List<string>();
 
 	public ServerFixture()
+	{
+		string given = Environment.GetEnvironmentVariable("GAME_TEST_HOST");
+		for (int n = 1; n <= 9; n++)
+		{
+			Host = given ?? "127.0.0." + n;
+			if (Listen()) return;
+			if (given != null) break;
+		}
+		throw new Exception("the game server stand-in could not listen on port 80: " + string.Join(" | ", Output));
+	}
+
+	bool Listen()
 	{
 		string dll = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/GameServer/bin/Debug/net10.0/GameServer.dll"));
 		server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" --port 80 --host " + Host) { RedirectStandardOutput = true, UseShellExecute = false });
@@ -30,9 +43,9 @@ public sealed class ServerFixture : IDisposable
 		server.BeginOutputReadLine();
 		for (int i = 0; i < 100; i++)
 		{
-			if (server.HasExited) throw new Exception("the game server stand-in could not listen on " + Host + ":80 (is another one running?)");
+			if (server.HasExited) { server.WaitForExit(); return false; }
 			try { Post("checkkey.php", ("USERNAME", "PING")); } catch (Exception) { System.Threading.Thread.Sleep(100); continue; }
-			if (!server.WaitForExit(300)) return;
+			if (!server.WaitForExit(300)) return true;
 		}
 		throw new Exception("the game server stand-in did not start");
 	}
