@@ -117,6 +117,10 @@ public class Enemy : MonoBehaviour
 	private float Atkplus;
 	private GameObject HealObj;
 	private int RandomDropChance;
+	private int MinoBuffGot;
+	private int GoblinBuffGot;
+	private int ImpBuffGot;
+	private int OrcBuffGot;
 	public MonsterState monsterState = MonsterState.idle;
 
 	public float TraceDist = 5f;
@@ -160,6 +164,7 @@ public class Enemy : MonoBehaviour
 		if (GameMgr.MinoChampBuff > 0)
 		{
 			monsterstatus.dmgdown = monsterstatus.dmgdown + (float)GameMgr.MinoChampBuff * 0.05f;
+			MinoBuffGot = (int)GameMgr.MinoChampBuff;
 		}
 
 		if (monsterstatus.name == "goblin_champion")
@@ -171,6 +176,7 @@ public class Enemy : MonoBehaviour
 		{
 			monsterstatus.atkspeed = monsterstatus.atkspeed + (float)GameMgr.GoblinChampBuff * 0.05f;
 			monsterstatus.runspeed = monsterstatus.runspeed + (float)GameMgr.GoblinChampBuff * 0.05f;
+			GoblinBuffGot = (int)GameMgr.GoblinChampBuff;
 		}
 
 		if (monsterstatus.name == "imp_champ")
@@ -181,6 +187,7 @@ public class Enemy : MonoBehaviour
 		if (GameMgr.ImpChampBuff > 0)
 		{
 			monsterstatus.hitrate = monsterstatus.hitrate + (float)GameMgr.ImpChampBuff * 10f;
+			ImpBuffGot = (int)GameMgr.ImpChampBuff;
 		}
 
 		if (monsterstatus.name == "orc_champ")
@@ -191,6 +198,7 @@ public class Enemy : MonoBehaviour
 		if (GameMgr.OrcChampBuff > 0)
 		{
 			monsterstatus.crichance = monsterstatus.crichance + (float)GameMgr.OrcChampBuff * 5f;
+			OrcBuffGot = (int)GameMgr.OrcChampBuff;
 		}
 
 		stateInfo = _animator.GetCurrentAnimatorStateInfo(0);
@@ -1079,11 +1087,11 @@ public class Enemy : MonoBehaviour
 
 				if (MaterialChange == 2 || MaterialChange == 3)
 				{
-					Atkplus = ((float)Player.PlayerSat.ATK + (float)CharacterUpgrade.UpgradeATK + (int)skillupgrade.SkillAtk + (float)Player.PlayerSat.ATK * ((float)Player.PlayerSat.BOSSADDDAMAGE / 100) + (float)Player.PlayerSat.ATK * ((int)skillupgrade.SkillBossAddDamage / 100)) * (((float)(3f + ((float)Player.PlayerSat.SKILL3LEVEL * 0.04f)))) * (float)Player.PlayerSat.ATKSPEED;
+					Atkplus = ((float)Player.PlayerSat.ATK + (float)CharacterUpgrade.UpgradeATK + (int)skillupgrade.SkillAtk + (float)Player.PlayerSat.ATK * ((float)Player.PlayerSat.BOSSADDDAMAGE / 100) + (float)Player.PlayerSat.ATK * ((int)skillupgrade.SkillBossAddDamage / 100)) * (((float)(3f + ((float)Player.PlayerSat.SKILL4LEVEL * 0.04f)))) * (float)Player.PlayerSat.ATKSPEED;
 				}
 				else
 				{
-					Atkplus = ((float)Player.PlayerSat.ATK + (float)CharacterUpgrade.UpgradeATK + (int)skillupgrade.SkillAtk) * ((float)(3f + ((float)Player.PlayerSat.SKILL3LEVEL * 0.04f))) * (float)Player.PlayerSat.ATKSPEED;
+					Atkplus = ((float)Player.PlayerSat.ATK + (float)CharacterUpgrade.UpgradeATK + (int)skillupgrade.SkillAtk) * ((float)(3f + ((float)Player.PlayerSat.SKILL4LEVEL * 0.04f))) * (float)Player.PlayerSat.ATKSPEED;
 				}
 
 				if ((int)Player.PlayerSat.SKILL4LEVEL >= 10 && monsterstatus.name != "skel_bomb")
@@ -1113,7 +1121,7 @@ public class Enemy : MonoBehaviour
 						FinalDmg = (int)(FinalDmg * 0.25f);
 					}
 
-					if ((int)Player.PlayerSat.SKILL4LEVEL >= 30)
+					if ((int)Player.PlayerSat.SKILL4LEVEL >= 30 && monsterstatus.name != "pigking" && (j > 98 || (MaterialChange != 2 && MaterialChange != 3)))
 					{
 						if (MaterialChange == 2 || MaterialChange == 3 && monsterstatus.name != "pigking")
 						{
@@ -1354,35 +1362,35 @@ public class Enemy : MonoBehaviour
 					if (Network.ObjOffStatic[3].transform.childCount != 50)
 					{
 						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(Relic);
+
+						GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune", GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
+
+						Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
+
+						if (race == 1)
+						{
+							GameMgr.textList.Add("노말 해골 룬 획득");
+						}
+						else if (race == 2)
+						{
+							GameMgr.textList.Add("노말 고블린 룬 획득");
+						}
+						else if (race == 3)
+						{
+							GameMgr.textList.Add("노말 임프 룬 획득");
+						}
+						else if (race == 4)
+						{
+							GameMgr.textList.Add("노말 미노타우로스 룬 획득");
+						}
+						else if (race == 5)
+						{
+							GameMgr.textList.Add("노말 오크 룬 획득");
+						}
 					}
 					else
 					{
 						GameMgr.textList.Add("룬 가방이 가득차서 룬을 획득할 수 없습니다.");
-					}
-
-					GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune", GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
-
-					Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
-
-					if (race == 1)
-					{
-						GameMgr.textList.Add("노말 해골 룬 획득");
-					}
-					else if (race == 2)
-					{
-						GameMgr.textList.Add("노말 고블린 룬 획득");
-					}
-					else if (race == 3)
-					{
-						GameMgr.textList.Add("노말 임프 룬 획득");
-					}
-					else if (race == 4)
-					{
-						GameMgr.textList.Add("노말 미노타우로스 룬 획득");
-					}
-					else if (race == 5)
-					{
-						GameMgr.textList.Add("노말 오크 룬 획득");
 					}
 
 
@@ -1398,37 +1406,35 @@ public class Enemy : MonoBehaviour
 					if (Network.ObjOffStatic[3].transform.childCount != 50)
 					{
 						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(Relic);
+
+						GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune", GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
+
+						Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
+
+						if (race == 1)
+						{
+							GameMgr.textList.Add("레어 해골 룬 획득");
+						}
+						else if (race == 2)
+						{
+							GameMgr.textList.Add("레어 고블린 룬 획득");
+						}
+						else if (race == 3)
+						{
+							GameMgr.textList.Add("레어 임프 룬 획득");
+						}
+						else if (race == 4)
+						{
+							GameMgr.textList.Add("레어 미노타우로스 룬 획득");
+						}
+						else if (race == 5)
+						{
+							GameMgr.textList.Add("레어 오크 룬 획득");
+						}
 					}
 					else
 					{
 						GameMgr.textList.Add("룬 가방이 가득차서 룬을 획득할 수 없습니다.");
-					}
-
-
-
-					GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune", GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
-
-					Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
-
-					if (race == 1)
-					{
-						GameMgr.textList.Add("레어 해골 룬 획득");
-					}
-					else if (race == 2)
-					{
-						GameMgr.textList.Add("레어 고블린 룬 획득");
-					}
-					else if (race == 3)
-					{
-						GameMgr.textList.Add("레어 임프 룬 획득");
-					}
-					else if (race == 4)
-					{
-						GameMgr.textList.Add("레어 미노타우로스 룬 획득");
-					}
-					else if (race == 5)
-					{
-						GameMgr.textList.Add("레어 오크 룬 획득");
 					}
 				}
 				
@@ -1461,8 +1467,9 @@ public class Enemy : MonoBehaviour
 					{
 						if (Mon.transform.parent.name != "BlackKnight(Clone)" && Mon.transform.parent.name != "BlackKnightTrans(Clone)" && Mon.transform.parent.name != "act4boss(Clone)" && Mon.transform.parent.name != "WormBoss(Clone)")
 						{
-							if (Mon != null && !Mon.GetComponent<Enemy>().isDie)
+							if (Mon != null && !Mon.GetComponent<Enemy>().isDie && Mon.GetComponent<Enemy>().OrcBuffGot > 0)
 							{
+								Mon.GetComponent<Enemy>().OrcBuffGot--;
 								Mon.GetComponent<Enemy>().monsterstatus.crichance -= 5f;
 							}
 						}
@@ -1476,8 +1483,9 @@ public class Enemy : MonoBehaviour
 					{
 						if (Mon.transform.parent.name != "BlackKnight(Clone)" && Mon.transform.parent.name != "BlackKnightTrans(Clone)" && Mon.transform.parent.name != "act4boss(Clone)" && Mon.transform.parent.name != "WormBoss(Clone)")
 						{
-							if (Mon != null && !Mon.GetComponent<Enemy>().isDie)
+							if (Mon != null && !Mon.GetComponent<Enemy>().isDie && Mon.GetComponent<Enemy>().ImpBuffGot > 0)
 							{
+								Mon.GetComponent<Enemy>().ImpBuffGot--;
 								Mon.GetComponent<Enemy>().monsterstatus.hitrate -= 10f;
 							}
 						}
@@ -1492,8 +1500,9 @@ public class Enemy : MonoBehaviour
 					{
 						if (Mon.transform.parent.name != "BlackKnight(Clone)" && Mon.transform.parent.name != "BlackKnightTrans(Clone)" && Mon.transform.parent.name != "act4boss(Clone)" && Mon.transform.parent.name != "WormBoss(Clone)")
 						{
-							if (Mon != null && !Mon.GetComponent<Enemy>().isDie)
+							if (Mon != null && !Mon.GetComponent<Enemy>().isDie && Mon.GetComponent<Enemy>().GoblinBuffGot > 0)
 							{
+								Mon.GetComponent<Enemy>().GoblinBuffGot--;
 								Mon.GetComponent<Enemy>().monsterstatus.atkspeed -= 0.05f;
 								Mon.GetComponent<Enemy>().monsterstatus.runspeed -= 0.05f;
 							}
@@ -1508,8 +1517,9 @@ public class Enemy : MonoBehaviour
 					{
 						if (Mon.transform.parent.name != "BlackKnight(Clone)" && Mon.transform.parent.name != "BlackKnightTrans(Clone)" && Mon.transform.parent.name != "act4boss(Clone)" && Mon.transform.parent.name != "WormBoss(Clone)")
 						{
-							if (Mon != null && !Mon.GetComponent<Enemy>().isDie)
+							if (Mon != null && !Mon.GetComponent<Enemy>().isDie && Mon.GetComponent<Enemy>().MinoBuffGot > 0)
 							{
+								Mon.GetComponent<Enemy>().MinoBuffGot--;
 								Mon.GetComponent<Enemy>().monsterstatus.dmgdown -= 0.05f;
 							}
 						}
@@ -1632,7 +1642,7 @@ public class Enemy : MonoBehaviour
                 ext1.EXP = ext1.EXP + EnemyLevel * 500 * (1f + ((float)Player.PlayerSat.ADDEXP + GameMgr.RuneExp) / 100f) * monsterstatus.exp;
                 GameMgr.TotalExp += EnemyLevel * 500 * (1f + ((float)Player.PlayerSat.ADDEXP + GameMgr.RuneExp) / 100f) * monsterstatus.exp;
             }
-            else if (GameMgr.Round >= 60 && GameMgr.Round <= 100)
+            else if (GameMgr.Round >= 60 && GameMgr.Round <= 99)
             {
                 PlayerStatus ext1 = Player.PlayerSat;
                 ext1.EXP = ext1.EXP + EnemyLevel * 750 * (1f + ((float)Player.PlayerSat.ADDEXP + GameMgr.RuneExp) / 100f) * monsterstatus.exp;
@@ -1846,6 +1856,10 @@ public class Enemy : MonoBehaviour
 						break;
 					}
 
+					if (attackcheck == 2)
+					{
+						break;
+					}
 					_animator.SetTrigger("attack");
 					attackcheck = 2;
 					if (monsterstatus.name != "skel_bomb")
@@ -2292,6 +2306,7 @@ public class Enemy : MonoBehaviour
 				Destroy(thorns);
 			}
 			
+			CancelInvoke("ThornsOff");
 			Invoke("ThornsOff", 2f);
 			
 		}

@@ -683,7 +683,7 @@ public class boss : MonoBehaviour {
 			if(RandomResult>hitcheck)
 			{
 				i = UnityEngine.Random.Range(0, 100);
-				Atkplus = (Player.PlayerSat.ATK+CharacterUpgrade.UpgradeATK+skillupgrade.SkillAtk+Player.PlayerSat.ATK*(Player.PlayerSat.BOSSADDDAMAGE/100+skillupgrade.SkillBossAddDamage/100+CharacterUpgrade.UpgradeBOSSADDDAMAGE/100))*((3f+Player.PlayerSat.SKILL3LEVEL*0.07f)*Player.PlayerSat.ATKSPEED);
+				Atkplus = (Player.PlayerSat.ATK+CharacterUpgrade.UpgradeATK+skillupgrade.SkillAtk+Player.PlayerSat.ATK*(Player.PlayerSat.BOSSADDDAMAGE/100+skillupgrade.SkillBossAddDamage/100+CharacterUpgrade.UpgradeBOSSADDDAMAGE/100))*((3f+Player.PlayerSat.SKILL4LEVEL*0.07f)*Player.PlayerSat.ATKSPEED);
 				
 				if (!GameMgr.EnemyAudio.isPlaying)
 				{
@@ -822,25 +822,25 @@ public class boss : MonoBehaviour {
 					// added and a message is shown.
 					if(Network.ObjOffStatic[3].transform.childCount!=50) {
 						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(connection);
+						GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
+						Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
+						if(first==1) {
+							GameMgr.textList.Add("레어 해골 룬 획득");
+						}
+						else if(first==2) {
+							GameMgr.textList.Add("레어 고블린 룬 획득");
+						}
+						else if(first==3) {
+							GameMgr.textList.Add("레어 임프 룬 획득");
+						}
+						else if(first==4) {
+							GameMgr.textList.Add("레어 미노타우로스 룬 획득");
+						}
+						else if(first==5) {
+							GameMgr.textList.Add("레어 오크 룬 획득");
+						}
 					}else {
 						GameMgr.textList.Add("룬 가방이 가득차서 룬을 획득할 수 없습니다.");
-					}
-					GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
-					Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
-					if(first==1) {
-						GameMgr.textList.Add("레어 해골 룬 획득");
-					}
-					else if(first==2) {
-						GameMgr.textList.Add("레어 고블린 룬 획득");
-					}
-					else if(first==3) {
-						GameMgr.textList.Add("레어 임프 룬 획득");
-					}
-					else if(first==4) {
-						GameMgr.textList.Add("레어 미노타우로스 룬 획득");
-					}
-					else if(first==5) {
-						GameMgr.textList.Add("레어 오크 룬 획득");
 					}
 
 				}
@@ -851,25 +851,25 @@ public class boss : MonoBehaviour {
 					string connection1 = connectionr1.ToString() + first1.ToString() + last1.ToString();
 					if(Network.ObjOffStatic[3].transform.childCount!=50) {
 						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(connection1);
+						GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
+						Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
+						if(first1==1) {
+							GameMgr.textList.Add("일반 해골 룬 획득");
+						}
+						else if(first1==2) {
+							GameMgr.textList.Add("일반 고블린 룬 획득");
+						}
+						else if(first1==3) {
+							GameMgr.textList.Add("일반 임프 룬 획득");
+						}
+						else if(first1==4) {
+							GameMgr.textList.Add("일반 미노타우로스 룬 획득");
+						}
+						else if(first1==5) {
+							GameMgr.textList.Add("일반 오크 룬 획득");
+						}
 					}else {
 						GameMgr.textList.Add("룬 가방이 가득차서 룬을 획득할 수 없습니다.");
-					}
-					GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
-					Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
-					if(first1==1) {
-						GameMgr.textList.Add("일반 해골 룬 획득");
-					}
-					else if(first1==2) {
-						GameMgr.textList.Add("일반 고블린 룬 획득");
-					}
-					else if(first1==3) {
-						GameMgr.textList.Add("일반 임프 룬 획득");
-					}
-					else if(first1==4) {
-						GameMgr.textList.Add("일반 미노타우로스 룬 획득");
-					}
-					else if(first1==5) {
-						GameMgr.textList.Add("일반 오크 룬 획득");
 					}
 				}
 				// Setting isDie here ends both state coroutines at their next check and blocks
