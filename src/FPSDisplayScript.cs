@@ -8,17 +8,17 @@ public class FPSDisplayScript : MonoBehaviour {
 	public GUIStyle textStyle;
 	// Use this for initialization
 	void Start () {
-		timeA = Time.timeSinceLevelLoad;
+		timeA = Time.time;
 		DontDestroyOnLoad(this);
 	}
 	
 	
 	void Update () {
-		if ( Time.timeSinceLevelLoad - timeA <= 1){
+		if ( Time.time - timeA <= 1){
 			fps++;
 		}else{
 			lastFPS = fps+1;
-			timeA = Time.timeSinceLevelLoad;
+			timeA = Time.time;
 			fps = 0;
 		}
 	}

@@ -313,7 +313,6 @@ namespace UnityEngine
 			foreach (GameObject g in Objects.Where(g => g.transform.parent == null && !g.keepOnLoad).ToList()) DestroyNow(g);
 			destroys.Clear();
 			touching.Clear();
-			Time.levelLoadTime = Time.time;
 			if (SceneBuilder == null) { Debug.LogError("No scene " + n + " to load."); return; }
 			BeginLoad();
 			bool fill = DefaultAutoFill;

@@ -13,15 +13,13 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float time, deltaTime, unscaledTime, timeScale = 1f;
-		internal static float levelLoadTime;
 		public static float smoothDeltaTime { get { return deltaTime; } }
-		public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
 		internal static void Advance(float dt)
 		{
 			unscaledTime += dt;
 			deltaTime = dt * timeScale; time += deltaTime;
 		}
-		internal static void Reset() { time = deltaTime = unscaledTime = levelLoadTime = 0f; timeScale = 1f; }
+		internal static void Reset() { time = deltaTime = unscaledTime = 0f; timeScale = 1f; }
 	}
 
 	public static class Debug
