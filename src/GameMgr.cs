@@ -416,6 +416,7 @@ public class GameMgr : MonoBehaviour
             {
                 yield break;
             }
+            yield return new WaitForSeconds(0.01f);
 
 			PrologueLabel.color -= new Color(0f, 0f, 0f, 0.02f);
 
@@ -1254,9 +1255,9 @@ public class GameMgr : MonoBehaviour
 		}
 		else if(SceneCheck == 2)
 		{
-			if(monsterCount >= maxMonster)
+			if(monsterCount >= maxMonster || Player.bPlayerDieMgr)
 			{
-				if(GameObject.FindGameObjectsWithTag("ENEMY").Length == 0 || TodayTime >= 120)
+				if((GameObject.FindGameObjectsWithTag("ENEMY").Length == 0 || TodayTime >= 120) && !Player.bPlayerDieMgr)
 				{
 					Network.PIGTRYOBS -= 1;
 
@@ -2181,10 +2182,10 @@ public class GameMgr : MonoBehaviour
 					yield return new WaitForSeconds(4.0f);
 					idx = UnityEngine.Random.Range(0, points.Length);
 					SemiBoss = Instantiate(Resources.Load("Prefab/skel_bomb"), points[idx].position, points[idx].rotation) as GameObject;
+					g = 24;
 
 					SemiBoss.transform.localScale = new Vector3(JsonFxTest.monStatuses[g].mob_size, JsonFxTest.monStatuses[g].mob_size, JsonFxTest.monStatuses[g].mob_size);
 					HealthBar.CreateHealthBar();
-					g = 24;
 					PassingData();
 					Player.MonCheck++;
 				}
