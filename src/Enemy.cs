@@ -647,6 +647,7 @@ public class Enemy : MonoBehaviour
 					}
 
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 
@@ -820,6 +821,7 @@ public class Enemy : MonoBehaviour
                         HealthObj.transform.GetComponent<EnemyPosition>().Damage(FinalDmg, CollectDmg);
                     }
                     attackhit = true;
+                    StopCoroutine("DamageEffect");
                     StartCoroutine("DamageEffect");
                 }
 
@@ -993,6 +995,7 @@ public class Enemy : MonoBehaviour
                         HealthObj.transform.GetComponent<EnemyPosition>().Damage(FinalDmg, CollectDmg);
                     }
                     attackhit = true;
+                    StopCoroutine("DamageEffect");
                     StartCoroutine("DamageEffect");
                 }
 
@@ -1192,6 +1195,7 @@ public class Enemy : MonoBehaviour
                         HealthObj.transform.GetComponent<EnemyPosition>().Damage(FinalDmg, CollectDmg);
                     }
                     attackhit = true;
+                    StopCoroutine("DamageEffect");
                     StartCoroutine("DamageEffect");
                 }
 

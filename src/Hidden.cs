@@ -157,6 +157,7 @@ public class Hidden : MonoBehaviour
 						HealthObj.transform.GetComponent<HiddenPosition>().Damage(FinalDmg, CollectDmg);
 					}
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 				if (hp <= 0)

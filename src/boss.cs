@@ -480,6 +480,7 @@ public class boss : MonoBehaviour {
 				{
 					BossHealthObj.transform.GetComponent<actbosshealthPosition>().Damage(FinalDmg,CollectDmg);
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 			}
@@ -562,6 +563,7 @@ public class boss : MonoBehaviour {
 				{
 					BossHealthObj.transform.GetComponent<actbosshealthPosition>().Damage(FinalDmg,CollectDmg);
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 				if (hp <= 0)
@@ -644,6 +646,7 @@ public class boss : MonoBehaviour {
 				{
 					BossHealthObj.transform.GetComponent<actbosshealthPosition>().Damage(FinalDmg,CollectDmg);
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 				if (hp <= 0)
@@ -729,6 +732,7 @@ public class boss : MonoBehaviour {
 				{
 					BossHealthObj.transform.GetComponent<actbosshealthPosition>().Damage(FinalDmg,CollectDmg);
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 				if (hp <= 0)
