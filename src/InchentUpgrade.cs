@@ -883,6 +883,28 @@ public class InchentUpgrade : MonoBehaviour
         GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune", GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
     }
 
+    private int RuneGoldUnit()
+    {
+        var level = RelicCheckObj.GetComponent<ItemClick>().inchent;
+        if (level <= 29 || GameObject.Find("Inchent").transform.FindChild("Label").GetComponent<UILabel>().text == "초월")
+        {
+            return 600;
+        }
+        if (level <= 39)
+        {
+            return 2500;
+        }
+        if (level <= 49)
+        {
+            return 5000;
+        }
+        if (level <= 59)
+        {
+            return 7500;
+        }
+        return 10000;
+    }
+
     public void InchentClick()
     {
 
@@ -910,7 +932,7 @@ public class InchentUpgrade : MonoBehaviour
             {
                 if (PopUpObj == null)
                 {
-                    if (Player.PlayerSat.GOLD >= (int)((RelicCheckObj.GetComponent<ItemClick>().inchent + 1) * 600 - ((RelicCheckObj.GetComponent<ItemClick>().inchent + 1) * 600) * 
+                    if (Player.PlayerSat.GOLD >= (int)((RelicCheckObj.GetComponent<ItemClick>().inchent + 1) * RuneGoldUnit() - ((RelicCheckObj.GetComponent<ItemClick>().inchent + 1) * RuneGoldUnit()) * 
                         ((float)(Player.PlayerSat.ACHIEVE2 - 1) * 2.5f / 100))) 
                     {
                         if (GameObject.Find("Inchent").transform.FindChild("Label").GetComponent<UILabel>().text == "초월" && 
@@ -1438,6 +1460,10 @@ public class InchentUpgrade : MonoBehaviour
                                     RandomA = UnityEngine.Random.Range(3, 6);
                                 }
                                 RandomB = UnityEngine.Random.Range(1, 18);
+                                while (RandomB == RelicCheckObj.GetComponent<ItemClick>().RandomOptionOverRapCheck || RandomB == RelicCheckObj.GetComponent<ItemClick>().RandomOptionOverRapCheck20)
+                                {
+                                    RandomB = UnityEngine.Random.Range(1, 18);
+                                }
                                 InchentRandomOption(3);
                                 RelicCheckObj.GetComponent<ItemClick>().Inchent45RandomCheck = true;
                             }

@@ -61,6 +61,9 @@ public class RediceCtr : MonoBehaviour {
 				RandomA = UnityEngine.Random.Range(1,5);
 			}
 			RandomB = UnityEngine.Random.Range(1,18);
+			while(RandomB == RediceClickObj.GetComponent<ItemClick>().RandomOptionOverRapCheck || RandomB == RediceClickObj.GetComponent<ItemClick>().RandomOptionOverRapCheck20){
+				RandomB = UnityEngine.Random.Range(1,18);
+			}
 			if(RandomB == 1){
 				OptionInfo += 10 + (15 * RandomA);
 				Optionstr = "공격력 + " + OptionInfo.ToString();
