@@ -61,6 +61,7 @@ public class JsonFxTest : MonoBehaviour {
             || GameMgr.SceneCheck == (int)global::GameMgr.Scenes.Scene2)
         {
             MonsterStatus = JsonReader.Deserialize<MonStatuses>(ta[0].text);
+            monStatuses.Clear();
         }
     }
 }
