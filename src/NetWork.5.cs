@@ -79,8 +79,10 @@ public partial class Network : MonoBehaviour
             }
             else { cForm.AddField("RUNEINFO" + i, "0000000000030"); }
         }
-        WWW wwwUrl = new WWW(_addres, cForm);
-        yield return wwwUrl;
-        Debug.Log(wwwUrl.text);
+        using (WWW wwwUrl = new WWW(_addres, cForm))
+        {
+            yield return wwwUrl;
+            Debug.Log(wwwUrl.text);
+        }
     }
 }
