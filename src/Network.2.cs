@@ -14,6 +14,10 @@ public partial class Network : MonoBehaviour {
 		
 		WWW wwwUrl = new WWW(_addres, cForm);
 		yield return wwwUrl;
+		if(!string.IsNullOrEmpty(wwwUrl.error)){
+			Debug.Log(wwwUrl.error);
+			yield break;
+		}
 		Debug.Log(wwwUrl.text);
 		JsonFxTest.QuestExpStatus = JsonReader.Deserialize<QuestExpClass>(wwwUrl.text);
 			 QuestSet();
@@ -130,6 +134,10 @@ public partial class Network : MonoBehaviour {
 			QuestCtr.QuestOpenstaticObj.GetComponent<QuestCtr>().QuestObj[5].transform.GetChild(6).transform.FindChild("endsprite").gameObject.SetActive(false);
 			QuestCtr.QuestOpenstaticObj.GetComponent<QuestCtr>().QuestObj[5].transform.GetChild(6).transform.FindChild("newsprite").gameObject.SetActive(false);
 			QuestCtr.QuestOpenstaticObj.GetComponent<QuestCtr>().QuestObj[0].transform.FindChild("newsprite").gameObject.SetActive(false);
+		}
+		
+		if(JsonFxTest.QuestExpStatus1.Q0 == 1 || JsonFxTest.QuestExpStatus1.Q1 == 1 || JsonFxTest.QuestExpStatus1.Q2 == 1 || JsonFxTest.QuestExpStatus1.Q3 == 1 || JsonFxTest.QuestExpStatus1.Q4 == 1 || JsonFxTest.QuestExpStatus1.Q5 == 1 || JsonFxTest.QuestExpStatus1.Q6 == 1){
+			QuestCtr.QuestOpenstaticObj.GetComponent<QuestCtr>().QuestObj[0].transform.FindChild("newsprite").gameObject.SetActive(true);
 		}
 		
 		//일일잠금걸기
