@@ -18,9 +18,17 @@ public partial class Network : MonoBehaviour
         yield return wwwUrl;
         Debug.Log(wwwUrl.text);
         CharacterUpgrade.ClickCheck = 0;
+        if (!string.IsNullOrEmpty(wwwUrl.error) || string.IsNullOrEmpty(wwwUrl.text))
+        {
+            yield break;
+        }
 
-        JsonFxTest.GIStatus =
-            JsonReader.Deserialize<GoldItemClass>(wwwUrl.text);
+        GoldItemClass goldItemStatus = JsonReader.Deserialize<GoldItemClass>(wwwUrl.text);
+        if (goldItemStatus == null)
+        {
+            yield break;
+        }
+        JsonFxTest.GIStatus = goldItemStatus;
         Player.PlayerSat.GEM = JsonFxTest.GIStatus.GEM;
         if (Player.PlayerSat.GEM > 1000)
         {
@@ -157,6 +165,10 @@ public partial class Network : MonoBehaviour
         var wwwUrl = new WWW(_addres, _Form);
         yield return wwwUrl;
         Debug.Log(wwwUrl.text);
+        if (!string.IsNullOrEmpty(wwwUrl.error) || string.IsNullOrEmpty(wwwUrl.text))
+        {
+            yield break;
+        }
 
         Player.PlayerSat.GOLD = System.Convert.ToInt32(wwwUrl.text);
         if (Player.PlayerSat.GOLD > 1000)
@@ -265,6 +277,10 @@ public partial class Network : MonoBehaviour
         var wwwUrl = new WWW(_addres, _Form);
         yield return wwwUrl;
         Debug.Log(wwwUrl.text);
+        if (!string.IsNullOrEmpty(wwwUrl.error) || string.IsNullOrEmpty(wwwUrl.text))
+        {
+            yield break;
+        }
 
         Player.PlayerSat.GEM = System.Convert.ToInt32(wwwUrl.text);
         if (Player.PlayerSat.GEM > 1000)
@@ -317,6 +333,10 @@ public partial class Network : MonoBehaviour
         var wwwUrl = new WWW(_addres, _Form);
         yield return wwwUrl;
         Debug.Log(wwwUrl.text);
+        if (!string.IsNullOrEmpty(wwwUrl.error) || string.IsNullOrEmpty(wwwUrl.text))
+        {
+            yield break;
+        }
         if (GameMgr.Gemstr == "useachieve9")
         {
             StartCoroutine("CallCharLevelup", cCharLevelUp);
