@@ -14,7 +14,9 @@ public partial class Network : MonoBehaviour {
         yield return wwwUrl;
         Debug.Log(wwwUrl.text);
         CharacterUpgrade.ClickCheck = 0;
+        if (!string.IsNullOrEmpty(wwwUrl.error)) yield break;
         JsonFxTest.SPStatus = JsonReader.Deserialize<SkillClass>(wwwUrl.text);
+        if (JsonFxTest.SPStatus == null) yield break;
         Player.PlayerSat.SKILLPOINT = JsonFxTest.SPStatus.SKILLPOINT;
         Player.PlayerSat.SKILL1LEVEL = JsonFxTest.SPStatus.SKILL1LEVEL;
         if ((int)Player.PlayerSat.SKILL1LEVEL >= 5 && (int)Player.PlayerSat.SKILL1LEVEL <= 19 && skillupgrade.Skill1Plus == 0)
@@ -163,7 +165,9 @@ public partial class Network : MonoBehaviour {
         WWW wwwUrl = new WWW(_addres, cForm2);
         yield return wwwUrl;
         Debug.Log(wwwUrl.text);
+        if (!string.IsNullOrEmpty(wwwUrl.error)) yield break;
         JsonFxTest.CLStatus = JsonReader.Deserialize<CharecterClass>(wwwUrl.text);
+        if (JsonFxTest.CLStatus == null) yield break;
         Player.PlayerSat.TC = JsonFxTest.CLStatus.TC;
         if (GameMgr.TCPrev<Player.PlayerSat.TC)
         {
@@ -215,7 +219,7 @@ public partial class Network : MonoBehaviour {
         cForm4.AddField("BUFFCASE", GameMgr.Gemstr);
         WWW wwwUrl = new WWW(_addres, cForm4);
         yield return wwwUrl;
-        GameMgr.textList.Add(wwwUrl.error);
+        if (wwwUrl.error != null) GameMgr.textList.Add(wwwUrl.error);
         ErrorStr = "d"+wwwUrl.error+"f";
         if(ErrorStr != "df")
         {
@@ -310,7 +314,9 @@ public partial class Network : MonoBehaviour {
         WWW wwwUrl = new WWW(_addres, cForm4);
         yield return wwwUrl;
         Debug.Log(wwwUrl.text);
+        if (!string.IsNullOrEmpty(wwwUrl.error)) yield break;
         JsonFxTest.CPStatus = JsonReader.Deserialize<CouponClass>(wwwUrl.text);
+        if (JsonFxTest.CPStatus == null) yield break;
         if (JsonFxTest.CPStatus.COUPONINFO == 1)
         {
             GameMgr.textList.Add("쿠폰으로 "+ JsonFxTest.CPStatus.PLUS_GEM + "보석을 획득했습니다.");
