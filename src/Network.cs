@@ -65,7 +65,7 @@ public partial class Network : MonoBehaviour{
 		string Code = string.Empty;
 		string[] str = new string[] { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "X", "Y", "Z" };
 		string[] Num = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "0" };
-		Code = str[SecureRange(24)]+str[SecureRange(24)]+str[SecureRange(24)]+str[SecureRange(24)]+str[SecureRange(24)]+str[SecureRange(24)]+str[SecureRange(24)]+str[SecureRange(24)]+str[SecureRange(24)]+Num[SecureRange(9)]+Num[SecureRange(9)]+Num[SecureRange(9)];
+		Code = str[SecureRange(str.Length)]+str[SecureRange(str.Length)]+str[SecureRange(str.Length)]+str[SecureRange(str.Length)]+str[SecureRange(str.Length)]+str[SecureRange(str.Length)]+str[SecureRange(str.Length)]+str[SecureRange(str.Length)]+str[SecureRange(str.Length)]+Num[SecureRange(Num.Length)]+Num[SecureRange(Num.Length)]+Num[SecureRange(Num.Length)];
 		return Code;
 	}
 	public static string LogInID = string.Empty;
@@ -131,7 +131,9 @@ public partial class Network : MonoBehaviour{
 		
 		yield return wwwUrl;
 		Debug.Log(wwwUrl.text);
-		Player.PlayerSat.GEM = System.Convert.ToInt32(wwwUrl.text);
+		int fillGemResult;
+		if(!string.IsNullOrEmpty(wwwUrl.error) || !int.TryParse(wwwUrl.text, out fillGemResult)) yield break;
+		Player.PlayerSat.GEM = fillGemResult;
 		GameMgr.textList.Add("[00FFFF]보석 "+((int)Player.PlayerSat.GEM-GameMgr.GemPrev).ToString()+"개를 획득하였습니다.[-]");
 		if((int)Player.PlayerSat.GEM>1000){
 			GameMgr.GemLabel.text = Player.PlayerSat.GEM.ToString("0,000");
@@ -148,7 +150,15 @@ public partial class Network : MonoBehaviour{
 		
 		yield return wwwUrl;
 		Debug.Log(wwwUrl.text);
-		JsonFxTest.ReDiceStatus = JsonReader.Deserialize<RediceClass>(wwwUrl.text);
+		if(!string.IsNullOrEmpty(wwwUrl.error)) yield break;
+		RediceClass rediceResult = null;
+		try{
+			rediceResult = JsonReader.Deserialize<RediceClass>(wwwUrl.text);
+		}catch(System.Exception e){
+			Debug.Log(e.Message);
+		}
+		if(rediceResult == null) yield break;
+		JsonFxTest.ReDiceStatus = rediceResult;
 		Player.PlayerSat.GEM = JsonFxTest.ReDiceStatus.GEM;
 		Player.PlayerSat.REDICEMILEAGE = JsonFxTest.ReDiceStatus.REDICEMILEAGE;
 		GameObject.Find("MileageBar").GetComponent<UISlider>().value = ((float)Player.PlayerSat.REDICEMILEAGE)/(float)(6);
@@ -175,7 +185,15 @@ public partial class Network : MonoBehaviour{
 		
 		yield return wwwUrl;
 		Debug.Log(wwwUrl.text);
-		JsonFxTest.PTAllStatus = JsonReader.Deserialize<PTALL>(wwwUrl.text);
+		if(!string.IsNullOrEmpty(wwwUrl.error)) yield break;
+		PTALL rewardResult = null;
+		try{
+			rewardResult = JsonReader.Deserialize<PTALL>(wwwUrl.text);
+		}catch(System.Exception e){
+			Debug.Log(e.Message);
+		}
+		if(rewardResult == null) yield break;
+		JsonFxTest.PTAllStatus = rewardResult;
 		GameMgr.textList.Add("퀘스트 보상을 수령 하였습니다.");
 		Player.PlayerSat.GOLD = JsonFxTest.PTAllStatus.GOLD;
 		if((int)Player.PlayerSat.GOLD>1000){
