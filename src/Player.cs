@@ -161,7 +161,7 @@ public class Player : MonoBehaviour
 		attackanim = attackAnims[0];
 		GetComponent<MeshRenderer>().material = mat[0];
 		
-		if(PlayerSat.GOLD > 1000)
+		if(PlayerSat.GOLD >= 1000)
 		{
 			GoldLabel.text = PlayerSat.GOLD.ToString("0,000");
 		}
@@ -169,7 +169,7 @@ public class Player : MonoBehaviour
 		{
 			GoldLabel.text = PlayerSat.GOLD.ToString();
 		}
-		if(PlayerSat.GEM > 1000)
+		if(PlayerSat.GEM >= 1000)
 		{
 			GEMLabel.text = PlayerSat.GEM.ToString("0,000");
 		}
@@ -378,6 +378,7 @@ public class Player : MonoBehaviour
 				Attackeff[1].GetComponent<BoxCollider2D>().enabled = true;
 				Attackeff[1].GetComponent<Animator>().Play(0, 0);
 				Invoke("AttackHide2", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHideCol2", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[5]);
 			}
 		}
@@ -1251,7 +1252,7 @@ public class Player : MonoBehaviour
 				}
 				
 				i = Random.Range(0,100);
-				if(coll.gameObject.transform.parent.GetComponent<Enemy>().monsterstatus.crichance >= i)
+				if(coll.gameObject.transform.parent.GetComponent<Enemy>().monsterstatus.crichance > i)
 				{
 					Enemydmg = Enemydmg * coll.gameObject.transform.parent.GetComponent<Enemy>().monsterstatus.cridmg;
 					CollectDmg = 1;
@@ -1341,7 +1342,7 @@ public class Player : MonoBehaviour
 				Destroy (HitEff, 1.0f);
 				Enemydmg = coll.gameObject.transform.parent.GetComponent<boss>().monsterstatus.dmg;
 				i = Random.Range(0,100);
-				if(coll.gameObject.transform.parent.GetComponent<boss>().monsterstatus.crichance >= i)
+				if(coll.gameObject.transform.parent.GetComponent<boss>().monsterstatus.crichance > i)
 				{
 					Enemydmg = Enemydmg * coll.gameObject.transform.parent.GetComponent<boss>().monsterstatus.cridmg;
 				}
@@ -1377,12 +1378,12 @@ public class Player : MonoBehaviour
 		}
 		if(coll.gameObject.tag == "BOSSSWORD2")
 		{
-			HitEff = Instantiate(Resources.Load("Effect/Flanae/hiteff1") , new Vector3(transform.position.x + 0.1f , transform.position.y + 0.4f, transform.position.z) ,transform.rotation) as GameObject;
-			Destroy (HitEff, 1.0f);
 			hitcheck = (int)((PlayerSat.AVOID + CharacterUpgrade.UpgradeAVOID) * (1 - coll.gameObject.transform.parent.GetComponent<boss>().monsterstatus.hitrate / 100f));
 			RandomResult =  Random.Range(0,100);
 			if(RandomResult > hitcheck)
 			{
+				HitEff = Instantiate(Resources.Load("Effect/Flanae/hiteff1") , new Vector3(transform.position.x + 0.1f , transform.position.y + 0.4f, transform.position.z) ,transform.rotation) as GameObject;
+				Destroy (HitEff, 1.0f);
 				if(coll.gameObject.transform.parent.GetComponent<boss>().monsterstatus.name == "WormBoss")
 				{
 				Enemydmg = PlayerSat.MAXHP * 0.5f;
@@ -1427,7 +1428,7 @@ public class Player : MonoBehaviour
 		}
 		if(coll.gameObject.tag == "MISSILE")
 		{
-			if(coll.gameObject != null)
+			if(coll.gameObject != null && coll.gameObject.GetComponent<Missile>().parentObj != null)
 			{
 				hitcheck = (int)((PlayerSat.AVOID + CharacterUpgrade.UpgradeAVOID)* (1 - coll.gameObject.GetComponent<Missile>().parentObj.GetComponent<Enemy>().monsterstatus.hitrate / 100f));
 				RandomResult =  Random.Range(0,100);
@@ -1436,7 +1437,7 @@ public class Player : MonoBehaviour
 					HitEff = Instantiate(Resources.Load("Effect/Flanae/hiteff1") , new Vector3(transform.position.x + 0.1f , transform.position.y + 0.4f, transform.position.z) ,transform.rotation) as GameObject;
 					Destroy (HitEff, 1.0f);
 					i = Random.Range(0,100);
-					if(coll.gameObject.GetComponent<Missile>().parentObj.GetComponent<Enemy>().monsterstatus.crichance >= i)
+					if(coll.gameObject.GetComponent<Missile>().parentObj.GetComponent<Enemy>().monsterstatus.crichance > i)
 					{
 						coll.gameObject.GetComponent<Missile>().Enemydmg =  coll.gameObject.GetComponent<Missile>().Enemydmg * coll.gameObject.GetComponent<Missile>().parentObj.GetComponent<Enemy>().monsterstatus.cridmg;
 						CollectDmg = 1;
@@ -1557,16 +1558,16 @@ public class Player : MonoBehaviour
 		}
 		if(coll.gameObject.tag == "BOSSMISSILE")
 		{
-			if(coll.gameObject != null)
+			if(coll.gameObject != null && coll.gameObject.GetComponent<Missile>().parentObj != null)
 			{
-				HitEff = Instantiate(Resources.Load("Effect/Flanae/hiteff1") , new Vector3(transform.position.x + 0.1f , transform.position.y + 0.4f, transform.position.z) ,transform.rotation) as GameObject;
-				Destroy (HitEff, 1.0f);
 				hitcheck = (int)((PlayerSat.AVOID + CharacterUpgrade.UpgradeAVOID) * (1 - coll.gameObject.GetComponent<Missile>().parentObj.GetComponent<boss>().monsterstatus.hitrate / 100f));
 				RandomResult =  Random.Range(0,100);
 				if(RandomResult > hitcheck)
 				{
+					HitEff = Instantiate(Resources.Load("Effect/Flanae/hiteff1") , new Vector3(transform.position.x + 0.1f , transform.position.y + 0.4f, transform.position.z) ,transform.rotation) as GameObject;
+					Destroy (HitEff, 1.0f);
 					i = Random.Range(0,100);
-					if(coll.gameObject.GetComponent<Missile>().parentObj.GetComponent<boss>().monsterstatus.crichance >= i)
+					if(coll.gameObject.GetComponent<Missile>().parentObj.GetComponent<boss>().monsterstatus.crichance > i)
 					{
 						coll.gameObject.GetComponent<Missile>().Enemydmg =  coll.gameObject.GetComponent<Missile>().Enemydmg * coll.gameObject.GetComponent<Missile>().parentObj.GetComponent<boss>().monsterstatus.cridmg;
 					}
@@ -1580,7 +1581,7 @@ public class Player : MonoBehaviour
 						coll.gameObject.GetComponent<Missile>().Enemydmg = coll.gameObject.GetComponent<Missile>().Enemydmg - (coll.gameObject.GetComponent<Missile>().Enemydmg * ((PlayerSat.DMGDOWN + CharacterUpgrade.UpgradeDMGDOWN + (PlayerSat.ACHIEVE3 * 3 - 3))/ 100f));
 					}
 	
-					PlayerSat.HP = PlayerSat.HP - (PlayerSat.MAXHP * 0.2f);
+					PlayerSat.HP = PlayerSat.HP - coll.gameObject.GetComponent<Missile>().Enemydmg;
 					HealthBar();
 					if(PlayerSat.HP <= 1)
 					{
