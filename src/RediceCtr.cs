@@ -48,7 +48,7 @@ public class RediceCtr : MonoBehaviour {
 			return;
 		}
 
-		if(RediceClickObj.GetComponent<ItemClick>().inchent >= 45 && Player.PlayerSat.GEM >= 500|| (float)Player.PlayerSat.REDICEMILEAGE == 6){
+		if(RediceClickObj.GetComponent<ItemClick>().inchent >= 45 && (Player.PlayerSat.GEM >= 500|| (float)Player.PlayerSat.REDICEMILEAGE == 6)){
 
 			OptionInfo = 0;
 
@@ -75,7 +75,7 @@ public class RediceCtr : MonoBehaviour {
 				Optionstr = "이동속도 + " + OptionInfo.ToString() + "배";
 			}else if(RandomB == 4){
 				OptionInfo += 10 + (15 * RandomA);
-				Optionstr = "초당공격횟수 + " + OptionInfo.ToString();
+				Optionstr = "초당공격횟수 + " + (OptionInfo / 100.0f).ToString();
 			}else if(RandomB == 5){
 				OptionInfo += 2 + (3 * RandomA);
 				Optionstr = "적중 + " + OptionInfo.ToString() + "%";
