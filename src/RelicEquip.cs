@@ -241,6 +241,7 @@ public class RelicEquip : MonoBehaviour {
                 GridList = GridListPurple;
                 RuneNumberPurple = GridListPurple.Count;
             }
+            GridList = new List<Transform>(GridList);
             GridListRed.Clear();
             GridListYellow.Clear();
             GridListBlue.Clear();
@@ -252,6 +253,7 @@ public class RelicEquip : MonoBehaviour {
             RuneObj.GetComponent<UICenterOnChild>().enabled = true;
             AttributeCheck = false;
         }
+        AttributeCheck = false;
 	}
 	
 	public void RelicColorRange1 (int Sell )
@@ -357,6 +359,7 @@ public class RelicEquip : MonoBehaviour {
 			GridList = GridListPurple;
 			RuneNumberPurple = GridListPurple.Count;
 		}
+		GridList = new List<Transform>(GridList);
 		GridListRed.Clear();
 		GridListYellow.Clear();
 		GridListBlue.Clear();
@@ -1201,6 +1204,7 @@ public class RelicEquip : MonoBehaviour {
 			GridList = GridListPurple;
 			RuneNumberPurple = GridListPurple.Count;
 		}
+		GridList = new List<Transform>(GridList);
 		GridListRed.Clear();
 		GridListYellow.Clear();
 		GridListBlue.Clear();
