@@ -155,7 +155,7 @@ public class SideUICtr : MonoBehaviour {
 			} else {
 				AchievescrollviewCheck = true;
 			}
-			if (Storescrollview.transform.position.x < vecpos4.x && AchievescrollviewCheck == false) {
+			if (Storescrollview.transform.position.x < vecpos4.x && StorescrollviewCheck == false) {
 				Storescrollview.transform.position = Vector3.MoveTowards (Storescrollview.transform.position, vecpos4, Time.deltaTime * 6);
 				Storescrollview.transform.FindChild ("StoreGrid").gameObject.transform.position = Storescrollview.transform.FindChild ("StoreGrid").gameObject.transform.position;
 			} else {
