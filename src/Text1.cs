@@ -42,8 +42,8 @@ public class Text1 : MonoBehaviour
 
 			else if(damage >= 100000000f) //억보다 클떄 . (12등신 이하로 알맞게 출력한다.
 			{
-				damegaAdd = damage.ToString();
-				damegaAdd = damegaAdd.Substring(0,3) + "억";
+				damegaAdd = (damage / 100000000f).ToString("0.##");
+				damegaAdd = damegaAdd + "억";
 				ht.AddLocalized(damegaAdd.ToString(), Color.white, 0.5f); //ht.AddLocalized("출력할 텍스트", 텍스트 색상, 애니메이션 시간);
 			}
 
@@ -73,8 +73,8 @@ public class Text1 : MonoBehaviour
 			
 			else if(damage >= 100000000f)
 			{
-				damegaAdd = damage.ToString();
-				damegaAdd = damegaAdd.Substring(0,3) + "억";
+				damegaAdd = (damage / 100000000f).ToString("0.##");
+				damegaAdd = damegaAdd + "억";
 				ht.AddLocalized(damegaAdd, new Color(1f, 0.32f, 0.2f), 0.5f); //ht.AddLocalized("출력할 텍스트", 텍스트 색상, 애니메이션 시간);
 			}
 
