@@ -316,7 +316,7 @@ public class boss : MonoBehaviour {
 	void HpRegenWorm() {
 		if(monsterstatus.maxhp > hp)
 		{
-			hp += monsterstatus.maxhp * 0.1f;
+			hp = Mathf.Min(hp + monsterstatus.maxhp * 0.1f, monsterstatus.maxhp);
 			GameMgr.textList.Add("웜보스가 10초간 피해받지 않아, 체력을 회복합니다.");
 		}
 		else {
@@ -1135,9 +1135,11 @@ public class boss : MonoBehaviour {
 			// Setting attackcheck to 2 stops CheckMonsterState from choosing attack or trace again
 			// until Attacking1 or a pattern coroutine sets it back to 0.
 			case MonsterState.attack:
-				_animator.SetTrigger("attack");
-				attackcheck = 2;
-				StartCoroutine("Attacking1");
+				if(attackcheck == 0) {
+					_animator.SetTrigger("attack");
+					attackcheck = 2;
+					StartCoroutine("Attacking1");
+				}
 				break;
 			case MonsterState.attack2:
 				// act4boss specials follow timing flags set by its pattern coroutines: pattern 1
@@ -1255,6 +1257,7 @@ public class boss : MonoBehaviour {
 						MonsterTr.position = Vector3.MoveTowards(MonsterTr.position, PrevPlayer, Time.smoothDeltaTime * 2);
 						if(MonsterTr.position.x>=5.5f) {
 							Pattern3Check2 = 3;
+							StartCoroutine("goblinkingpattern3");
 						}
 					}
 					else if(Pattern3Check2==1)
@@ -1265,6 +1268,7 @@ public class boss : MonoBehaviour {
 						MonsterTr.position = Vector3.MoveTowards(MonsterTr.position, PrevPlayer, Time.smoothDeltaTime * 2);
 						if(MonsterTr.position.x <=-5.5f) {
 							Pattern3Check2 = 3;
+							StartCoroutine("goblinkingpattern3");
 						}
 					}
 					// At the wall it charges toward the opposite wall at 5 × 4.333 × 0.3 ≈ 6.5,
@@ -1272,7 +1276,6 @@ public class boss : MonoBehaviour {
 					// face the player on arrival.
 					if(Pattern3Check2 == 3) {
 						_animator.SetTrigger("attack3");
-						StartCoroutine("goblinkingpattern3");
 						if(Pattern3Check3==0) {
 							PrevPlayer = new Vector3(-5.5f,PrevPlayer.y,PrevPlayer.z);
 							if(Pattern3Check4 == 1)
