@@ -79,6 +79,7 @@ public class BattleTests
 		KillFirstWithDrops();
 		Assert.True(Chat("룬 가방이 가득차서 룬을 획득할 수 없습니다."));
 		Assert.Equal(50, Network.ObjOffStatic[3].transform.childCount);
+		Assert.False(Chat(" 룬 획득"));
 	}
 
 	[Fact]
@@ -353,6 +354,13 @@ public class BattleTests
 		Assert.True(shot == null || Vector3.Distance(shot.transform.position, Hero.transform.position) < far);
 	}
 
+	/// <summary>Whether a monster's aura stats are still those of its table row.</summary>
+	static bool AtTable(Enemy e)
+	{
+		MonSat row = JsonFxTest.monStatuses.First(m => m.name == e.monsterstatus.name);
+		return e.monsterstatus.dmgdown == row.dmgdown && e.monsterstatus.atkspeed == row.atkspeed && e.monsterstatus.hitrate == row.hitrate && e.monsterstatus.crichance == row.crichance;
+	}
+
 	[Fact]
 	public void J13_AChampionsAuraLastsWhileItLives()
 	{
@@ -363,9 +371,12 @@ public class BattleTests
 		System.Reflection.FieldInfo buff = typeof(GameMgr).GetField(char.ToUpper(aura[0]) + aura.Substring(1) + "ChampBuff");
 		int before = (int)buff.GetValue(null);
 		Assert.True(before >= 1);
+		Enemy[] unbuffed = GameObject.FindObjectsOfType<Enemy>().Where(e => !e.isDie && e != champ && AtTable(e)).ToArray();
+		Assert.NotEmpty(unbuffed);
 		champ.hp = 1f;
 		RunUntil(() => champ.isDie, 60f);
 		Assert.Equal(before - 1, (int)buff.GetValue(null));
+		Assert.All(unbuffed.Where(e => !e.isDie), e => Assert.True(AtTable(e)));
 	}
 
 	[Fact]

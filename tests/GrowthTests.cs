@@ -275,6 +275,16 @@ public class GrowthTests
 	}
 
 	[Fact]
+	public void AnEnchantFromPlus30NeedsTheGoldOfItsBand()
+	{
+		string user = Player("BAND", gold: 30000, runes: "1115:3500000000040");
+		Open(user, "relic");
+		Game.Do("send 115 OnClick", "send Inchent InchentClick", "wait 0.2");
+		Assert.Equal(35, Rune("115").inchent);
+		Assert.Equal("30,000", Game.Text("Gold"));
+	}
+
+	[Fact]
 	public void J30_ARuneAtItsCapIsTranscendedWithStones()
 	{
 		string user = Player("TRANS", gold: 100000, runes: "1112:3000000000030");
@@ -331,6 +341,17 @@ public class GrowthTests
 		Assert.Equal("0/6", Game.Text("MileageBar/Label"));
 		Game.Do("send RedicePopup RediceCancle", "send relic RediceOpen", "send RedicePopup Redice");
 		Assert.Equal("재굴림은 45강 이상만 가능합니다.", Chat);
+	}
+
+	[Fact]
+	public void AFullMileageStillRerollsOnlyFromPlus45()
+	{
+		string user = Player("MILE", gem: 3000, runes: "1113:1000500000030");
+		for (int i = 0; i < 6; i++) ServerFixture.Post("redice.php", ("USERNAME", user));
+		Open(user, "relic");
+		Game.Do("send 113 OnClick", "send relic RediceOpen", "send RedicePopup Redice", "wait 0.2");
+		Assert.Equal("재굴림은 45강 이상만 가능합니다.", Chat);
+		Assert.Equal(6, (int)Game.Record(user)["REDICEMILEAGE"]);
 	}
 
 	[Fact]

@@ -306,6 +306,17 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void DyingInTheDungeonEndsItBeforeAllItsPigsHaveCome()
+	{
+		GameMgr room = Dungeon("PIG3", out string user);
+		Assert.True(room.monsterCount < 60);
+		GameObject.Find("flanae").GetComponent<Player>().PlayerDie();
+		Game.Run(0.5f);
+		Assert.True(Game.ServerLogged("daydungeon_pig_end.php " + user + " PIGTRY -> 2"));
+		Assert.False(Player.bPlayerDieMgr);
+	}
+
+	[Fact]
 	public void TheDungeonEndsOnlyOnceAllItsPigsHaveComeAndNeedsTriesLeft()
 	{
 		GameMgr room = Dungeon("PIG2", out string user);
