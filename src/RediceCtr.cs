@@ -48,7 +48,7 @@ public class RediceCtr : MonoBehaviour {
 			return;
 		}
 
-		if(RediceClickObj.GetComponent<ItemClick>().inchent >= 45 && Player.PlayerSat.GEM >= 500|| (float)Player.PlayerSat.REDICEMILEAGE == 6){
+		if(RediceClickObj.GetComponent<ItemClick>().inchent >= 45 && (Player.PlayerSat.GEM >= 500|| (float)Player.PlayerSat.REDICEMILEAGE == 6)){
 
 			OptionInfo = 0;
 
@@ -61,6 +61,9 @@ public class RediceCtr : MonoBehaviour {
 				RandomA = UnityEngine.Random.Range(1,5);
 			}
 			RandomB = UnityEngine.Random.Range(1,18);
+			while(RandomB == RediceClickObj.GetComponent<ItemClick>().RandomOptionOverRapCheck || RandomB == RediceClickObj.GetComponent<ItemClick>().RandomOptionOverRapCheck20){
+				RandomB = UnityEngine.Random.Range(1,18);
+			}
 			if(RandomB == 1){
 				OptionInfo += 10 + (15 * RandomA);
 				Optionstr = "공격력 + " + OptionInfo.ToString();
@@ -72,7 +75,7 @@ public class RediceCtr : MonoBehaviour {
 				Optionstr = "이동속도 + " + OptionInfo.ToString() + "배";
 			}else if(RandomB == 4){
 				OptionInfo += 10 + (15 * RandomA);
-				Optionstr = "초당공격횟수 + " + OptionInfo.ToString();
+				Optionstr = "초당공격횟수 + " + (OptionInfo / 100.0f).ToString();
 			}else if(RandomB == 5){
 				OptionInfo += 2 + (3 * RandomA);
 				Optionstr = "적중 + " + OptionInfo.ToString() + "%";

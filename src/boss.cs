@@ -316,7 +316,7 @@ public class boss : MonoBehaviour {
 	void HpRegenWorm() {
 		if(monsterstatus.maxhp > hp)
 		{
-			hp += monsterstatus.maxhp * 0.1f;
+			hp = Mathf.Min(hp + monsterstatus.maxhp * 0.1f, monsterstatus.maxhp);
 			GameMgr.textList.Add("웜보스가 10초간 피해받지 않아, 체력을 회복합니다.");
 		}
 		else {
@@ -480,6 +480,7 @@ public class boss : MonoBehaviour {
 				{
 					BossHealthObj.transform.GetComponent<actbosshealthPosition>().Damage(FinalDmg,CollectDmg);
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 			}
@@ -562,6 +563,7 @@ public class boss : MonoBehaviour {
 				{
 					BossHealthObj.transform.GetComponent<actbosshealthPosition>().Damage(FinalDmg,CollectDmg);
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 				if (hp <= 0)
@@ -644,6 +646,7 @@ public class boss : MonoBehaviour {
 				{
 					BossHealthObj.transform.GetComponent<actbosshealthPosition>().Damage(FinalDmg,CollectDmg);
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 				if (hp <= 0)
@@ -683,7 +686,7 @@ public class boss : MonoBehaviour {
 			if(RandomResult>hitcheck)
 			{
 				i = UnityEngine.Random.Range(0, 100);
-				Atkplus = (Player.PlayerSat.ATK+CharacterUpgrade.UpgradeATK+skillupgrade.SkillAtk+Player.PlayerSat.ATK*(Player.PlayerSat.BOSSADDDAMAGE/100+skillupgrade.SkillBossAddDamage/100+CharacterUpgrade.UpgradeBOSSADDDAMAGE/100))*((3f+Player.PlayerSat.SKILL3LEVEL*0.07f)*Player.PlayerSat.ATKSPEED);
+				Atkplus = (Player.PlayerSat.ATK+CharacterUpgrade.UpgradeATK+skillupgrade.SkillAtk+Player.PlayerSat.ATK*(Player.PlayerSat.BOSSADDDAMAGE/100+skillupgrade.SkillBossAddDamage/100+CharacterUpgrade.UpgradeBOSSADDDAMAGE/100))*((3f+Player.PlayerSat.SKILL4LEVEL*0.07f)*Player.PlayerSat.ATKSPEED);
 				
 				if (!GameMgr.EnemyAudio.isPlaying)
 				{
@@ -729,6 +732,7 @@ public class boss : MonoBehaviour {
 				{
 					BossHealthObj.transform.GetComponent<actbosshealthPosition>().Damage(FinalDmg,CollectDmg);
 					attackhit = true;
+					StopCoroutine("DamageEffect");
 					StartCoroutine("DamageEffect");
 				}
 				if (hp <= 0)
@@ -822,25 +826,25 @@ public class boss : MonoBehaviour {
 					// added and a message is shown.
 					if(Network.ObjOffStatic[3].transform.childCount!=50) {
 						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(connection);
+						GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
+						Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
+						if(first==1) {
+							GameMgr.textList.Add("레어 해골 룬 획득");
+						}
+						else if(first==2) {
+							GameMgr.textList.Add("레어 고블린 룬 획득");
+						}
+						else if(first==3) {
+							GameMgr.textList.Add("레어 임프 룬 획득");
+						}
+						else if(first==4) {
+							GameMgr.textList.Add("레어 미노타우로스 룬 획득");
+						}
+						else if(first==5) {
+							GameMgr.textList.Add("레어 오크 룬 획득");
+						}
 					}else {
 						GameMgr.textList.Add("룬 가방이 가득차서 룬을 획득할 수 없습니다.");
-					}
-					GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
-					Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
-					if(first==1) {
-						GameMgr.textList.Add("레어 해골 룬 획득");
-					}
-					else if(first==2) {
-						GameMgr.textList.Add("레어 고블린 룬 획득");
-					}
-					else if(first==3) {
-						GameMgr.textList.Add("레어 임프 룬 획득");
-					}
-					else if(first==4) {
-						GameMgr.textList.Add("레어 미노타우로스 룬 획득");
-					}
-					else if(first==5) {
-						GameMgr.textList.Add("레어 오크 룬 획득");
 					}
 
 				}
@@ -851,25 +855,25 @@ public class boss : MonoBehaviour {
 					string connection1 = connectionr1.ToString() + first1.ToString() + last1.ToString();
 					if(Network.ObjOffStatic[3].transform.childCount!=50) {
 						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(connection1);
+						GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
+						Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
+						if(first1==1) {
+							GameMgr.textList.Add("일반 해골 룬 획득");
+						}
+						else if(first1==2) {
+							GameMgr.textList.Add("일반 고블린 룬 획득");
+						}
+						else if(first1==3) {
+							GameMgr.textList.Add("일반 임프 룬 획득");
+						}
+						else if(first1==4) {
+							GameMgr.textList.Add("일반 미노타우로스 룬 획득");
+						}
+						else if(first1==5) {
+							GameMgr.textList.Add("일반 오크 룬 획득");
+						}
 					}else {
 						GameMgr.textList.Add("룬 가방이 가득차서 룬을 획득할 수 없습니다.");
-					}
-					GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
-					Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
-					if(first1==1) {
-						GameMgr.textList.Add("일반 해골 룬 획득");
-					}
-					else if(first1==2) {
-						GameMgr.textList.Add("일반 고블린 룬 획득");
-					}
-					else if(first1==3) {
-						GameMgr.textList.Add("일반 임프 룬 획득");
-					}
-					else if(first1==4) {
-						GameMgr.textList.Add("일반 미노타우로스 룬 획득");
-					}
-					else if(first1==5) {
-						GameMgr.textList.Add("일반 오크 룬 획득");
 					}
 				}
 				// Setting isDie here ends both state coroutines at their next check and blocks
@@ -1131,9 +1135,11 @@ public class boss : MonoBehaviour {
 			// Setting attackcheck to 2 stops CheckMonsterState from choosing attack or trace again
 			// until Attacking1 or a pattern coroutine sets it back to 0.
 			case MonsterState.attack:
-				_animator.SetTrigger("attack");
-				attackcheck = 2;
-				StartCoroutine("Attacking1");
+				if(attackcheck == 0) {
+					_animator.SetTrigger("attack");
+					attackcheck = 2;
+					StartCoroutine("Attacking1");
+				}
 				break;
 			case MonsterState.attack2:
 				// act4boss specials follow timing flags set by its pattern coroutines: pattern 1
@@ -1251,6 +1257,7 @@ public class boss : MonoBehaviour {
 						MonsterTr.position = Vector3.MoveTowards(MonsterTr.position, PrevPlayer, Time.smoothDeltaTime * 2);
 						if(MonsterTr.position.x>=5.5f) {
 							Pattern3Check2 = 3;
+							StartCoroutine("goblinkingpattern3");
 						}
 					}
 					else if(Pattern3Check2==1)
@@ -1261,6 +1268,7 @@ public class boss : MonoBehaviour {
 						MonsterTr.position = Vector3.MoveTowards(MonsterTr.position, PrevPlayer, Time.smoothDeltaTime * 2);
 						if(MonsterTr.position.x <=-5.5f) {
 							Pattern3Check2 = 3;
+							StartCoroutine("goblinkingpattern3");
 						}
 					}
 					// At the wall it charges toward the opposite wall at 5 × 4.333 × 0.3 ≈ 6.5,
@@ -1268,7 +1276,6 @@ public class boss : MonoBehaviour {
 					// face the player on arrival.
 					if(Pattern3Check2 == 3) {
 						_animator.SetTrigger("attack3");
-						StartCoroutine("goblinkingpattern3");
 						if(Pattern3Check3==0) {
 							PrevPlayer = new Vector3(-5.5f,PrevPlayer.y,PrevPlayer.z);
 							if(Pattern3Check4 == 1)
