@@ -20,7 +20,7 @@ public static partial class Scenes
 		foreach (string path in Popups)
 			Prefab("Prefab/" + path, Dialog(path.Substring(path.LastIndexOf('/') + 1), null));
 
-		// The store (J35, J36), billing (J37), the ad button (J38).
+		// The store, billing, the ad button.
 		GameObject store = GameObject.Find("StoreGrid") ?? Obj("StoreGrid", hud);
 		foreach (string b in StoreButtons) Obj(b, store.transform).AddComponent<StoreCtr>();
 		GameObject goldUp = Obj("GoldUpgradeButton", store.transform);
@@ -31,7 +31,7 @@ public static partial class Scenes
 		GameObject ads = Obj("AdsButton", store.transform);
 		ads.AddComponent<AdsManager>()._BtnUnityAds = ads.AddComponent<Button>();
 
-		// The option button and its popups (J40, J45, J46).
+		// The option button and its popups.
 		GameObject option = Obj("Option", hud);
 		OptionCtr options = option.AddComponent<OptionCtr>();
 		options.OptionObj = Dialog("OptionPopup", panel.transform);
@@ -49,7 +49,7 @@ public static partial class Scenes
 		Obj("LoadInput", options.LoadIdObj.transform).AddComponent<UIInput>();
 		options.LoadIdObj.SetActive(false);
 
-		// Travel (J41, J42): the recall button and the act list, whose drop-down is moved onto SpritePanel.
+		// Travel: the recall button and the act list, whose drop-down is moved onto SpritePanel.
 		GameObject.Find("RecallBtn").AddComponent<PopUpCtr>();
 		if (GameObject.Find("SpritePanel") == null) Obj("SpritePanel", hud);
 		GameObject home = Obj("HomeList", hud);
@@ -59,12 +59,12 @@ public static partial class Scenes
 		list.eventReceiver = home;
 		list.functionName = "HomeActClick";
 
-		// The day dungeon (J43): its popup, opened by its button, with the difficulty buttons.
+		// The day dungeon: its popup, opened by its button, with the difficulty buttons.
 		popups.TodayDungeonButton.AddComponent<UIButtonActivate>().target = popups.TodayDungeonObj;
 		string[] levels = { "Easy", "Normal", "Hard" };
 		for (int i = 0; i < 3; i++) Obj(levels[i], popups.TodayDungeonObj.transform).AddComponent<TodayDungeon>().PressNum = i;
 
-		// The tutorial guide (J44) and the buttons its arrow points at.
+		// The tutorial guide and the buttons its arrow points at.
 		Obj("Guide", hud);
 		Obj("Pan", hud);
 		GameObject guidePanel = Obj("GuidePanel", hud);

@@ -1,4 +1,4 @@
-// Battle jobs J11-J22 through the start's scene and the server stand-in, then the rules they rest on.
+// Battle jobs through the start's scene and the server stand-in, then the rules they rest on.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -29,7 +29,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J11_ARoundSpawnsFromTheTableClearsAndSyncs()
+	public void ARoundSpawnsFromTheTableClearsAndSyncs()
 	{
 		string user = Fighter(2);
 		Enemy first = FirstMonster();
@@ -55,7 +55,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J12_AMonsterDiesAndDropsGoldGemRuneAndExp()
+	public void AMonsterDiesAndDropsGoldGemRuneAndExp()
 	{
 		string user = Game.NewPlayer("DROP", round: 2);
 		ServerFixture.Post("charlevelup.php", ("USERNAME", user), ("THISCASE", "roundend"), ("CURRENTROUND", "2"), ("CURRENTEXP", "99"), ("TOTALEXP", "0"));
@@ -83,7 +83,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J15_ThePlayerDiesAndGoesBackOneRound()
+	public void ThePlayerDiesAndGoesBackOneRound()
 	{
 		string user = Fighter(3);
 		FirstMonster().monsterstatus.dmg = 1e6f;
@@ -113,7 +113,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J16_MonstersHitThePlayerAndHpRegenerates()
+	public void MonstersHitThePlayerAndHpRegenerates()
 	{
 		Fighter(2);
 		Player.PlayerSat.HP = (int)Player.PlayerSat.MAXHP;
@@ -176,7 +176,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J17_TheAutoButtonTogglesAutoBattle()
+	public void TheAutoButtonTogglesAutoBattle()
 	{
 		Fighter(2);
 		FirstMonster();
@@ -196,7 +196,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J19_HoldingTheAttackButtonSwingsUntilReleased()
+	public void HoldingTheAttackButtonSwingsUntilReleased()
 	{
 		Fighter(2);
 		Enemy m = FirstMonster();
@@ -213,7 +213,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J20_SkillsOneToFour()
+	public void SkillsOneToFour()
 	{
 		string user = Game.NewPlayer("SKILL", round: 2);
 		foreach (string point in new[] { "levelupskillpoint", "skill1", "levelupskillpoint", "skill2", "levelupskillpoint", "skill3", "levelupskillpoint", "skill4" })
@@ -248,7 +248,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J14_TheActBossFallsAndTheActChanges()
+	public void TheActBossFallsAndTheActChanges()
 	{
 		string user = Fighter(9);
 		JsonFxTest.monStatuses.First(m => m.name == "goblin_king").maxhp = 300f;
@@ -268,7 +268,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J18_TheJoystickMovesThePlayerAndIdleReturnsToAuto()
+	public void TheJoystickMovesThePlayerAndIdleReturnsToAuto()
 	{
 		Fighter(2);
 		Game.Do("wait 5", "send Joystick Click", "send Joystick OnPointerDown 150,150", "send Joystick OnDrag 190,150", "wait 1");
@@ -293,7 +293,7 @@ public class BattleTests
 	[Theory]
 	[InlineData(2, "goldpig")]
 	[InlineData(1, "unicorn")]
-	public void J21_ABonusMonsterIsCaughtWithTheJoystickAndKilledWithAttack(int seed, string name)
+	public void ABonusMonsterIsCaughtWithTheJoystickAndKilledWithAttack(int seed, string name)
 	{
 		string user = Fighter(2, "BONUS", seed);
 		GameObject bonus = null;
@@ -322,7 +322,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J13_TheRoundBossCarriesItsAffixes()
+	public void TheRoundBossCarriesItsAffixes()
 	{
 		Fighter(2);
 		Enemy b = null;
@@ -340,7 +340,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J13_MonstersShootAtThePlayer()
+	public void MonstersShootAtThePlayer()
 	{
 		Fighter(2);
 		foreach (MonSat table in JsonFxTest.monStatuses) { table.atktype = 1f; table.missiletype = 1f; }
@@ -362,7 +362,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J13_AChampionsAuraLastsWhileItLives()
+	public void AChampionsAuraLastsWhileItLives()
 	{
 		Fighter(35);
 		Enemy champ = null;
@@ -393,7 +393,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J22_TheWeaponSwapButtonOnlyChangesItsLook()
+	public void TheWeaponSwapButtonOnlyChangesItsLook()
 	{
 		Fighter(2);
 		Color pressed = GameObject.Find("WeaponSwap").GetComponent<UISprite>().color;

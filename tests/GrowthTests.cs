@@ -1,4 +1,4 @@
-// Growth jobs J23-J34 (equipment, skills, runes, achievements, quests) and the rules they rest on, through the
+// Growth jobs (equipment, skills, runes, achievements, quests) and the rules they rest on, through the
 // start's scene and the server stand-in.
 using System.Linq;
 using UnityEngine;
@@ -29,7 +29,7 @@ public class GrowthTests
 	static string Chat { get { return GameMgr.textList.lines.LastOrDefault(l => l != null) ?? ""; } }
 
 	[Fact]
-	public void J25_TheSideMenuOpensItsTabsAndTheStatusWindow()
+	public void TheSideMenuOpensItsTabsAndTheStatusWindow()
 	{
 		Open(Player("SIDE"));
 		Assert.Equal(1, SideUICtr.PressCheck1);
@@ -50,7 +50,7 @@ public class GrowthTests
 	}
 
 	[Fact]
-	public void J23_EquipmentIsUpgradedWithGoldUpToTheLevelCap()
+	public void EquipmentIsUpgradedWithGoldUpToTheLevelCap()
 	{
 		string user = Player("SWORD", gold: 10000, level: 2);
 		Open(user);
@@ -65,7 +65,7 @@ public class GrowthTests
 	}
 
 	[Fact]
-	public void J24_AccessoriesAreUnlockedWithGemsThenUpgradedUpToTheGuardianLevel()
+	public void AccessoriesAreUnlockedWithGemsThenUpgradedUpToTheGuardianLevel()
 	{
 		string user = Player("RING", gold: 1000000, gem: 500, level: 100, achieve: new[] { "achieve10" });
 		Open(user);
@@ -96,7 +96,7 @@ public class GrowthTests
 	static string[] Points(int n) { return Enumerable.Repeat("levelupskillpoint", n).ToArray(); }
 
 	[Fact]
-	public void J26_ASkillIsLearnedWithAPointAndNothingHappensWithoutOne()
+	public void ASkillIsLearnedWithAPointAndNothingHappensWithoutOne()
 	{
 		string user = Player("SKILL", skills: Points(1));
 		Open(user, "skill");
@@ -141,7 +141,7 @@ public class GrowthTests
 	static bool Shown(string rune) { return Network.ObjOffStatic[3].transform.FindChild(rune).gameObject.activeSelf; }
 
 	[Fact]
-	public void J27_ARuneIsSelectedAndTheBagIsFilteredByColourAndRace()
+	public void ARuneIsSelectedAndTheBagIsFilteredByColourAndRace()
 	{
 		Open(Player("PICK", runes: Runes), "relic");
 		Game.Do("send 213 OnClick");
@@ -167,7 +167,7 @@ public class GrowthTests
 	}
 
 	[Fact]
-	public void J28_RunesAreEquippedAndUnequippedWithTheirSetBonus()
+	public void RunesAreEquippedAndUnequippedWithTheirSetBonus()
 	{
 		string user = Player("EQUIP", runes: Runes);
 		Open(user, "relic");
@@ -207,7 +207,7 @@ public class GrowthTests
 	static ItemClick Rune(string name) { return GameObject.Find(name).GetComponent<ItemClick>(); }
 
 	[Fact]
-	public void J29_ARuneIsEnchantedWithGoldButNotWhileEquipped()
+	public void ARuneIsEnchantedWithGoldButNotWhileEquipped()
 	{
 		string user = Player("ENCH", gold: 100000, runes: new[] { "1213:1000500000030", "2121:0000000000030" });
 		Open(user, "relic");
@@ -222,7 +222,7 @@ public class GrowthTests
 	}
 
 	[Fact]
-	public void J29_AnEnchantIsKeptAfterARestart()
+	public void AnEnchantIsKeptAfterARestart()
 	{
 		string user = Player("KEEP", gold: 100000, runes: "1115:0100000000030");
 		Open(user, "relic");
@@ -285,7 +285,7 @@ public class GrowthTests
 	}
 
 	[Fact]
-	public void J30_ARuneAtItsCapIsTranscendedWithStones()
+	public void ARuneAtItsCapIsTranscendedWithStones()
 	{
 		string user = Player("TRANS", gold: 100000, runes: "1112:3000000000030");
 		Open(user, "relic");
@@ -307,7 +307,7 @@ public class GrowthTests
 	}
 
 	[Fact]
-	public void J31_APlus45OptionIsRerolledForGems()
+	public void APlus45OptionIsRerolledForGems()
 	{
 		string user = Player("DICE", gem: 1000, runes: new[] { "1213:1000500000030", "1111:4502001800750" });
 		Open(user, "relic");
@@ -355,7 +355,7 @@ public class GrowthTests
 	}
 
 	[Fact]
-	public void J32_ARuneIsSold()
+	public void ARuneIsSold()
 	{
 		string user = Player("SELL", runes: new[] { "1213:1000500000030", "2121:0000000000030" });
 		Open(user, "relic");
@@ -381,7 +381,7 @@ public class GrowthTests
 	static bool Enabled(string button) { return GameObject.Find(button).GetComponent<BoxCollider>().enabled; }
 
 	[Fact]
-	public void J33_AnAchievementIsUpgradedWithGrailsWhenItsBarIsFull()
+	public void AnAchievementIsUpgradedWithGrailsWhenItsBarIsFull()
 	{
 		string user = Grails("GRAIL", 300, 90, "achieve2");
 		Open(user, "achievement");
@@ -428,7 +428,7 @@ public class GrowthTests
 	static int Quest(string user, string field) { return (int)Newtonsoft.Json.Linq.JObject.Parse(ServerFixture.Post("quest.php", ("USERNAME", user)))[field]; }
 
 	[Fact]
-	public void J34_QuestsAreOpenedBrowsedAndTheLevelQuestIsClaimedOncePerTenLevels()
+	public void QuestsAreOpenedBrowsedAndTheLevelQuestIsClaimedOncePerTenLevels()
 	{
 		string user = Player("QUEST");
 		Game.Start(user);

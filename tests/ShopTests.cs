@@ -1,4 +1,4 @@
-// Shop jobs J35-J47 (gems, store, billing, ads, coupon, travel, day dungeon, guide, options, account) and the
+// Shop jobs (gems, store, billing, ads, coupon, travel, day dungeon, guide, options, account) and the
 // rules they rest on, through the start's scene and the server stand-in.
 using System.Linq;
 using UnityEngine;
@@ -25,7 +25,7 @@ public class ShopTests
 	static bool Active(string name) { return GameObject.Find(name) != null; }
 
 	[Fact]
-	public void J45_OptionsShowTheIdAndKeepTheVolumes()
+	public void OptionsShowTheIdAndKeepTheVolumes()
 	{
 		string user = Play("OPT");
 		Game.Do("send Option OptionPopup", "send \"BGMScroll Bar\" OnDragThumb 0.4", "send \"SFXScroll Bar\" OnDragThumb 0.5");
@@ -43,7 +43,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J47_ExternalLinksOpenTheirPages()
+	public void ExternalLinksOpenTheirPages()
 	{
 		Play("LINK");
 		Game.Do("send PopupPanel FaceBookLink", "send PopupPanel CafeLink");
@@ -52,7 +52,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J39_FreeGemPopupOpensThePlugInWithThePlayersName()
+	public void FreeGemPopupOpensThePlugInWithThePlayersName()
 	{
 		string user = Play("FREE");
 		Game.Do("send PopupPanel GemFreeRechargeOpen");
@@ -68,7 +68,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J40_ACouponGivesItsGemsAndAWrongNameIsRefused()
+	public void ACouponGivesItsGemsAndAWrongNameIsRefused()
 	{
 		string user = Play("CPN", gem: 10);
 		Coupon("NOSUCH");
@@ -92,7 +92,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J46_LoadingAnAccountByIdKeepsItAndQuits()
+	public void LoadingAnAccountByIdKeepsItAndQuits()
 	{
 		Play("LOAD");
 		string other = Game.NewPlayer("OTHER");
@@ -113,7 +113,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J35_GemShopPurchasesSpendGemsAndGiveTheirGoods()
+	public void GemShopPurchasesSpendGemsAndGiveTheirGoods()
 	{
 		string user = Play("STORE", gem: 4000);
 		OpenStore();
@@ -167,7 +167,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J36_BossSummonResetsTheRoundForGrailsAndBossesOnly()
+	public void BossSummonResetsTheRoundForGrailsAndBossesOnly()
 	{
 		string user = Play("BOSS", gem: 500, round: 15);
 		OpenStore();
@@ -181,7 +181,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J37_BuyingGemsIsAnsweredUnpaidAndAPaidPurchaseIsCredited()
+	public void BuyingGemsIsAnsweredUnpaidAndAPaidPurchaseIsCredited()
 	{
 		string user = Play("PAY");
 		OpenStore();
@@ -199,7 +199,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J38_AWatchedAdGivesGems()
+	public void AWatchedAdGivesGems()
 	{
 		Play("ADS");
 		OpenStore();
@@ -214,7 +214,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J41_RecallReturnsToTheHall()
+	public void RecallReturnsToTheHall()
 	{
 		string user = Play("HALL", round: 15, seconds: 8f);
 		Game.Do("send RecallBtn RecallClick");
@@ -245,7 +245,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J42_ChoosingAnActStartsItsFirstRound()
+	public void ChoosingAnActStartsItsFirstRound()
 	{
 		string user = Play("ACT", round: 15, seconds: 8f);
 		Act(1);
@@ -288,7 +288,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J43_TheDayDungeonOpensItsTimedRoomAndEnds()
+	public void TheDayDungeonOpensItsTimedRoomAndEnds()
 	{
 		GameMgr room = Dungeon("PIG", out string user);
 		Assert.Equal(2, TodayDungeon.ClickPress);
@@ -342,7 +342,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J44_ANewPlayerWalksTheGuidePastTheJoystickAndTheSkillSlots()
+	public void ANewPlayerWalksTheGuidePastTheJoystickAndTheSkillSlots()
 	{
 		Game.Start();
 		Game.Do("wait 5", "send GameManager SkipClick", "wait 5", "send HomeList OnClick", "send HomeList PopupMenuClick1", "wait 0.5", "send \"Drop-down List/0\" OnClick", "wait 6");
@@ -380,7 +380,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J44_TheGuidePointsAtTheFiveRuneSlots()
+	public void TheGuidePointsAtTheFiveRuneSlots()
 	{
 		Play("ARROW", guide: 62, seconds: 5f);
 		Assert.StartsWith("이곳을 터치하면 장착한", Guide());
@@ -394,7 +394,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void J44_TheGuideTeachesTheIdAndGivesItsReward()
+	public void TheGuideTeachesTheIdAndGivesItsReward()
 	{
 		string user = Play("GUIDE", guide: 71, seconds: 6f);
 		Assert.StartsWith("참! 꼭 알려 드려야 할게 있어요", Guide());

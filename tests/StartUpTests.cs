@@ -1,4 +1,4 @@
-// Start-up jobs J1-J10 and the branches they rest on, through the start's scene and the server stand-in.
+// Start-up jobs and the branches they rest on, through the start's scene and the server stand-in.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -7,7 +7,7 @@ using Xunit;
 public class StartUpTests
 {
 	[Fact]
-	public void J1_MonsterStatsAreLoadedFromTheTable()
+	public void MonsterStatsAreLoadedFromTheTable()
 	{
 		Game.Start();
 		Game.Run(0.1f);
@@ -16,7 +16,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J2_NewPlayerGetsAnAccountAndReturningPlayerIsLoaded()
+	public void NewPlayerGetsAnAccountAndReturningPlayerIsLoaded()
 	{
 		Game.Start();
 		Game.Run(1f);
@@ -36,7 +36,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J3_LoadingFadesThenThePrologueAndSkipOpensTheJoystick()
+	public void LoadingFadesThenThePrologueAndSkipOpensTheJoystick()
 	{
 		Game.Start();
 		Game.Run(4.5f);
@@ -50,7 +50,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J4_EveryMinuteThePlayTimeAndBuffsAreSynced()
+	public void EveryMinuteThePlayTimeAndBuffsAreSynced()
 	{
 		string user = Game.NewPlayer("SYNC", round: 2);
 		ServerFixture.Post("bufftime.php", ("USERNAME", user), ("BUFFCASE", "buff3buy60"));
@@ -67,7 +67,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J4_AnOlderVersionOpensTheStoreAndQuits()
+	public void AnOlderVersionOpensTheStoreAndQuits()
 	{
 		string user = Game.NewPlayer("VER", round: 2);
 		Game.Start(user);
@@ -100,7 +100,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J5_ACheatIsReported()
+	public void ACheatIsReported()
 	{
 		string user = Game.NewPlayer("CHEAT", round: 2);
 		Game.Start(user);
@@ -109,7 +109,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J6_TheBackKeyAsksBeforeQuitting()
+	public void TheBackKeyAsksBeforeQuitting()
 	{
 		Game.Start();
 		Game.Do("wait 1", "key Escape", "wait 0.1");
@@ -125,7 +125,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J7_ATipIsChattedEveryMinuteOfARound()
+	public void ATipIsChattedEveryMinuteOfARound()
 	{
 		string user = Game.NewPlayer("TIP", round: 2);
 		Game.Start(user);
@@ -134,7 +134,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J8_J10_DepthFollowsHeightAndTheCameraFollowsThePlayerWithinItsBounds()
+	public void DepthFollowsHeightAndTheCameraFollowsThePlayerWithinItsBounds()
 	{
 		string user = Game.NewPlayer("SORT", round: 2);
 		Game.Start(user);
@@ -150,7 +150,7 @@ public class StartUpTests
 	}
 
 	[Fact]
-	public void J9_TheFramesPerSecondAreDrawn()
+	public void TheFramesPerSecondAreDrawn()
 	{
 		Game.Start();
 		Game.Run(2.5f);
