@@ -30,29 +30,29 @@ public class BackgorundControll : MonoBehaviour
 
 		if(GameMgr.Round <= 9 )
 		{
-			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)0];
-			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)1];
+			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[0];
+			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[1];
 		}
 		else if ( GameMgr.Round >= 10 && GameMgr.Round <= 29 )
 		{
-			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)1];
-			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)2];
+			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[1];
+			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[2];
 		}
 		else if ( GameMgr.Round >= 30 && GameMgr.Round <= 59 )
 		{
-			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)2];
-			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)3];
+			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[2];
+			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[3];
 		}
 		else if ( GameMgr.Round >= 60 && GameMgr.Round <= 99 )
 		{
-			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)3];
-			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)4];
+			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[3];
+			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[4];
 		}
 		else
 		{
 			// From round 100 upward, back[4] fills both layers.
-			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)4];
-			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[(int)4];
+			GameObject.Find("Backgrounds").transform.FindChild("background").gameObject.GetComponent<SpriteRenderer>().sprite = back[4];
+			GameObject.Find("Backgrounds").transform.FindChild("frontground").gameObject.GetComponent<SpriteRenderer>().sprite = back[4];
 		}
     }
 }

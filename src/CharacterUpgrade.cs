@@ -174,7 +174,7 @@ public class CharacterUpgrade : MonoBehaviour {
                 ClickCheck = 1;
                 GameMgr.ItemUpGrade = "necklace";
                 GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallCheckGoldKey", GameObject.Find("ServerNetwork").GetComponent<Network>().cCheckKey); //checkKey
-                GameMgr.CostGold = (int)0;
+                GameMgr.CostGold = 0;
                 UpgradeBOSSADDDAMAGE = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeBOSSADDDAMAGE + 15f);
                 transform.parent.transform.FindChild("GoldImage").GetComponent<UISprite>().spriteName = "gold";
                 UpGradeItem += 1;
@@ -187,7 +187,7 @@ public class CharacterUpgrade : MonoBehaviour {
                 ClickCheck = 1;
                 GameMgr.ItemUpGrade = "earring";
                 GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallCheckGoldKey", GameObject.Find("ServerNetwork").GetComponent<Network>().cCheckKey); //checkKey
-                GameMgr.CostGold = (int)0;
+                GameMgr.CostGold = 0;
                 UpgradeEARRINGCRIDMG = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeEARRINGCRIDMG + 0.3f);
                 transform.parent.transform.FindChild("GoldImage").GetComponent<UISprite>().spriteName = "gold";
                 UpGradeItem += 1;
@@ -200,7 +200,7 @@ public class CharacterUpgrade : MonoBehaviour {
                 ClickCheck = 1;
                 GameMgr.ItemUpGrade = "ring";
                 GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallCheckGoldKey", GameObject.Find("ServerNetwork").GetComponent<Network>().cCheckKey); //checkKey
-                GameMgr.CostGold = (int)0;
+                GameMgr.CostGold = 0;
                 UpgradeNORMALATK = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)2.0f;
                 transform.parent.transform.FindChild("GoldImage").GetComponent<UISprite>().spriteName = "gold";
                 UpGradeItem += 1;

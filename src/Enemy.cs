@@ -1358,7 +1358,7 @@ public class Enemy : MonoBehaviour
 				if (monsterstatus.relic_chance_Normal > RandomDropChance)
 				{
 					int race = ((int)monsterstatus.race);
-					int grade = ((int)1);
+					int grade = 1;
 					int number = Random.Range(1, 6);
 
 					string Relic = grade.ToString() + race.ToString() + number.ToString();
@@ -1402,7 +1402,7 @@ public class Enemy : MonoBehaviour
 				else if (monsterstatus.relic_chance_Magic > RandomDropChance)
 				{
 					int race = ((int)monsterstatus.race);
-					int grade = ((int)2);
+					int grade = 2;
 					int number = Random.Range(1, 6);
 
 					string Relic = grade.ToString() + race.ToString() + number.ToString();

@@ -19,7 +19,6 @@ public class InchentUpgrade : MonoBehaviour
 
     public void InchentRandomOption1(int step)
     {
-        RandomOptionlist = new RandomOptionList();
         RandomOptionlist = RelicCheckObj.GetComponent<ItemClick>().ROL;
 
         switch (RandomB)
@@ -450,7 +449,6 @@ public class InchentUpgrade : MonoBehaviour
     }
     public void InchentRandomOption(int step)
     {
-        RandomOptionlist = new RandomOptionList();
         RandomOptionlist = RelicCheckObj.GetComponent<ItemClick>().ROL;
 
         switch (RandomB)

@@ -203,12 +203,11 @@ public class RediceCtr : MonoBehaviour {
 
 	public void Miliage(){
 
-		GameObject.Find("MileageBar").GetComponent<UISlider>().value = (float)Player.PlayerSat.REDICEMILEAGE / (float)6;
+		GameObject.Find("MileageBar").GetComponent<UISlider>().value = (float)Player.PlayerSat.REDICEMILEAGE / 6f;
 	}
 
 	public void InchentRandomOption1(int step){
 
-		InchentUpgrade.RandomOptionlist = new RandomOptionList();
 
 		InchentUpgrade.RandomOptionlist = RediceClickObj.GetComponent<ItemClick>().ROL;
 

@@ -37,14 +37,14 @@ public class Text1 : MonoBehaviour
 			{
 				damegaAdd = ((int)damage).ToString();
 				damegaAdd = damegaAdd.Substring(0,4) + "만";
-				ht.AddLocalized(damegaAdd.ToString(), Color.white, 0.5f);
+				ht.AddLocalized(damegaAdd, Color.white, 0.5f);
 			}
 
 			else if(damage >= 100000000f) //억보다 클떄 . (12등신 이하로 알맞게 출력한다.
 			{
 				damegaAdd = (damage / 100000000f).ToString("0.##");
 				damegaAdd = damegaAdd + "억";
-				ht.AddLocalized(damegaAdd.ToString(), Color.white, 0.5f); //ht.AddLocalized("출력할 텍스트", 텍스트 색상, 애니메이션 시간);
+				ht.AddLocalized(damegaAdd, Color.white, 0.5f); //ht.AddLocalized("출력할 텍스트", 텍스트 색상, 애니메이션 시간);
 			}
 
 			key.value = 4f;
