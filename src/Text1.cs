@@ -10,7 +10,7 @@ public class Text1 : MonoBehaviour
 {
 	HUDText ht; //텍스트를 가져와서 text를 변경, 할수있게 한다.
 	Keyframe key; //키 프레임 변수
-	private string damegaAdd; 
+	private string damageText; 
 
 	void Start ()
 	{
@@ -28,23 +28,23 @@ public class Text1 : MonoBehaviour
 
 			else if(damage >= 1000000 && damage <= 10000000f)
 			{
-				damegaAdd = damage.ToString();
-				damegaAdd = damegaAdd.Substring(0,3) + "만";
-				ht.AddLocalized(damegaAdd, Color.white, 0.5f);
+				damageText = damage.ToString();
+				damageText = damageText.Substring(0,3) + "만";
+				ht.AddLocalized(damageText, Color.white, 0.5f);
 			}
 			
 			else if(damage >= 10000000f && damage <= 100000000f)
 			{
-				damegaAdd = ((int)damage).ToString();
-				damegaAdd = damegaAdd.Substring(0,4) + "만";
-				ht.AddLocalized(damegaAdd, Color.white, 0.5f);
+				damageText = ((int)damage).ToString();
+				damageText = damageText.Substring(0,4) + "만";
+				ht.AddLocalized(damageText, Color.white, 0.5f);
 			}
 
 			else if(damage >= 100000000f) //억보다 클떄 . (12등신 이하로 알맞게 출력한다.
 			{
-				damegaAdd = (damage / 100000000f).ToString("0.##");
-				damegaAdd = damegaAdd + "억";
-				ht.AddLocalized(damegaAdd, Color.white, 0.5f); //ht.AddLocalized("출력할 텍스트", 텍스트 색상, 애니메이션 시간);
+				damageText = (damage / 100000000f).ToString("0.##");
+				damageText = damageText + "억";
+				ht.AddLocalized(damageText, Color.white, 0.5f); //ht.AddLocalized("출력할 텍스트", 텍스트 색상, 애니메이션 시간);
 			}
 
 			key.value = 4f;
@@ -59,23 +59,23 @@ public class Text1 : MonoBehaviour
 			
 			else if(damage >= 1000000 && damage <= 10000000f)
 			{
-				damegaAdd = damage.ToString();
-				damegaAdd = damegaAdd.Substring(0,3) + "만";
-				ht.AddLocalized(damegaAdd, new Color(1f, 0.32f, 0.2f), 0.5f);
+				damageText = damage.ToString();
+				damageText = damageText.Substring(0,3) + "만";
+				ht.AddLocalized(damageText, new Color(1f, 0.32f, 0.2f), 0.5f);
 			}
 			
 			else if(damage >= 10000000f && damage <= 100000000f)
 			{
-				damegaAdd = ((int)damage).ToString();
-				damegaAdd = damegaAdd.Substring(0,4) + "만";
-				ht.AddLocalized(damegaAdd, new Color(1f, 0.32f, 0.2f), 0.5f);
+				damageText = ((int)damage).ToString();
+				damageText = damageText.Substring(0,4) + "만";
+				ht.AddLocalized(damageText, new Color(1f, 0.32f, 0.2f), 0.5f);
 			}
 			
 			else if(damage >= 100000000f)
 			{
-				damegaAdd = (damage / 100000000f).ToString("0.##");
-				damegaAdd = damegaAdd + "억";
-				ht.AddLocalized(damegaAdd, new Color(1f, 0.32f, 0.2f), 0.5f); //ht.AddLocalized("출력할 텍스트", 텍스트 색상, 애니메이션 시간);
+				damageText = (damage / 100000000f).ToString("0.##");
+				damageText = damageText + "억";
+				ht.AddLocalized(damageText, new Color(1f, 0.32f, 0.2f), 0.5f); //ht.AddLocalized("출력할 텍스트", 텍스트 색상, 애니메이션 시간);
 			}
 
 			key.value = 6.5f;

@@ -819,13 +819,13 @@ public class boss : MonoBehaviour {
 					// The rune code is three digits: grade (2 rare, 1 normal), then first and last
 					// each 1 to 5, for example "234"; first also chooses the message.
 					int first = UnityEngine.Random.Range(1,6);
-					int connectionr = 2;
+					int grade = 2;
 					int last = UnityEngine.Random.Range(1,6);
-					string connection = connectionr.ToString() + first.ToString() + last.ToString();
+					string runeCode = grade.ToString() + first.ToString() + last.ToString();
 					// The rune bag holds 50 entries as children of the grid; at 50 the rune is not
 					// added and a message is shown.
 					if(Network.ObjOffStatic[3].transform.childCount!=50) {
-						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(connection);
+						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(runeCode);
 						GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
 						Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
 						if(first==1) {
@@ -850,11 +850,11 @@ public class boss : MonoBehaviour {
 				}
 				else if(monsterstatus.relic_chance_Normal > RandomDropChance) {
 					int first1 = UnityEngine.Random.Range(1,6);
-					int connectionr1 = 1;
+					int grade1 = 1;
 					int last1 = UnityEngine.Random.Range(1,6);
-					string connection1 = connectionr1.ToString() + first1.ToString() + last1.ToString();
+					string runeCode1 = grade1.ToString() + first1.ToString() + last1.ToString();
 					if(Network.ObjOffStatic[3].transform.childCount!=50) {
-						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(connection1);
+						Network.ObjOffStatic[3].GetComponent<RelicGrid>().UpdateItem(runeCode1);
 						GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallRune",GameObject.Find("ServerNetwork").GetComponent<Network>().cSaveRuneAddres);
 						Player.PlayerAudio.PlayOneShot(GameMgr.SFXSound[17]);
 						if(first1==1) {
