@@ -82,7 +82,7 @@ public class CharacterUpgrade : MonoBehaviour {
                     else if (gameObject.tag == "HELMETITEM")
                     {
                         GameMgr.ItemUpGrade = "helmet";
-                        UpgradeHITRATE = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeHITRATE + (Mathf.Pow(Player.PlayerSat.HELMET, 0.5f) / Player.PlayerSat.HELMET) * 2);
+                        UpgradeHITRATE = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeHITRATE + (Mathf.Pow(Player.PlayerSat.HELMET + 1, 0.5f) / (Player.PlayerSat.HELMET + 1)) * 2);
                         UpgradeHP = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(1.0f + ((0f + Player.PlayerSat.HELMET + 1.0f) * 0.01f));
                         Player.PlayerSat.MAXHP = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)((2000f + Player.RuneHP + UpgradeHpPLUS + 0f + (Player.PlayerSat.LEVEL * 100)) * (UpgradeHP + Player.RuneHpPlus));
                         PlayerObj.GetComponent<Player>().HealthBar();
@@ -92,7 +92,7 @@ public class CharacterUpgrade : MonoBehaviour {
                     {
                         GameMgr.ItemUpGrade = "armor";
                         UpgradeHpPLUS = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeHpPLUS + 75);
-                        UpgradeDMGDOWN = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeDMGDOWN + (Mathf.Pow(Player.PlayerSat.ARMOR, 0.5f) / Player.PlayerSat.ARMOR));
+                        UpgradeDMGDOWN = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeDMGDOWN + (Mathf.Pow(Player.PlayerSat.ARMOR + 1, 0.5f) / (Player.PlayerSat.ARMOR + 1)));
                         Player.PlayerSat.MAXHP = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)((2000f + Player.RuneHP + UpgradeHpPLUS + 0f + (Player.PlayerSat.LEVEL * 100)) * (UpgradeHP + Player.RuneHpPlus));
                         PlayerObj.GetComponent<Player>().HealthBar();
 
@@ -101,14 +101,14 @@ public class CharacterUpgrade : MonoBehaviour {
                     {
                         GameMgr.ItemUpGrade = "glove";
                         UpgradeCRICHANCE = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeCRICHANCE + (Mathf.Pow(Player.PlayerSat.GLOVE + 1, 0.5f) / (Player.PlayerSat.GLOVE + 1) / 2f));
-                        UpgradeCRIDMG = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + (Player.PlayerSat.GLOVE * 0.005f));
+                        UpgradeCRIDMG = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + ((Player.PlayerSat.GLOVE + 1) * 0.005f));
 
                     }
                     else if (gameObject.tag == "BOOTSITEM")
                     {
                         GameMgr.ItemUpGrade = "boots";
-                        UpgradeRUNSPEED = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeRUNSPEED + (Mathf.Pow(Player.PlayerSat.BOOTS, 0.5f) / Player.PlayerSat.BOOTS) * 3f * 0.01f);
-                        UpgradeAVOID = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeAVOID + (Mathf.Pow(Player.PlayerSat.BOOTS, 0.5f) / Player.PlayerSat.BOOTS));
+                        UpgradeRUNSPEED = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeRUNSPEED + (Mathf.Pow(Player.PlayerSat.BOOTS + 1, 0.5f) / (Player.PlayerSat.BOOTS + 1)) * 3f * 0.01f);
+                        UpgradeAVOID = (CodeStage.AntiCheat.ObscuredTypes.ObscuredFloat)(0f + UpgradeAVOID + (Mathf.Pow(Player.PlayerSat.BOOTS + 1, 0.5f) / (Player.PlayerSat.BOOTS + 1)));
                     }
 
                     GameObject.Find("ServerNetwork").GetComponent<Network>().StartCoroutine("CallCheckGoldKey", GameObject.Find("ServerNetwork").GetComponent<Network>().cCheckKey); //checkKey

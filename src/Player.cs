@@ -324,7 +324,7 @@ public class Player : MonoBehaviour
 				Attackeff[0].GetComponent<BoxCollider2D>().enabled = true;
 
 				Attackeff[0].GetComponent<Animator>().Play(0, 0);
-				Invoke("AttackHide1", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHide1", 1/PlayerSat.ATKSPEED);
 				Invoke("AttackHideCol1", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[4]);
 			}
@@ -340,7 +340,7 @@ public class Player : MonoBehaviour
 				Attackeff[0].transform.position = movepos;
 				Attackeff[0].GetComponent<BoxCollider2D>().enabled = true;
 				Attackeff[0].GetComponent<Animator>().Play(0, 0);
-				Invoke("AttackHide1", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHide1", 1/PlayerSat.ATKSPEED);
 				Invoke("AttackHideCol1", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[4]);
 			}
@@ -361,7 +361,7 @@ public class Player : MonoBehaviour
 				Attackeff[1].GetComponent<BoxCollider2D>().enabled = true;
 
 				Attackeff[1].GetComponent<Animator>().Play(0, 0);
-				Invoke("AttackHide2", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHide2", 1/PlayerSat.ATKSPEED);
 				Invoke("AttackHideCol2", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[5]);
 			}
@@ -377,7 +377,7 @@ public class Player : MonoBehaviour
 				Attackeff[1].transform.position = movepos;
 				Attackeff[1].GetComponent<BoxCollider2D>().enabled = true;
 				Attackeff[1].GetComponent<Animator>().Play(0, 0);
-				Invoke("AttackHide2", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHide2", 1/PlayerSat.ATKSPEED);
 				Invoke("AttackHideCol2", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[5]);
 			}
@@ -397,7 +397,7 @@ public class Player : MonoBehaviour
 				Attackeff[2].GetComponent<BoxCollider2D>().enabled =true;
 
 				Attackeff[2].GetComponent<Animator>().Play(0, 0);
-				Invoke("AttackHide3", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHide3", 1/PlayerSat.ATKSPEED);
 				Invoke("AttackHideCol3", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[6]);
 			}
@@ -414,7 +414,7 @@ public class Player : MonoBehaviour
 				Attackeff[2].GetComponent<BoxCollider2D>().enabled =true;
 
 				Attackeff[2].GetComponent<Animator>().Play(0, 0);
-				Invoke("AttackHide3", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHide3", 1/PlayerSat.ATKSPEED);
 				Invoke("AttackHideCol3", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[6]);
 			}
@@ -434,7 +434,7 @@ public class Player : MonoBehaviour
 				Attackeff[3].GetComponent<BoxCollider2D>().enabled =true;
 
 				Attackeff[3].GetComponent<Animator>().Play(0, 0);
-				Invoke("AttackHide4", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHide4", 1/PlayerSat.ATKSPEED);
 				Invoke("AttackHideCol4", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[7]);
 			}
@@ -451,7 +451,7 @@ public class Player : MonoBehaviour
 				Attackeff[3].GetComponent<BoxCollider2D>().enabled =true;
 
 				Attackeff[3].GetComponent<Animator>().Play(0, 0);
-				Invoke("AttackHide4", 1/(PlayerSat.ATKSPEED - 1));
+				Invoke("AttackHide4", 1/PlayerSat.ATKSPEED);
 				Invoke("AttackHideCol4", 0.05f);
 				PlayerAudio.PlayOneShot(GameMgr.SFXSound[7]);
 			}

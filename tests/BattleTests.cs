@@ -139,6 +139,15 @@ public class BattleTests
 		return drops.ToArray();
 	}
 	static float[] Hits(Enemy m, float seconds) { return Drops(() => m.hp, seconds, () => m.isDie); }
+	/// <summary>The first monster of round 2, never dodging and too strong to die in a test.</summary>
+	static Enemy Target()
+	{
+		Fighter(2);
+		Enemy m = FirstMonster();
+		m.monsterstatus.avoid = 0f;
+		m.monsterstatus.maxhp = m.hp = 1e6f;
+		return m;
+	}
 
 	[Fact]
 	public void HitAndAvoidDecideWhetherABlowLands()
@@ -157,10 +166,7 @@ public class BattleTests
 	[Fact]
 	public void CriticalsMultiplyAndPierceGoesThroughDamageReduction()
 	{
-		Fighter(2);
-		Enemy m = FirstMonster();
-		m.monsterstatus.avoid = 0f;
-		m.monsterstatus.maxhp = m.hp = 1e6f;
+		Enemy m = Target();
 		m.monsterstatus.dmgdown = 0f;
 		Player.PlayerSat.CRI_CHANCE = -1f;
 		float[] normal = Hits(m, 10f);
@@ -173,6 +179,14 @@ public class BattleTests
 		Assert.True(normal.Max() < critical.Min());
 		Assert.True(reduced.Max() < critical.Min() * 0.6f);
 		Assert.True(pierced.Min() > reduced.Max());
+	}
+
+	[Fact]
+	public void AtAttackSpeedOneEverySwingStillStrikes()
+	{
+		Enemy m = Target();
+		Player.PlayerSat.ATKSPEED = 1f;
+		Assert.True(Hits(m, 12f).Length > 4);   // each of the four swings strikes again on the next round of the combo
 	}
 
 	[Fact]

@@ -65,6 +65,24 @@ public class GrowthTests
 	}
 
 	[Fact]
+	public void AnUpgradeAddsTheStepOfTheItemsNewLevel()
+	{
+		string user = Player("STEP", gold: 10000, level: 2);
+		Open(user);
+		string[] items = { "helmet", "armor", "glove", "boots" };
+		foreach (string item in items) Game.Do("send " + item + "/UpgradeButton ItemUpgrade", "wait 0.2");
+		string[] shown = items.Select(i => Game.Text(i + "/InfoFirst")).ToArray();
+		float criticalDamage = CharacterUpgrade.UpgradeCRIDMG;
+		Assert.Contains("적중률[-][8d1a07] + 3.41%", shown[0]);   // 2/√1 + 2/√2, as a load sums it
+		Assert.Contains("피해감소[-][8d1a07] + 1.71%", shown[1]);
+		Assert.Contains("치명타 피해[-][8d1a07] + 0.01배", shown[2]);
+		Assert.Contains("회피[-][8d1a07] + 1.71%", shown[3]);
+		Open(user);
+		Assert.Equal(shown, items.Select(i => Game.Text(i + "/InfoFirst")));
+		Assert.Equal(criticalDamage, (float)CharacterUpgrade.UpgradeCRIDMG);
+	}
+
+	[Fact]
 	public void AccessoriesAreUnlockedWithGemsThenUpgradedUpToTheGuardianLevel()
 	{
 		string user = Player("RING", gold: 1000000, gem: 500, level: 100, achieve: new[] { "achieve10" });
